@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+
+namespace cl_ms
+{
+    /// <summary>
+    /// The body is only the 4-byte result. Nothing is deferred, so the run_laters loop does
+    /// nothing.
+    /// </summary>
+    public class Recv_MC_DeleteAccountRes
+    {
+        public static UInt16 Type = 1575;
+        public UInt32 result;
+
+        public static string GetPacketName() { return ("MC_DELETE_ACCOUNT_RES"); }
+        public virtual UInt16 _Type { get { return (Type); } }
+        public virtual string _Name { get { return (GetPacketName()); } }
+
+        public void Read(byte[] data, int size)
+        {
+            var stream = new MemoryStream(data);
+            var reader = new BinaryReader(stream);
+            var run_laters = new List<Util.runLater>();
+            result = reader.ReadUInt32();
+            foreach (var rl in run_laters) { rl(); };
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Declared in the same file. Readers get the eClientMsg without access to the writable field.
+/// </summary>
+public interface IClientMsgValue : ISingleValue
+{
+    eClientMsg ClientMsg { get; }
+}
+
+public class  ClientMsgValue :ASingleValue,IClientMsgValue
+{
+    #region field
+    public eClientMsg ClientMsg_; 
+    #endregion field
+    #region function
+    public override ASingleValue Create(GameObject go)
+    {
+        return go.AddComponent<ClientMsgValue>();
+    }
+    #endregion function
+    #region property
+    public eClientMsg ClientMsg { get { return ClientMsg_; } }
+    #endregion property
+}

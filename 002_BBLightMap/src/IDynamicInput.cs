@@ -1,0 +1,9 @@
+using UnityEngine;
+using BBGame;
+
+public interface IDynamicInput {
+    /// <summary>
+    /// Exposes one float Point and nothing else.
+    /// </summary>
+    float Point { get; }
+}

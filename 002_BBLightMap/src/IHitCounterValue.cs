@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public interface IHitCounterValue : ISingleValue, IStoreValue {
+    /// <summary>
+    /// Current hit count, as an int.
+    /// </summary>
+    int Count { get; }
+}

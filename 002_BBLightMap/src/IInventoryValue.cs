@@ -1,0 +1,7 @@
+public interface IInventoryValue : ISingleValue, IStoreValue
+{
+	/// <summary>
+	/// Inventory capacity only, not the number of items held.
+	/// </summary>
+	uint MaxCount { get; }
+}

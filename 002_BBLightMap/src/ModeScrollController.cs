@@ -1,0 +1,107 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class ModeScrollController : MonoBehaviour {
+	List<Transform> objs = new List<Transform>();
+	
+	[SerializeField]
+	float extraOffset = 200f;
+
+	/// <summary>
+	/// Awake runs before the first OnEnable, so the account tier is sent as the mode index before
+	/// the scroll position is read.
+	/// </summary>
+	void Awake()
+	{
+		UIGrid grid = GetComponent<UIGrid>();
+		objs.AddRange(grid.GetChildList());
+		IAccountValue accountValue = StoreManager.instance.GetSingle("_General.Owner.Account") as IAccountValue;
+		
+		M3_InteralPacketProvider.instance.OnSelectModeIndex((int)accountValue.Tier);
+	}
+	
+	void OnEnable()
+	{
+		IModeScrollIndexValue scrollIndex = StoreManager.instance.GetSingle("Pages.Mode.ModeScroll") as IModeScrollIndexValue;
+		ImmediateOnCenter(scrollIndex.ModeIndex);
+		M3_InteralPacketProvider.instance.OnSelectModeRefresh();
+	
+	}
+	
+	void OnDestroy()
+	{
+		objs.Clear();
+	}
+	
+	public void OnCenter(int idx)
+	{
+        // Centring is skipped while the object is inactive.
+        if (!this.gameObject.activeInHierarchy || !this.gameObject.activeSelf)
+        {
+            return;
+        }
+
+		OnCenter_(objs[idx]);
+	}
+	
+	void OnCenter_(Transform tr)
+	{
+		// The UICenterOnChild path does not apply extraOffset. Only the manual spring path shifts
+		// the target.
+		UICenterOnChild centerOnChild = NGUITools.FindInParents<UICenterOnChild>(tr);
+		UIPanel panel = NGUITools.FindInParents<UIPanel>(tr);
+		
+		if (centerOnChild != null)
+		{
+			if (centerOnChild.enabled)
+			{
+				centerOnChild.CenterOn(tr);
+			}
+		}
+		else if (panel != null && panel.clipping != UIDrawCall.Clipping.None)
+		{
+			// Figure out the difference between the chosen child and the panel's center in local coordinates
+			UIScrollView sv = panel.GetComponent<UIScrollView>();
+			
+			Vector3 cp = -panel.cachedTransform.InverseTransformPoint(tr.position);
+			if (sv.canMoveHorizontally == false) cp.x = panel.cachedTransform.localPosition.x;
+			if (sv.canMoveVertically == false) cp.y = panel.cachedTransform.localPosition.y;
+			// Shifts the target along x by extraOffset. With the default of 200, a child 300 units
+			// right of the panel origin gives cp.x = -300 - 200 = -500.
+			cp.x -= extraOffset;
+			SpringPanel.Begin(panel.cachedGameObject, cp, 15f);
+			
+		}
+		
+	}
+	
+	public void ImmediateOnCenter(int idx)
+	{
+        if (!this.gameObject.activeInHierarchy || !this.gameObject.activeSelf)
+        {
+            return;
+        }
+
+		ImmediateOnCenter_(objs[idx]);
+	}
+	
+	void ImmediateOnCenter_(Transform tr)
+	{
+		UIPanel panel = NGUITools.FindInParents<UIPanel>(tr);
+		
+		if (panel != null && panel.clipping != UIDrawCall.Clipping.None)
+		{
+			// Figure out the difference between the chosen child and the panel's center in local coordinates
+			UIScrollView sv = panel.GetComponent<UIScrollView>();
+			
+			Vector3 cp = -panel.cachedTransform.InverseTransformPoint(tr.position);
+			if (sv.canMoveHorizontally == false) cp.x = panel.cachedTransform.localPosition.x;
+			if (sv.canMoveVertically == false) cp.y = panel.cachedTransform.localPosition.y;
+			cp.x -= extraOffset;
+			// A strength of 10000 makes the spring land almost immediately, which is used when the
+			// page is enabled.
+			SpringPanel.Begin(panel.cachedGameObject, cp, 10000f);
+			
+		}
+	}
+}

@@ -1,0 +1,87 @@
+using System;
+using ElsaTec.CSValueList;
+
+/// <summary>
+/// One past ranked match record; values are stored as written, with no derived fields.
+/// </summary>
+public class RankVersusHistoryValue : ASingleValue, IRankVersusHistoryValue
+{
+    /// <summary>
+    /// Zero is the default when never set.
+    /// </summary>
+    public ulong RankVersusID_;
+    public ulong RankVersusID { get { return RankVersusID_; } }
+    public System.DateTime RankVersusTime_;
+    public System.DateTime RankVersusTime { get { return RankVersusTime_; } }
+    public uint Result_;
+    public uint Result { get { return Result_; } }
+    public ulong AccountID_;
+    public ulong AccountID { get { return AccountID_; } }
+    public string AccountName_;
+    public string AccountName { get { return AccountName_; } }
+    public uint AccountLevel_;
+    public uint AccountLevel { get { return AccountLevel_; } }
+    public uint CharacterIndex_;
+    public uint CharacterIndex { get { return CharacterIndex_; } }
+    public uint CharacterLevel_;
+    public uint CharacterLevel { get { return CharacterLevel_; } }
+    /// <summary>
+    /// The arrays start as null and have no fixed length here; assign them before reading elements.
+    /// </summary>
+    public uint[] AbilityPoints_;
+    /// <summary>
+    /// The getter returns the stored array itself, so element writes through it change this record.
+    /// </summary>
+    public uint[] AbilityPoints { get { return AbilityPoints_; } }
+    public uint[] ItemIndexes_;
+    public uint[] ItemIndexes { get { return ItemIndexes_; } }
+    public uint[] ItemLevels_;
+    public uint[] ItemLevels { get { return ItemLevels_; } }
+    public uint[] RuneIndexes_;
+    public uint[] RuneIndexes { get { return RuneIndexes_; } }
+    public uint[] SkillIndexes_;
+    public uint[] SkillIndexes { get { return SkillIndexes_; } }
+    /// <summary>
+    /// Float stats carry no range checks; any value, including a negative one, is kept.
+    /// </summary>
+    public float MinDamage_;
+    public float MinDamage { get { return MinDamage_; } }
+    public float MaxDamage_;
+    public float MaxDamage { get { return MaxDamage_; } }
+    public float AttackDamage_;
+    public float AttackDamage { get { return AttackDamage_; } }
+    public float Armor_;
+    public float Armor { get { return Armor_; } }
+    public float Health_;
+    public float Health { get { return Health_; } }
+    public float Penetration_;
+    public float Penetration { get { return Penetration_; } }
+    public float PenetrationChance_;
+    public float PenetrationChance { get { return PenetrationChance_; } }
+    public float CriticalChance_;
+    public float CriticalChance { get { return CriticalChance_; } }
+    public float CriticalDamage_;
+    public float CriticalDamage { get { return CriticalDamage_; } }
+    public float TrueDamage_;
+    public float TrueDamage { get { return TrueDamage_; } }
+    public float SlashResist_;
+    public float SlashResist { get { return SlashResist_; } }
+    public float PierceResist_;
+    public float PierceResist { get { return PierceResist_; } }
+    public float CrashResist_;
+    public float CrashResist { get { return CrashResist_; } }
+    public float Power_;
+    public float Power { get { return Power_; } }
+    public string AttackType_;
+    public string AttackType { get { return AttackType_; } }
+    public uint AI_;
+    public uint AI { get { return AI_; } }
+
+    /// <summary>
+    /// Each call adds a separate component to go.
+    /// </summary>
+    public override ASingleValue Create(UnityEngine.GameObject go)
+    {
+        return go.AddComponent<RankVersusHistoryValue>();
+    }
+}
