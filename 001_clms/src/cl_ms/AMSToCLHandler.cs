@@ -359,7 +359,7 @@ namespace cl_ms
 		{
 			switch(type)
 			{
-				case (ushort)MSGTYPE.MC_VERSIONCHECK_RES:
+				case (ushort)Recv.MC_VERSION_CHECK_RES:
 				{
 					Recv_MC_VersionCheckRes packet = new Recv_MC_VersionCheckRes ();
 					try {
@@ -369,11 +369,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_VersionCheckRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESUME_RES:
+				case (ushort)Recv.MC_RESUME_RES:
 				{
 					Recv_MC_ResumeRes packet = new Recv_MC_ResumeRes ();
 					try {
@@ -383,11 +383,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResumeRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LOGIN_RES:
+				case (ushort)Recv.MC_LOGIN_RES:
 				{
 					Recv_MC_LoginRes packet = new Recv_MC_LoginRes ();
 					try {
@@ -397,11 +397,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_LoginRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LINKACCOUNT_RES:
+				case (ushort)Recv.MC_LINK_ACCOUNT_RES:
 				{
 					Recv_MC_LinkAccountRes packet = new Recv_MC_LinkAccountRes ();
 					try {
@@ -411,11 +411,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_LinkAccountRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CHANGENICKNAME_RES:
+				case (ushort)Recv.MC_CHANGE_NICKNAME_RES:
 				{
 					Recv_MC_ChangeNicknameRes packet = new Recv_MC_ChangeNicknameRes ();
 					try {
@@ -425,11 +425,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ChangeNicknameRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_KEEPALIVE_RES:
+				case (ushort)Recv.MC_KEEP_ALIVE_RES:
 				{
 					Recv_MC_KeepAliveRes packet = new Recv_MC_KeepAliveRes ();
 					try {
@@ -439,11 +439,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_KeepAliveRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTCHARACTER_RES:
+				case (ushort)Recv.MC_LIST_CHARACTER_RES:
 				{
 					Recv_MC_ListCharacterRes packet = new Recv_MC_ListCharacterRes ();
 					try {
@@ -453,11 +453,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListCharacterRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SELECTCHARACTER_RES:
+				case (ushort)Recv.MC_SELECT_CHARACTER_RES:
 				{
 					Recv_MC_SelectCharacterRes packet = new Recv_MC_SelectCharacterRes ();
 					try {
@@ -467,11 +467,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_SelectCharacterRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTINVENTORY_RES:
+				case (ushort)Recv.MC_LIST_INVENTORY_RES:
 				{
 					Recv_MC_ListInventoryRes packet = new Recv_MC_ListInventoryRes ();
 					try {
@@ -481,11 +481,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListInventoryRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_USEAITEM_RES:
+				case (ushort)Recv.MC_USE_AITEM_RES:
 				{
 					Recv_MC_UseAItemRes packet = new Recv_MC_UseAItemRes ();
 					try {
@@ -495,11 +495,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_UseAItemRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SOCKETARUNE_RES:
+				case (ushort)Recv.MC_SOCKET_ARUNE_RES:
 				{
 					Recv_MC_SocketARuneRes packet = new Recv_MC_SocketARuneRes ();
 					try {
@@ -509,11 +509,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_SocketARuneRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_DESTROYSOCKETEDRUNE_RES:
+				case (ushort)Recv.MC_DESTROY_SOCKETED_RUNE_RES:
 				{
 					Recv_MC_DestroySocketedRuneRes packet = new Recv_MC_DestroySocketedRuneRes ();
 					try {
@@ -523,11 +523,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_DestroySocketedRuneRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SELLAITEM_RES:
+				case (ushort)Recv.MC_SELL_AITEM_RES:
 				{
 					Recv_MC_SellAItemRes packet = new Recv_MC_SellAItemRes ();
 					try {
@@ -537,11 +537,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_SellAItemRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_ENCHANTAITEM_RES:
+				case (ushort)Recv.MC_ENCHANT_AITEM_RES:
 				{
 					Recv_MC_EnchantAItemRes packet = new Recv_MC_EnchantAItemRes ();
 					try {
@@ -551,11 +551,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_EnchantAItemRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_EVOLVEAITEM_RES:
+				case (ushort)Recv.MC_EVOLVE_AITEM_RES:
 				{
 					Recv_MC_EvolveAItemRes packet = new Recv_MC_EvolveAItemRes ();
 					try {
@@ -565,11 +565,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_EvolveAItemRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SYS_LISTPRODUCT_RES:
+				case (ushort)Recv.MC_SYS_LIST_PRODUCT_RES:
 				{
 					Recv_MC_Sys_ListProductRes packet = new Recv_MC_Sys_ListProductRes ();
 					try {
@@ -579,11 +579,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_Sys_ListProductRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_BUYAPRODUCT_RES:
+				case (ushort)Recv.MC_BUY_APRODUCT_RES:
 				{
 					Recv_MC_BuyAProductRes packet = new Recv_MC_BuyAProductRes ();
 					try {
@@ -593,11 +593,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_BuyAProductRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_EXTENDINVENTORY_RES:
+				case (ushort)Recv.MC_EXTEND_INVENTORY_RES:
 				{
 					Recv_MC_ExtendInventoryRes packet = new Recv_MC_ExtendInventoryRes ();
 					try {
@@ -607,11 +607,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ExtendInventoryRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTMISSION_RES:
+				case (ushort)Recv.MC_LIST_MISSION_RES:
 				{
 					Recv_MC_ListMissionRes packet = new Recv_MC_ListMissionRes ();
 					try {
@@ -621,11 +621,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListMissionRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTAMISSION_RES:
+				case (ushort)Recv.MC_START_AMISSION_RES:
 				{
 					Recv_MC_StartAMissionRes packet = new Recv_MC_StartAMissionRes ();
 					try {
@@ -635,11 +635,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartAMissionRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEAMISSION_RES:
+				case (ushort)Recv.MC_RESOLVE_AMISSION_RES:
 				{
 					Recv_MC_ResolveAMissionRes packet = new Recv_MC_ResolveAMissionRes ();
 					try {
@@ -649,11 +649,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAMissionRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEMISSIONTREASUREBOX_RES:
+				case (ushort)Recv.MC_RESOLVE_MISSION_TREASURE_BOX_RES:
 				{
 					Recv_MC_ResolveMissionTreasureBoxRes packet = new Recv_MC_ResolveMissionTreasureBoxRes ();
 					try {
@@ -663,11 +663,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveMissionTreasureBoxRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SEARCHARENA_RES:
+				case (ushort)Recv.MC_SEARCH_ARENA_RES:
 				{
 					Recv_MC_SearchArenaRes packet = new Recv_MC_SearchArenaRes ();
 					try {
@@ -677,11 +677,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_SearchArenaRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESETARENA_RES:
+				case (ushort)Recv.MC_RESET_ARENA_RES:
 				{
 					Recv_MC_ResetArenaRes packet = new Recv_MC_ResetArenaRes ();
 					try {
@@ -691,11 +691,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResetArenaRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTAARENA_RES:
+				case (ushort)Recv.MC_START_AARENA_RES:
 				{
 					Recv_MC_StartAArenaRes packet = new Recv_MC_StartAArenaRes ();
 					try {
@@ -705,11 +705,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartAArenaRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEAARENA_RES:
+				case (ushort)Recv.MC_RESOLVE_AARENA_RES:
 				{
 					Recv_MC_ResolveAArenaRes packet = new Recv_MC_ResolveAArenaRes ();
 					try {
@@ -719,11 +719,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAArenaRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTARENAHISTORY_RES:
+				case (ushort)Recv.MC_LIST_ARENA_HISTORY_RES:
 				{
 					Recv_MC_ListArenaHistoryRes packet = new Recv_MC_ListArenaHistoryRes ();
 					try {
@@ -733,11 +733,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListArenaHistoryRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTARENARANK_RES:
+				case (ushort)Recv.MC_LIST_ARENA_RANK_RES:
 				{
 					Recv_MC_ListArenaRankRes packet = new Recv_MC_ListArenaRankRes ();
 					try {
@@ -747,11 +747,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListArenaRankRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CHECKCHARTRAIN_RES:
+				case (ushort)Recv.MC_CHECK_CHAR_TRAIN_RES:
 				{
 					Recv_MC_CheckCharTrainRes packet = new Recv_MC_CheckCharTrainRes ();
 					try {
@@ -761,11 +761,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_CheckCharTrainRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTATTRTRAIN_RES:
+				case (ushort)Recv.MC_START_ATTR_TRAIN_RES:
 				{
 					Recv_MC_StartAttrTrainRes packet = new Recv_MC_StartAttrTrainRes ();
 					try {
@@ -775,11 +775,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartAttrTrainRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_FINISHATTRTRAIN_RES:
+				case (ushort)Recv.MC_FINISH_ATTR_TRAIN_RES:
 				{
 					Recv_MC_FinishAttrTrainRes packet = new Recv_MC_FinishAttrTrainRes ();
 					try {
@@ -789,11 +789,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_FinishAttrTrainRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESETATTRTRAIN_RES:
+				case (ushort)Recv.MC_RESET_ATTR_TRAIN_RES:
 				{
 					Recv_MC_ResetAttrTrainRes packet = new Recv_MC_ResetAttrTrainRes ();
 					try {
@@ -803,11 +803,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResetAttrTrainRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_USESPECTRAIN_RES:
+				case (ushort)Recv.MC_USE_SPEC_TRAIN_RES:
 				{
 					Recv_MC_UseSpecTrainRes packet = new Recv_MC_UseSpecTrainRes ();
 					try {
@@ -817,11 +817,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_UseSpecTrainRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESETSPECTRAIN_RES:
+				case (ushort)Recv.MC_RESET_SPEC_TRAIN_RES:
 				{
 					Recv_MC_ResetSpecTrainRes packet = new Recv_MC_ResetSpecTrainRes ();
 					try {
@@ -831,11 +831,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResetSpecTrainRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_FORGEAITEM_RES:
+				case (ushort)Recv.MC_FORGE_AITEM_RES:
 				{
 					Recv_MC_ForgeAItemRes packet = new Recv_MC_ForgeAItemRes ();
 					try {
@@ -845,11 +845,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ForgeAItemRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESETANVILPOWER_RES:
+				case (ushort)Recv.MC_RESET_ANVIL_POWER_RES:
 				{
 					Recv_MC_ResetAnvilPowerRes packet = new Recv_MC_ResetAnvilPowerRes ();
 					try {
@@ -859,11 +859,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResetAnvilPowerRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEACCOUNTEVENT_RES:
+				case (ushort)Recv.MC_RESOLVE_ACCOUNT_EVENT_RES:
 				{
 					Recv_MC_ResolveAccountEventRes packet = new Recv_MC_ResolveAccountEventRes ();
 					try {
@@ -873,11 +873,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAccountEventRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_GETBADGE_RES:
+				case (ushort)Recv.MC_GET_BADGE_RES:
 				{
 					Recv_MC_GetBadgeRes packet = new Recv_MC_GetBadgeRes ();
 					try {
@@ -887,11 +887,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_GetBadgeRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LEVELUPACCOUNT_NTF:
+				case (ushort)Recv.MC_LEVEL_UP_ACCOUNT_NTF:
 				{
 					Recv_MC_LevelUpAccountNtf packet = new Recv_MC_LevelUpAccountNtf ();
 					try {
@@ -904,7 +904,7 @@ namespace cl_ms
 					}
 					return this_.On_MC_LevelUpAccountNtf (packet);
 				}
-				case (ushort)MSGTYPE.MC_LEVELUPCHARACTER_NTF:
+				case (ushort)Recv.MC_LEVEL_UP_CHARACTERT_NTF:
 				{
 					Recv_MC_LevelUpCharactertNtf packet = new Recv_MC_LevelUpCharactertNtf ();
 					try {
@@ -917,7 +917,7 @@ namespace cl_ms
 					}
 					return this_.On_MC_LevelUpCharactertNtf (packet);
 				}
-				case (ushort)MSGTYPE.MC_BADGEACCQUIRED_NTF:
+				case (ushort)Recv.MC_BADGE_ACCQUIRED_NTF:
 				{
 					Recv_MC_BadgeAccquiredNtf packet = new Recv_MC_BadgeAccquiredNtf ();
 					try {
@@ -930,7 +930,7 @@ namespace cl_ms
 					}
 					return this_.On_MC_BadgeAccquiredNtf (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTRANK_RES:
+				case (ushort)Recv.MC_LIST_RANK_RES:
 				{
 					Recv_MC_ListRankRes packet = new Recv_MC_ListRankRes ();
 					try {
@@ -940,11 +940,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListRankRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CHECKASSASSINMODE_RES:
+				case (ushort)Recv.MC_CHECK_ASSASSIN_MODE_RES:
 				{
 					Recv_MC_CheckAssassinModeRes packet = new Recv_MC_CheckAssassinModeRes ();
 					try {
@@ -954,11 +954,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_CheckAssassinModeRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTAASSASSIN_RES:
+				case (ushort)Recv.MC_START_AASSASSIN_RES:
 				{
 					Recv_MC_StartAAssassinRes packet = new Recv_MC_StartAAssassinRes ();
 					try {
@@ -968,11 +968,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartAAssassinRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEAASSASSIN_RES:
+				case (ushort)Recv.MC_RESOLVE_AASSASSIN_RES:
 				{
 					Recv_MC_ResolveAAssassinRes packet = new Recv_MC_ResolveAAssassinRes ();
 					try {
@@ -982,11 +982,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAAssassinRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SOCKETASKILL_RES:
+				case (ushort)Recv.MC_SOCKET_ASKILL_RES:
 				{
 					Recv_MC_SocketASkillRes packet = new Recv_MC_SocketASkillRes ();
 					try {
@@ -996,11 +996,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_SocketASkillRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_ENCHANTASKILL_RES:
+				case (ushort)Recv.MC_ENCHANT_ASKILL_RES:
 				{
 					Recv_MC_EnchantASkillRes packet = new Recv_MC_EnchantASkillRes ();
 					try {
@@ -1010,11 +1010,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_EnchantASkillRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTASYNCMATCH_RES:
+				case (ushort)Recv.MC_START_ASYNC_MATCH_RES:
 				{
 					Recv_MC_StartAsyncMatchRes packet = new Recv_MC_StartAsyncMatchRes ();
 					try {
@@ -1024,11 +1024,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartAsyncMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEASYNCMATCH_RES:
+				case (ushort)Recv.MC_RESOLVE_ASYNC_MATCH_RES:
 				{
 					Recv_MC_ResolveAsyncMatchRes packet = new Recv_MC_ResolveAsyncMatchRes ();
 					try {
@@ -1038,11 +1038,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAsyncMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CHECKTOURNEY_RES:
+				case (ushort)Recv.MC_CHECK_TOURNEY_RES:
 				{
 					Recv_MC_CheckTourneyRes packet = new Recv_MC_CheckTourneyRes ();
 					try {
@@ -1052,11 +1052,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_CheckTourneyRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTTOURNEY_RES:
+				case (ushort)Recv.MC_START_TOURNEY_RES:
 				{
 					Recv_MC_StartTourneyRes packet = new Recv_MC_StartTourneyRes ();
 					try {
@@ -1066,11 +1066,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartTourneyRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTTOURNEYMATCH_RES:
+				case (ushort)Recv.MC_START_TOURNEY_MATCH_RES:
 				{
 					Recv_MC_StartTourneyMatchRes packet = new Recv_MC_StartTourneyMatchRes ();
 					try {
@@ -1080,11 +1080,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartTourneyMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVETOURNEYMATCH_RES:
+				case (ushort)Recv.MC_RESOLVE_TOURNEY_MATCH_RES:
 				{
 					Recv_MC_ResolveTourneyMatchRes packet = new Recv_MC_ResolveTourneyMatchRes ();
 					try {
@@ -1094,11 +1094,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveTourneyMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVETOURNEY_RES:
+				case (ushort)Recv.MC_RESOLVE_TOURNEY_RES:
 				{
 					Recv_MC_ResolveTourneyRes packet = new Recv_MC_ResolveTourneyRes ();
 					try {
@@ -1108,11 +1108,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveTourneyRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_QUEUEQUICKMATCH_RES:
+				case (ushort)Recv.MC_QUEUE_QUICK_MATCH_RES:
 				{
 					Recv_MC_QueueQuickMatchRes packet = new Recv_MC_QueueQuickMatchRes ();
 					try {
@@ -1122,11 +1122,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_QueueQuickMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CANCELQUICKMATCH_RES:
+				case (ushort)Recv.MC_CANCEL_QUICK_MATCH_RES:
 				{
 					Recv_MC_CancelQuickMatchRes packet = new Recv_MC_CancelQuickMatchRes ();
 					try {
@@ -1136,11 +1136,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_CancelQuickMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_QUICKMATCHCANCEL_NTF:
+				case (ushort)Recv.MC_QUICK_MATCH_CANCEL_NTF:
 				{
 					Recv_MC_QuickMatchCancelNtf packet = new Recv_MC_QuickMatchCancelNtf ();
 					try {
@@ -1153,7 +1153,7 @@ namespace cl_ms
 					}
 					return this_.On_MC_QuickMatchCancelNtf (packet);
 				}
-				case (ushort)MSGTYPE.MC_QUICKMATCHSTART_NTF:
+				case (ushort)Recv.MC_QUICK_MATCH_START_NTF:
 				{
 					Recv_MC_QuickMatchStartNtf packet = new Recv_MC_QuickMatchStartNtf ();
 					try {
@@ -1166,7 +1166,7 @@ namespace cl_ms
 					}
 					return this_.On_MC_QuickMatchStartNtf (packet);
 				}
-				case (ushort)MSGTYPE.MC_QUICKMATCHRESULT_NTF:
+				case (ushort)Recv.MC_QUICK_MATCH_RESULT_NTF:
 				{
 					Recv_MC_QuickMatchResultNtf packet = new Recv_MC_QuickMatchResultNtf ();
 					try {
@@ -1179,7 +1179,7 @@ namespace cl_ms
 					}
 					return this_.On_MC_QuickMatchResultNtf (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTACHARMISSION_RES:
+				case (ushort)Recv.MC_START_ACHAR_MISSION_RES:
 				{
 					Recv_MC_StartACharMissionRes packet = new Recv_MC_StartACharMissionRes ();
 					try {
@@ -1189,11 +1189,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartACharMissionRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEACHARMISSION_RES:
+				case (ushort)Recv.MC_RESOLVE_ACHAR_MISSION_RES:
 				{
 					Recv_MC_ResolveACharMissionRes packet = new Recv_MC_ResolveACharMissionRes ();
 					try {
@@ -1203,11 +1203,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveACharMissionRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTBOX_RES:
+				case (ushort)Recv.MC_LIST_BOX_RES:
 				{
 					Recv_MC_ListBoxRes packet = new Recv_MC_ListBoxRes ();
 					try {
@@ -1217,11 +1217,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListBoxRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_UNLOCKBOX_RES:
+				case (ushort)Recv.MC_UNLOCK_BOX_RES:
 				{
 					Recv_MC_UnlockBoxRes packet = new Recv_MC_UnlockBoxRes ();
 					try {
@@ -1231,11 +1231,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_UnlockBoxRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEBOX_RES:
+				case (ushort)Recv.MC_RESOLVE_BOX_RES:
 				{
 					Recv_MC_ResolveBoxRes packet = new Recv_MC_ResolveBoxRes ();
 					try {
@@ -1245,11 +1245,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveBoxRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_TEST_GETBOX_RES:
+				case (ushort)Recv.MC_TEST_GET_BOX_RES:
 				{
 					Recv_MC_Test_GetBoxRes packet = new Recv_MC_Test_GetBoxRes ();
 					try {
@@ -1259,11 +1259,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_Test_GetBoxRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_TEST_NEWITEM_RES:
+				case (ushort)Recv.MC_TEST_NEW_ITEM_RES:
 				{
 					Recv_MC_Test_NewItemRes packet = new Recv_MC_Test_NewItemRes ();
 					try {
@@ -1273,11 +1273,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_Test_NewItemRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTMAIL_RES:
+				case (ushort)Recv.MC_LIST_MAIL_RES:
 				{
 					Recv_MC_ListMailRes packet = new Recv_MC_ListMailRes ();
 					try {
@@ -1287,11 +1287,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListMailRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEAMAIL_RES:
+				case (ushort)Recv.MC_RESOLVE_AMAIL_RES:
 				{
 					Recv_MC_ResolveAMailRes packet = new Recv_MC_ResolveAMailRes ();
 					try {
@@ -1301,11 +1301,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAMailRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_ISSUEAPURCHASE_RES:
+				case (ushort)Recv.MC_ISSUE_APURCHASE_RES:
 				{
 					Recv_MC_IssueAPurchaseRes packet = new Recv_MC_IssueAPurchaseRes ();
 					try {
@@ -1315,11 +1315,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_IssueAPurchaseRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEAPURCHASE_RES:
+				case (ushort)Recv.MC_RESOLVE_APURCHASE_RES:
 				{
 					Recv_MC_ResolveAPurchaseRes packet = new Recv_MC_ResolveAPurchaseRes ();
 					try {
@@ -1329,11 +1329,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAPurchaseRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_REGISTERPUSH_RES:
+				case (ushort)Recv.MC_REGISTER_PUSH_RES:
 				{
 					Recv_MC_RegisterPushRes packet = new Recv_MC_RegisterPushRes ();
 					try {
@@ -1343,11 +1343,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_RegisterPushRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CHECKREWARD_RES:
+				case (ushort)Recv.MC_CHECK_REWARD_RES:
 				{
 					Recv_MC_CheckRewardRes packet = new Recv_MC_CheckRewardRes ();
 					try {
@@ -1357,11 +1357,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_CheckRewardRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVESUMATTENDANCE_RES:
+				case (ushort)Recv.MC_RESOLVE_SUM_ATTENDANCE_RES:
 				{
 					Recv_MC_ResolveSumAttendanceRes packet = new Recv_MC_ResolveSumAttendanceRes ();
 					try {
@@ -1371,11 +1371,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveSumAttendanceRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTHISTORYASYNCMATCH_RES:
+				case (ushort)Recv.MC_LIST_HISTORY_ASYNC_MATCH_RES:
 				{
 					Recv_MC_ListHistoryAsyncMatchRes packet = new Recv_MC_ListHistoryAsyncMatchRes ();
 					try {
@@ -1385,11 +1385,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListHistoryAsyncMatchRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTHISTORYTOURNEY_RES:
+				case (ushort)Recv.MC_LIST_HISTORY_TOURNEY_RES:
 				{
 					Recv_MC_ListHistoryTourneyRes packet = new Recv_MC_ListHistoryTourneyRes ();
 					try {
@@ -1399,11 +1399,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListHistoryTourneyRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_DELETEACCOUNT_RES:
+				case (ushort)Recv.MC_DELETE_ACCOUNT_RES:
 				{
 					Recv_MC_DeleteAccountRes packet = new Recv_MC_DeleteAccountRes ();
 					try {
@@ -1413,11 +1413,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_DeleteAccountRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTPRIVATEPRODUCT_RES:
+				case (ushort)Recv.MC_LIST_PRIVATE_PRODUCT_RES:
 				{
 					Recv_MC_ListPrivateProductRes packet = new Recv_MC_ListPrivateProductRes ();
 					try {
@@ -1427,11 +1427,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListPrivateProductRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_BUYAPRIVATEPRODUCT_RES:
+				case (ushort)Recv.MC_BUY_APRIVATE_PRODUCT_RES:
 				{
 					Recv_MC_BuyAPrivateProductRes packet = new Recv_MC_BuyAPrivateProductRes ();
 					try {
@@ -1441,11 +1441,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_BuyAPrivateProductRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_CHECKQUEST_RES:
+				case (ushort)Recv.MC_CHECK_QUEST_RES:
 				{
 					Recv_MC_CheckQuestRes packet = new Recv_MC_CheckQuestRes ();
 					try {
@@ -1455,11 +1455,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_CheckQuestRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEQUEST_RES:
+				case (ushort)Recv.MC_RESOLVE_QUEST_RES:
 				{
 					Recv_MC_ResolveQuestRes packet = new Recv_MC_ResolveQuestRes ();
 					try {
@@ -1469,11 +1469,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveQuestRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_SETACCOUNTCUSTOM_RES:
+				case (ushort)Recv.MC_SET_ACCOUNT_CUSTOM_RES:
 				{
 					Recv_MC_SetAccountCustomRes packet = new Recv_MC_SetAccountCustomRes ();
 					try {
@@ -1483,11 +1483,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_SetAccountCustomRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_POPUPPRODUCT_RES:
+				case (ushort)Recv.MC_POPUP_PRODUCT_RES:
 				{
 					Recv_MC_PopupProductRes packet = new Recv_MC_PopupProductRes ();
 					try {
@@ -1497,11 +1497,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_PopupProductRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTACCOUNTSHOPLIMIT_RES:
+				case (ushort)Recv.MC_LIST_ACCOUNT_SHOP_LIMIT_RES:
 				{
 					Recv_MC_ListAccountShopLimitRes packet = new Recv_MC_ListAccountShopLimitRes ();
 					try {
@@ -1511,11 +1511,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListAccountShopLimitRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_STARTAD_RES:
+				case (ushort)Recv.MC_START_AD_RES:
 				{
 					Recv_MC_StartAdRes packet = new Recv_MC_StartAdRes ();
 					try {
@@ -1525,11 +1525,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_StartAdRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_RESOLVEAD_RES:
+				case (ushort)Recv.MC_RESOLVE_AD_RES:
 				{
 					Recv_MC_ResolveAdRes packet = new Recv_MC_ResolveAdRes ();
 					try {
@@ -1539,11 +1539,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ResolveAdRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_LISTACCOUNTAD_RES:
+				case (ushort)Recv.MC_LIST_ACCOUNT_AD_RES:
 				{
 					Recv_MC_ListAccountAdRes packet = new Recv_MC_ListAccountAdRes ();
 					try {
@@ -1553,11 +1553,11 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_ListAccountAdRes (packet);
 				}
-				case (ushort)MSGTYPE.MC_PACKETTEST_RES:
+				case (ushort)Recv.MC_PACKET_TEST_RES:
 				{
 					Recv_MC_PacketTestRes packet = new Recv_MC_PacketTestRes ();
 					try {
@@ -1567,7 +1567,7 @@ namespace cl_ms
 						Console.WriteLine (e.Message);
 						Console.WriteLine (e.StackTrace);
 						Console.WriteLine ("---- ------------- ----");
-						packet.result = (uint)RESULT.FALSE;
+						packet.result = (uint)Error.ERR_PARSING_ERROR;
 					}
 					return this_.On_MC_PacketTestRes (packet);
 				}

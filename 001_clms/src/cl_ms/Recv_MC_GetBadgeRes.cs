@@ -1,7 +1,6 @@
 // warning generated code; DO NOT EDIT!
 using System;
 using System.IO;
-using CMu;
 
 using System.Collections.Generic;
 

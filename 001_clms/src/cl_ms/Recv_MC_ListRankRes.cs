@@ -4,11 +4,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.Net.Sockets;
 using cl_ms;
-using cl_gs;
-using cl_as;
-using cl_cs;
-using cl_lb;
-using cl_db;
 
 namespace cl_ms
 {
