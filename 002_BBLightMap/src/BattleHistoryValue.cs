@@ -18,10 +18,9 @@ public class BattleHistoryValue : ASingleValue, IBattleHistoryValue
 	public uint				RevengeCount_		= 0;
 
 	/// <summary>
-	/// Tier objects start null, so readers must check them before use. The numeric fields start at
-	/// 0 instead.
+	/// Tiers start at the enum's 0, like the numeric fields.
 	/// </summary>
-	public AccountTier		PlayerTier_			= null;
+	public AccountTier		PlayerTier_			= 0;
 	public uint				PlayerTierPt_		= 0;
 	public uint				PlayerLevel_		= 0;
 	public uint				PlayerCharacter_	= 0;
@@ -41,7 +40,7 @@ public class BattleHistoryValue : ASingleValue, IBattleHistoryValue
 	public string			EnemyName_			= null;
 	public string           EnemyNick_          = null;
 	public uint				EnemyRank_			= 0;
-	public AccountTier		EnemyTier_			= null;
+	public AccountTier		EnemyTier_			= 0;
 	public uint				EnemyTierPt_		= 0;
 	public uint				EnemyLevel_			= 0;
 	public uint				EnemyCharacterLv_	= 0;

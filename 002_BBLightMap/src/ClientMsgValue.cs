@@ -1,13 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Declared in the same file. Readers get the eClientMsg without access to the writable field.
-/// </summary>
-public interface IClientMsgValue : ISingleValue
-{
-    eClientMsg ClientMsg { get; }
-}
-
 public class  ClientMsgValue :ASingleValue,IClientMsgValue
 {
     #region field

@@ -1,18 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Declared in the same file as its implementation. Readers get the character, weapon and skin
-/// indexes without the writable fields.
-/// </summary>
-public interface IDisplayCharacterValue : ISingleValue
-{
-    #region property
-    uint CharIdx { get; }
-    uint WeaponIdx { get; }
-    uint SkinIdx { get; }
-    #endregion property
-}
-
 public class DisplayCharacterValue : ASingleValue, IDisplayCharacterValue
 {
     #region field

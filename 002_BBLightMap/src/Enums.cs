@@ -617,3 +617,125 @@ public enum HitSwing
     Multiple = 4,
     Num_Of_Type = 5
 }
+
+/// <summary>
+/// Gift box kinds; a tourney reward is a small or a big box.
+/// </summary>
+public enum eGiftBox
+{
+    None,
+    Tourney_Small,
+    Tourney_Big,
+}
+
+/// <summary>
+/// Tourney grades, as the server's tournament_type numbers them.
+/// </summary>
+public enum eTourneyType
+{
+    None,
+    Rare,
+    Hero,
+    Legend,
+}
+
+/// <summary>
+/// Messages the client shows on its own, without a server error.
+/// </summary>
+public enum eClientMsg
+{
+    None,
+    LackGold,
+    LackRuby,
+    LackAP,
+    AccountLinkFail,
+    AccountLinkOffer,
+}
+
+public enum eItemGrade
+{
+}
+
+public enum eBoxState
+{
+}
+
+/// <summary>
+/// Shop of a product: the product table's shop index.
+/// </summary>
+public enum eShop
+{
+    None,
+    Gacha,
+    Character,
+    Skin,
+    Gold,
+    Ruby,
+    Ap,
+    Weapon,
+    EnchantStone,
+    Card,
+}
+
+public enum eLevelOfDifficulty
+{
+}
+
+public enum eLanguage
+{
+}
+
+/// <summary>
+/// Kind of an item: the item table's Slot.
+/// </summary>
+public enum eItemType
+{
+    Weapon,
+    Skill,
+    Other,
+}
+
+/// <summary>
+/// What a gacha gave.
+/// </summary>
+public enum eGachaItem
+{
+    None,
+    Gold,
+    Ruby,
+    Skill,
+}
+
+public enum eDailyQuestType
+{
+}
+
+public enum SkillBuffType
+{
+}
+
+public enum SigSection
+{
+}
+
+public enum AggrSliderInputPlayer
+{
+}
+
+public enum NewInfoType
+{
+    Exp,
+    Gold,
+    Ruby,
+    Stone,
+}
+
+/// <summary>
+/// How an account signs in: its acct_type on the wire (0 is the game's own id).
+/// </summary>
+public enum eLoginType
+{
+    None,
+    Google,
+    Facebook,
+}

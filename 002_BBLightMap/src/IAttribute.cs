@@ -55,23 +55,3 @@ public interface IAttribute {
 	void InitializeAttr( ParamPlayerData playerData );
 }
 
-// 밸런스 시트에 사용되는 계수의 랜덤 값
-public class MinMaxValue
-{
-	public float MinValue { get; private set; }
-	public float MaxValue { get; private set; }
-
-	/// <summary>
-	/// The default range is 0 to 0, so an unset value gives zero at either end.
-	/// </summary>
-	public MinMaxValue()
-	{
-		MinValue = MaxValue = 0;
-	}
-
-	public MinMaxValue( float min, float max )
-	{
-		MinValue = min;
-		MaxValue = max;
-	}
-}

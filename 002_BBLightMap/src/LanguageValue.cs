@@ -1,10 +1,5 @@
 using UnityEngine;
 
-public interface ILanguageValue : ISingleValue
-{
-    eLanguage LanguageType { get; }
-}
-
 public class LanguageValue : ASingleValue, ILanguageValue
 {
     #region field

@@ -74,7 +74,7 @@ public struct MinMaxValue
 	/// toward it. Example: min 10, max 20, armor 5, concentration 0.5, additionalDmg 2 gives a draw
 	/// in 14.5..17. The result is never below 0.
 	/// </summary>
-	public float GetValue(float additionalDmg, float deff_armor, float concentration = 0)
+	public float GetValue(float additionalDmg, float deff_armor = 0, float concentration = 0)
 	{
 		float realMaxDamage = Mathf.Max(minVal_, maxVal_ - deff_armor);
 		float realMinDamage = Mathf.Min(realMaxDamage, minVal_ + (realMaxDamage - minVal_)*concentration);

@@ -1,0 +1,6 @@
+/// <summary>
+/// One attack of a character or monster, as the attack tables describe it.
+/// </summary>
+public class AttackInfo
+{
+}

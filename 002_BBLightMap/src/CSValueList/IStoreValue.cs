@@ -1,0 +1,6 @@
+/// <summary>
+/// Anything the store holds: a single value or a list of values.
+/// </summary>
+public interface IStoreValue
+{
+}

@@ -1,0 +1,5 @@
+public interface IOneStoreIAPValue : ISingleValue, IStoreValue
+{
+    string TID { get; }
+    ulong Bill_Product_ID { get; }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IOwnSelectCharacterScrollValue : ISingleValue, IStoreValue
+{
+    int OwnSelectCharacterIndex { get; }
+    uint OwnSelectCharcterSkinIndex { get; }
+}

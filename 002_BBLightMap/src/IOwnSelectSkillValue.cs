@@ -1,0 +1,4 @@
+public interface IOwnSelectSkillValue : ISingleValue, IStoreValue
+{
+    int OwnSelectSkillIndex { get; }
+}

@@ -1,0 +1,4 @@
+public interface IPVPMapInfoValue : ISingleValue, IStoreValue
+{
+    string MapName { get; }
+}

@@ -1,0 +1,5 @@
+public interface IRageValue : ISingleValue, IStoreValue
+{
+    float CurrRatio { get; }
+    int HasUltimate { get; }
+}

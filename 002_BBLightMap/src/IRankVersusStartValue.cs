@@ -1,0 +1,5 @@
+public interface IRankVersusStartValue : ISingleValue, IStoreValue
+{
+    bool Result { get; }
+    string OpponentName { get; }
+}

@@ -1,0 +1,4 @@
+public interface IRealTimePVPQueueQuickMatchCancelValue : ISingleValue, IStoreValue
+{
+    uint Reason { get; }
+}

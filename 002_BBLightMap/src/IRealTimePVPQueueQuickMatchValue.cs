@@ -1,0 +1,6 @@
+public interface IRealTimePVPQueueQuickMatchValue : ISingleValue, IStoreValue
+{
+    bool IsQueue { get; }
+    bool IsConnecting { get; }
+    bool IsHostConnected { get; }
+}

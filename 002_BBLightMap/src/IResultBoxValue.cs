@@ -1,0 +1,7 @@
+public interface IResultBoxValue : ISingleValue, IStoreValue
+{
+    uint BoxIndex { get; }
+    eBoxState BoxState { get; }
+    uint ItemIndex { get; }
+    uint AcquiredGold { get; }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IReturnGiftPageValue : ISingleValue, IStoreValue
+{
+    eUIPage ReturnPage { get; }
+}

@@ -1,0 +1,4 @@
+public interface ISelectArenaSkillSlotValue : ISingleValue, IStoreValue
+{
+    uint CardIndex { get; }
+}

@@ -1,0 +1,5 @@
+public interface ISelectSkillSlotValue : ISingleValue, IStoreValue
+{
+    UnityEngine.GameObject BeforeSlot { get; }
+    UnityEngine.GameObject SelctSlot { get; }
+}

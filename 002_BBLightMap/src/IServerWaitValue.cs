@@ -1,0 +1,4 @@
+public interface IServerWaitValue : ISingleValue, IStoreValue
+{
+    bool IsWait { get; }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface ISocketIndexValue : ISingleValue, IStoreValue
+{
+    uint SocketIndex { get; }
+}

@@ -1,0 +1,6 @@
+public interface ISpinChargerValue : ISingleValue, IStoreValue
+{
+    bool IsCharging { get; }
+    float AngleCharged { get; }
+    bool IsMaxCharged { get; }
+}

@@ -1,0 +1,5 @@
+public interface IStageIndexValue : ISingleValue, IStoreValue
+{
+    int StageIndex { get; }
+    int MissionIndex { get; }
+}

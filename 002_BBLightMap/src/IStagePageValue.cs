@@ -1,0 +1,5 @@
+public interface IStagePageValue : ISingleValue, IStoreValue
+{
+    int currStageIndex { get; }
+    int maxStageIndex { get; }
+}

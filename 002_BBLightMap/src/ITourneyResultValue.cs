@@ -1,0 +1,5 @@
+public interface ITourneyResultValue : ISingleValue, IStoreValue
+{
+    bool IsWin { get; }
+    int Exp { get; }
+}

@@ -1,0 +1,5 @@
+public interface ITourneyRewardValue : ISingleValue, IStoreValue
+{
+    int Exp { get; }
+    eGiftBox BoxType { get; }
+}

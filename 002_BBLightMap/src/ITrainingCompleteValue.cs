@@ -1,0 +1,4 @@
+public interface ITrainingCompleteValue : ISingleValue, IStoreValue
+{
+    bool IsTrainingComplete { get; }
+}

@@ -1,0 +1,4 @@
+public interface IWeaponScrollValue : ISingleValue, IStoreValue
+{
+    int SelectWeaponIndex { get; }
+}
