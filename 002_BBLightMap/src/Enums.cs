@@ -739,3 +739,32 @@ public enum eLoginType
     Google,
     Facebook,
 }
+
+/// <summary>
+/// The match mode a battle was set up for.
+/// </summary>
+public enum eMode
+{
+    None,
+    AsyncPVP,
+    Tourney,
+}
+
+/// <summary>
+/// Mission difficulty; 1 is the tutorial list, so the difficulties follow it.
+/// </summary>
+public enum eDifficulty
+{
+    Easy = 2,
+    Normal,
+    Hard,
+}
+
+/// <summary>
+/// How a battle ended, as reported to the server.
+/// </summary>
+public enum eCallBackType
+{
+    None,
+    Dead,
+}
