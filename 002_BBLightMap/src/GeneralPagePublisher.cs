@@ -33,8 +33,8 @@ public class GeneralPagePublisher : MonoBehaviour
         yield return null;
         yield return null;
 
-        // For packet type 12 and Error.Success the event name is
-        // "ErrorPacketType_12_Error_Success".
+        // For packet type 12 and Error.SUCCESS the event name is
+        // "ErrorPacketType_12_Error_SUCCESS".
         StringPooler.Init("ErrorPacketType_");
         StringPooler.Append((int)packetT);
         StringPooler.Append("_Error_");
@@ -56,7 +56,7 @@ public class GeneralPagePublisher : MonoBehaviour
     /// </summary>
     public void SetInitErrorCode()
     {
-        ErrorCodeVal.ErrorCode_ = cl_ms.Error.Success;        
+        ErrorCodeVal.ErrorCode_ = cl_ms.Error.SUCCESS;        
     }
 
     public void SetExitPopup(bool flag)

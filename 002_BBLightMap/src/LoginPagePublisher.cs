@@ -32,12 +32,12 @@ public class LoginPagePublisher : MonoBehaviour
     }
 
     /// <summary>
-    /// Only AccountNotInitialized on a login reply reaches LoginErrorVal; all other packet types
+    /// Only ERR_ACCOUNT_NOT_FOUND on a login reply reaches LoginErrorVal; all other packet types
     /// and codes are ignored here.
     /// </summary>
     public void SetErrorCode(ushort packetType, cl_ms.Error error)
     {
-        if(packetType == Recv_MC_LoginRes.Type && error == cl_ms.Error.AccountNotInitialized)
+        if(packetType == Recv_MC_LoginRes.Type && error == cl_ms.Error.ERR_ACCOUNT_NOT_FOUND)
         {
             LoginErrorVal.LoginError_ = error;
             LoginErrorVal.OnRefresh(true);

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System;
 using System.Collections.Generic;
-using cs = cl_socket;
 
 public class UITourneyPublisher : MonoBehaviour{
 	
@@ -50,7 +49,7 @@ public class UITourneyPublisher : MonoBehaviour{
 		tourneyInfoVal.OnRefresh(true);
 	}
 	
-	public void Set(cs.cl_ms.Recv_MC_CheckTourneyRes packet) {
+	public void Set(cl_ms.Recv_MC_CheckTourneyRes packet) {
 		tourneyInfoVal.Curr_Win_ = packet.curr_win;
 		tourneyInfoVal.Curr_Lose_ = packet.curr_lose;
 		tourneyInfoVal.Total_Fight_ = packet.total_fight_count;
@@ -60,7 +59,7 @@ public class UITourneyPublisher : MonoBehaviour{
 		tourneyInfoVal.OnRefresh(true);
 	}
 	
-	public void Set(cs.cl_ms.Recv_MC_StartTourneyRes packet) {
+	public void Set(cl_ms.Recv_MC_StartTourneyRes packet) {
 		tourneyInfoVal.Tournament_Type_ = (eTourneyType)packet.tourney_type;
 		tourneyInfoVal.OnRefresh(true);
 	}
@@ -69,7 +68,7 @@ public class UITourneyPublisher : MonoBehaviour{
 	/// Sets up a tourney match on the async PvP scene: the player's own params, the opponent's
 	/// account and gear, then the tier-specific arena map.
 	/// </summary>
-	public void Set(cs.cl_ms.Recv_MC_StartTourneyMatchRes packet) {
+	public void Set(cl_ms.Recv_MC_StartTourneyMatchRes packet) {
 		UIStaticValue.GameMode = eMode.Tourney;
 		
 		paramScene.SceneName_ = BBDataTable.DataTablePublisher.Instance.GetGameModeSceneName("AsyncPVP");
@@ -186,12 +185,12 @@ public class UITourneyPublisher : MonoBehaviour{
 		mapInfoVal.OnRefresh(true);
 	}
 	
-	public void Set(cs.cl_ms.Recv_MC_ResolveTourneyMatchRes packet) {
+	public void Set(cl_ms.Recv_MC_ResolveTourneyMatchRes packet) {
 		tourneyInfoVal.Curr_Win_ = packet.curr_win;
 		tourneyInfoVal.Curr_Lose_ = packet.curr_lose;
 	}
 	
-	public void Set(cs.cl_ms.Recv_MC_ResolveTourneyRes packet) {
+	public void Set(cl_ms.Recv_MC_ResolveTourneyRes packet) {
 		// Clearing the type marks the run as finished, so the history list no longer adds a row
 		// for the current run.
 		tourneyInfoVal.Tournament_Type_ = eTourneyType.None;
@@ -218,7 +217,7 @@ public class UITourneyPublisher : MonoBehaviour{
 	/// Appends to the list without clearing it, so InitTourneyHistory is needed before a fresh
 	/// listing.
 	/// </summary>
-	public void Set(cs.cl_ms.Recv_MC_ListHistoryTourneyRes packet) 
+	public void Set(cl_ms.Recv_MC_ListHistoryTourneyRes packet) 
 	{
 		//최신 한판 
 		//현재 진행중인 정보를 꼭 넣어줘야 한다. 
