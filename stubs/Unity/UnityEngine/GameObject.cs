@@ -81,6 +81,7 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() { return (T)(object)Live(typeof(T)).FirstOrDefault(); }
+        public Component GetComponent(Type type) { return Live(type).FirstOrDefault(); }
         public T[] GetComponents<T>() { return Live(typeof(T)).Cast<T>().ToArray(); }
 
         internal IEnumerable<GameObject> Descendants(bool includeInactive)
