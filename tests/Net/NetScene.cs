@@ -1,0 +1,119 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+
+namespace Tests.Net
+{
+    /// <summary>
+    /// The first scene's network part (setting, server info, BBNet, the publishers and their values,
+    /// the owner's store values), pointed at a server on this machine.
+    /// </summary>
+    class NetScene : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "bbnet-" + Guid.NewGuid().ToString("N"));
+        public GeneralPagePublisher General;
+        public LoginPagePublisher Login;
+        public NetworkTimeValue Time;
+        public AccountValue Account;
+
+        public NetScene(int port, float keepAliveSeconds = 1000f)
+        {
+            Host.Reset();
+            Directory.CreateDirectory(Dir);
+            File.WriteAllText(Path.Combine(Dir, "ServerInfo.txt"), "eTest 127.0.0.1 " + port + "\n");
+            Host.ResourcesPath = Dir;
+            var store = new GameObject("Store").AddComponent<StoreManager>();
+            Account = Node<AccountValue>(store, "_General/Owner/Account");
+            General = new GameObject("General").AddComponent<GeneralPagePublisher>();
+            General.ErrorCodeVal = General.gameObject.AddComponent<ErrorCodeValue>();
+            General.ServerWaitVal = General.gameObject.AddComponent<ServerWaitValue>();
+            General.ClientMsgVal = General.gameObject.AddComponent<ClientMsgValue>();
+            General.ExitGameVal = General.gameObject.AddComponent<ExitGameValue>();
+            var info = new GameObject("ServerInfo").AddComponent<GParamServerInfo>();
+            Login = new GameObject("Login").AddComponent<LoginPagePublisher>();
+            Login.loginVal_ = Node<LoginValue>(store, "Pages/Login");
+            Login.LoginErrorVal = Login.gameObject.AddComponent<LoginErrorValue>();
+            Login.serverInfoVal_ = info;
+            var time = new GameObject("Time").AddComponent<NetworkTimePublisher>();
+            Time = time.timeVal = time.gameObject.AddComponent<NetworkTimeValue>();
+            var net = new GameObject("Net");
+            net.SetActive(false);
+            var bbnet = net.AddComponent<BBNet>();
+            bbnet.serverInfo = info;
+            bbnet.keepAliveSeconds = keepAliveSeconds;
+            net.SetActive(true);
+        }
+
+        static T Node<T>(StoreManager store, string path) where T : Component
+        {
+            Transform parent = store.transform;
+            foreach (string name in path.Split('/'))
+            {
+                Transform child = parent.Find(name) ?? new GameObject(name).transform;
+                child.parent = parent;
+                parent = child;
+            }
+            return parent.gameObject.AddComponent<T>();
+        }
+
+        /// <summary>Runs frames until the condition holds (false after five seconds).</summary>
+        public static bool Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Host.Step(1f / 30f);
+                Thread.Sleep(2);
+            }
+            return true;
+        }
+
+        public static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
+            BBNet.handler = null;
+            Host.Reset();
+            Directory.Delete(Dir, true);
+        }
+    }
+
+    /// <summary>The stand-in master server (stubs/server) as a child process on a free port.</summary>
+    class StandInServer : IDisposable
+    {
+        public readonly int Port = NetScene.FreePort();
+        public readonly string World = Path.GetTempFileName();
+        readonly Process process_;
+
+        public StandInServer(string world)
+        {
+            File.WriteAllText(World, world);
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.exe");
+            process_ = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " \"" + World + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            var listening = new ManualResetEvent(false);
+            process_.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("listening")) listening.Set(); };
+            process_.BeginOutputReadLine();
+            listening.WaitOne(10000);
+        }
+
+        public void Dispose()
+        {
+            if (!process_.HasExited) process_.Kill();
+            process_.WaitForExit();
+            File.Delete(World);
+        }
+    }
+}
