@@ -74,6 +74,42 @@ namespace Tests.Net
         }
 
         [Fact]
+        public void The_replies_fill_the_owners_characters_weapons_and_skills_and_an_equipped_weapon_is_the_characters()
+        {
+            string world = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
+                + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\nMC_LIST_CHARACTER_RES.list[1].slot_item_id[0] = 7002\n"
+                + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
+                + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n"
+                + "MC_LIST_INVENTORY_RES.list[2].item_id = 7003\nMC_LIST_INVENTORY_RES.list[2].item_index = 30001\n"
+                + "MC_LIST_INVENTORY_RES.list[3].item_id = 7004\nMC_LIST_INVENTORY_RES.list[3].item_index = 6001\nMC_SELECT_CHARACTER_RES.curr_char_id = 1002\n";
+            using (var server = new StandInServer(world))
+            using (var scene = new NetScene(server.Port))
+            {
+                var results = new System.Collections.Generic.List<bool>();
+                BBNet.handler.ReqCharacterList(results.Add);
+                BBNet.handler.ReqInventoryList(results.Add);
+                BBNet.handler.ReqUseItem(7001, 1001, results.Add);
+                Assert.True(NetScene.Until(() => results.Count == 3));
+                IListValue chars = scene.Store.GetList("_General.Owner.CharList");
+                IListValue weapons = scene.Store.GetList("_General.Owner.Weapon");
+                var rep = scene.Store.GetSingle("_General.Owner.RepChar") as ICharacterValue;
+
+                Assert.Equal(new[] { true, true, true }, results);
+                Assert.Equal(2, chars.Count);
+                Assert.Equal(new ulong[] { 7001, 7002 }, new[] { (weapons.Get(0) as IItemValue).ItemID, (weapons.Get(1) as IItemValue).ItemID });
+                Assert.Equal(30001u, (scene.Store.GetList("_General.Owner.Skill").Get(0) as ISkillValue).SkillIndex);
+                Assert.Equal(50201u, (chars.Get(1) as ICharacterValue).WeaponIndex);
+                Assert.Equal(1001ul, rep.CharID);
+                Assert.Equal(7001ul, rep.WeaponID);
+
+                BBNet.handler.ReqCharacterSelect(1002, results.Add);
+                Assert.True(NetScene.Until(() => results.Count == 4));
+                Assert.Equal(1002ul, (scene.Store.GetSingle("_General.Owner.RepChar") as ICharacterValue).CharID);
+                Assert.Empty(Host.Exceptions);
+            }
+        }
+
+        [Fact]
         public void J12_OnDisConnect_closes_and_a_server_that_goes_away_is_noticed()
         {
             var server = new StandInServer("");

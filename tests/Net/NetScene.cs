@@ -10,7 +10,7 @@ namespace Tests.Net
 {
     /// <summary>
     /// The first scene's network part (setting, server info, BBNet, the publishers and their values,
-    /// the owner's store values), pointed at a server on this machine.
+    /// the owner's store values) with the game's Resources, pointed at a server on this machine.
     /// </summary>
     class NetScene : IDisposable
     {
@@ -19,15 +19,24 @@ namespace Tests.Net
         public LoginPagePublisher Login;
         public NetworkTimeValue Time;
         public AccountValue Account;
+        public StoreManager Store;
 
         public NetScene(int port, float keepAliveSeconds = 1000f)
         {
             Host.Reset();
-            Directory.CreateDirectory(Dir);
+            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(Dir, file.Substring(resources.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
             File.WriteAllText(Path.Combine(Dir, "ServerInfo.txt"), "eTest 127.0.0.1 " + port + "\n");
             Host.ResourcesPath = Dir;
-            var store = new GameObject("Store").AddComponent<StoreManager>();
-            Account = Node<AccountValue>(store, "_General/Owner/Account");
+            Store = new GameObject("Store").AddComponent<StoreManager>();
+            Account = Node<AccountValue>(Store, "_General/Owner/Account");
+            Node<CharacterValue>(Store, "_General/Owner/RepChar");
+            foreach (string list in new[] { "CharList", "Weapon", "Skill" }) Node<ListValue>(Store, "_General/Owner/" + list);
             General = new GameObject("General").AddComponent<GeneralPagePublisher>();
             General.ErrorCodeVal = General.gameObject.AddComponent<ErrorCodeValue>();
             General.ServerWaitVal = General.gameObject.AddComponent<ServerWaitValue>();
@@ -35,7 +44,7 @@ namespace Tests.Net
             General.ExitGameVal = General.gameObject.AddComponent<ExitGameValue>();
             var info = new GameObject("ServerInfo").AddComponent<GParamServerInfo>();
             Login = new GameObject("Login").AddComponent<LoginPagePublisher>();
-            Login.loginVal_ = Node<LoginValue>(store, "Pages/Login");
+            Login.loginVal_ = Node<LoginValue>(Store, "Pages/Login");
             Login.LoginErrorVal = Login.gameObject.AddComponent<LoginErrorValue>();
             Login.serverInfoVal_ = info;
             var time = new GameObject("Time").AddComponent<NetworkTimePublisher>();
