@@ -1,0 +1,6 @@
+/// <summary>
+/// The skill a buff comes from.
+/// </summary>
+public interface ISkillAbilityInfo
+{
+}

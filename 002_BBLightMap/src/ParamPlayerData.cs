@@ -1,0 +1,6 @@
+/// <summary>
+/// The player's battle data handed to the attributes on set-up.
+/// </summary>
+public class ParamPlayerData
+{
+}
