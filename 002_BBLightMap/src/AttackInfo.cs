@@ -3,4 +3,5 @@
 /// </summary>
 public class AttackInfo
 {
+	public AttackType type;
 }
