@@ -1,0 +1,4 @@
+// The game's shared helpers' namespace (ShapeBtn imports it; nothing from it is used yet).
+namespace BBCommon
+{
+}
