@@ -440,6 +440,10 @@ public class MonsterMachineMgr : MonoBehaviour {
 
         //ランダム
         int currentPattern = LottoPattern();
+        // 0 is LottoPattern's failure (already logged); no key 0 exists.
+        if (currentPattern == 0){
+            return;
+        }
 
         if (currentPattern < patternLevel){
             currState = attackDic[currentPattern];
