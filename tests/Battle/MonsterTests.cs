@@ -193,6 +193,26 @@ namespace Tests.Battle
         }
 
         [Fact]
+        public void The_base_info_from_the_tables_sets_the_controller_radius_at_most_0_8_and_every_machine_s_base_range()
+        {
+            Host.ResourcesPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            var root = new GameObject("Orc");
+            var body = root.AddComponent<CharacterController>();
+            var ai = new GameObject("AI");
+            ai.transform.parent = root.transform;
+            var machines = new[] { Machine(ai, "Idle"), Machine(ai, "Idle") };
+            var main = ai.AddComponent<MonsterMainControl>();
+
+            main.Initialize("M002");
+            Assert.Equal(0.8f, body.radius);
+            Assert.All(machines, m => Assert.Equal(2.5f, P(m, "BaseRange")));
+            main.Initialize(1u);
+            Assert.Equal(0.5f, body.radius);
+            Assert.Equal(1.6f, P(machines[1], "BaseRange"));
+            Assert.Empty(Host.Exceptions);
+        }
+
+        [Fact]
         public void Animation_sound_events_reach_the_sound_controller_s_sources_and_skill_flags_reach_the_machines()
         {
             var sound = new GameObject("Sound");
