@@ -29,7 +29,7 @@ public class ShapeWeaponManager : MonoBehaviour {
     }
 
 
-    private void Destroy() {
+    private void OnDestroy() {
         Resources.UnloadUnusedAssets();
     }
 }

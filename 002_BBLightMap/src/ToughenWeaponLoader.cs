@@ -28,7 +28,7 @@ public class ToughenWeaponLoader : MonoBehaviour
         }
     }
 
-    private void Destroy()
+    private void OnDestroy()
     {
         Resources.UnloadUnusedAssets();
     }
