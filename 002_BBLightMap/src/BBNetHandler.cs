@@ -388,12 +388,9 @@ public partial class BBNetHandler : AMSToCLHandler
     }
 
     /// <summary>
-    /// The first page of the inventory (start_item_id 0) starts the owner's weapon and skill lists
-    /// again; a character's weapon takes its index from the listed item.
-    /// </summary>
-    /// <summary>
-    /// The first page of the inventory (start_item_id 0) starts the owner's weapon and skill lists
-    /// again, sorted by the item table's slot; a character's weapon takes its index from the item.
+    /// InventoryPagePublisher fills the item lists (its WeaponList is the owner's weapon list). The
+    /// first page (start_item_id 0) starts the owner's skill list again; a listed weapon that a
+    /// character holds is marked equipped and gives that character's weapon its index.
     /// </summary>
     public override Result On_MC_ListInventoryRes(Recv_MC_ListInventoryRes packet)
     {
@@ -403,39 +400,25 @@ public partial class BBNetHandler : AMSToCLHandler
             ListValue weapons = OwnerList("Weapon");
             ListValue skills = OwnerList("Skill");
             ListValue chars = OwnerList("CharList");
-            if (packet.start_item_id == 0)
-            {
-                weapons.Clear();
-                skills.Clear();
-            }
+            if (packet.start_item_id == 0) skills.Clear();
             foreach (Recv_MC_ListInventoryRes.Struct_list i in packet.list)
             {
-                eItemType slot = (eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(i.item_index);
-                if (slot == eItemType.Weapon)
+                if ((eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(i.item_index) != eItemType.Skill) continue;
+                SkillValue s = skills.Get<SkillValue>(skills.Count);
+                s.SkillID_ = i.item_id;
+                s.SkillIndex_ = i.item_index;
+                s.Level_ = i.item_level;
+                s.Amount_ = i.amount;
+            }
+            for (int w = 0; w < weapons.Count; ++w)
+            {
+                ItemValue v = weapons.Get(w) as ItemValue;
+                for (int j = 0; j < chars.Count; ++j)
                 {
-                    ItemValue v = weapons.Get<ItemValue>(weapons.Count);
-                    v.ItemID_ = i.item_id;
-                    v.ItemIndex_ = i.item_index;
-                    v.ItemType_ = slot;
-                    v.Amount_ = i.amount;
-                    v.Level_ = i.item_level;
-                    v.Exp_ = i.item_exp;
-                    v.Sockets_ = i.socketed_item_index;
-                    for (int j = 0; j < chars.Count; ++j)
-                    {
-                        CharacterValue c = chars.Get(j) as CharacterValue;
-                        if (c.WeaponID != i.item_id) continue;
-                        v.IsEquip_ = true;
-                        c.WeaponIndex_ = i.item_index;
-                    }
-                }
-                else if (slot == eItemType.Skill)
-                {
-                    SkillValue s = skills.Get<SkillValue>(skills.Count);
-                    s.SkillID_ = i.item_id;
-                    s.SkillIndex_ = i.item_index;
-                    s.Level_ = i.item_level;
-                    s.Amount_ = i.amount;
+                    CharacterValue c = chars.Get(j) as CharacterValue;
+                    if (c.WeaponID != v.ItemID) continue;
+                    v.IsEquip_ = true;
+                    c.WeaponIndex_ = v.ItemIndex;
                 }
             }
             weapons.OnRefresh(true);

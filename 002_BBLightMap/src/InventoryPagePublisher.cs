@@ -35,9 +35,38 @@ public class InventoryPagePublisher : MonoBehaviour
     }
     /// <summary>
     /// 데이터 셋팅 메서드
+    /// The first page of the inventory (start_item_id 0) starts the lists again. Every item goes
+    /// into WholeItemList, a weapon (the item table's Slot) into WeaponList too.
     /// </summary>
     public void Set(Recv_MC_ListInventoryRes packet)
     {
+        if (packet.start_item_id == 0)
+        {
+            WholeItemList.Clear();
+            WeaponList.Clear();
+        }
+        foreach (Recv_MC_ListInventoryRes.Struct_list item in packet.list)
+        {
+            eItemType type = (eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(item.item_index);
+            SetItem(WholeItemList.Get<ItemValue>(WholeItemList.Count), item, type);
+            if (type == eItemType.Weapon)
+            {
+                SetItem(WeaponList.Get<ItemValue>(WeaponList.Count), item, type);
+            }
+        }
+        WholeItemList.OnRefresh(true);
+        WeaponList.OnRefresh(true);
+    }
+
+    static void SetItem(ItemValue v, Recv_MC_ListInventoryRes.Struct_list item, eItemType type)
+    {
+        v.ItemID_ = item.item_id;
+        v.ItemIndex_ = item.item_index;
+        v.ItemType_ = type;
+        v.Amount_ = item.amount;
+        v.Level_ = item.item_level;
+        v.Exp_ = item.item_exp;
+        v.Sockets_ = item.socketed_item_index;
     }
 
     /// <summary>

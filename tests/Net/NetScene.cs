@@ -47,6 +47,10 @@ namespace Tests.Net
             Login.loginVal_ = Node<LoginValue>(Store, "Pages/Login");
             Login.LoginErrorVal = Login.gameObject.AddComponent<LoginErrorValue>();
             Login.serverInfoVal_ = info;
+            var inventory = new GameObject("Inventory").AddComponent<InventoryPagePublisher>();
+            inventory.WeaponList = Store.GetList("_General.Owner.Weapon") as ListValue;
+            foreach (var f in typeof(InventoryPagePublisher).GetFields())
+                if (f.GetValue(inventory) == null) f.SetValue(inventory, inventory.gameObject.AddComponent(f.FieldType));
             var time = new GameObject("Time").AddComponent<NetworkTimePublisher>();
             Time = time.timeVal = time.gameObject.AddComponent<NetworkTimeValue>();
             var net = new GameObject("Net");
@@ -105,6 +109,8 @@ namespace Tests.Net
     {
         public readonly int Port = NetScene.FreePort();
         public readonly string World = Path.GetTempFileName();
+        /// <summary>The server's output lines, one per request and reply.</summary>
+        public readonly System.Collections.Generic.List<string> Log = new System.Collections.Generic.List<string>();
         readonly Process process_;
 
         public StandInServer(string world)
@@ -113,7 +119,7 @@ namespace Tests.Net
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.exe");
             process_ = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port + " \"" + World + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             var listening = new ManualResetEvent(false);
-            process_.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("listening")) listening.Set(); };
+            process_.OutputDataReceived += (s, e) => { if (e.Data == null) return; lock (Log) Log.Add(e.Data); if (e.Data.StartsWith("listening")) listening.Set(); };
             process_.BeginOutputReadLine();
             listening.WaitOne(10000);
         }
