@@ -91,8 +91,8 @@ public class UILoginController : MonoBehaviour
     }
 
     /// <summary>
-    /// For each character whose WeaponID is 0, looks for an owned weapon matching its start weapon
-    /// index and sends an equip request. Each successful equip runs this scan again.
+    /// For the first character whose WeaponID is 0 and who owns its start weapon, sends an equip
+    /// request. Each successful equip runs this scan again.
     /// </summary>
     void SetCharacterItem()
     {
@@ -119,11 +119,14 @@ public class UILoginController : MonoBehaviour
                                 SetUseItem();
                             }
                         });
-                        // This break only leaves the weapon scan. Later characters are still
-                        // checked in the same pass.
+                        // One equip request at a time: its reply runs the scan again.
                         break;
                     }
                 }
+            }
+            if (set)
+            {
+                break;
             }
 
         }
