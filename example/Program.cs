@@ -1,16 +1,21 @@
 // The host's part, which Unity plays in the real game: it loads the first scene (scene.txt: objects with
 // the game's own components, fields filled as the scene would), runs frames with the stand-in's frame
-// step and passes the player's actions in from standard input, one a line:
-//   add PATH COMPONENT [member=value ...]   an object (made along PATH) with a component, fields filled
+// step, 30 a second as a device would, and passes the player's actions in from standard input, one a line:
+//   add PATH COMPONENT [member=value ...] [*]   an object (made along PATH) with a component, fields
+//                                           filled; * gives each field still empty that holds a game
+//                                           component a new one, on a child named after the field
 //   set PATH COMPONENT member value         type into a field or set a property
 //   call PATH COMPONENT method [args ...]   press a button / send an event
 //   frames N | wait SECONDS                 let time pass (frames of 1/30 s)
 //   key KEYCODE down|up                     press or release a key
 //   touch X Y PHASE                         a touch for the next frame
-//   show PATH COMPONENT                     print a component's public fields and properties
+//   active PATH true|false                  show or hide an object (a scene's hidden pages)
+//   show PATH COMPONENT                     print whether the object is shown, and a component's
+//                                           public fields and properties
 //   store DOTTED.PATH                       print a store value, or a list's entries
 // Values: numbers, true/false, enum names, text ("..." keeps spaces); @PATH is an object, @PATH#Type
-// a component of it, a,b,c an array or list. Every command is followed by one frame.
+// a component of it, a,b,c an array or list. Every command is followed by one frame; "frames" and "wait"
+// hold the next command back while the frames run. The game ends at the end of the input.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,7 +24,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
     const float Frame = 1f / 30f;
     const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -28,21 +33,38 @@ static class Program
 
     static void Main(string[] args)
     {
-        string dir = Path.GetDirectoryName(typeof(Program).Assembly.Location);
-        loadingScene = true;
-        foreach (string line in File.ReadAllLines(args.Length > 0 ? args[0] : Path.Combine(dir, "scene.txt"))) Run(line);
-        loadingScene = false;
-        foreach (GameObject go in pending) go.SetActive(true);
-        Host.Step(Frame);
-        string input;
-        while ((input = Console.ReadLine()) != null)
+        Load(args.Length > 0 ? args[0] : Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "scene.txt"));
+        var input = new System.Collections.Concurrent.BlockingCollection<string>();
+        new System.Threading.Thread(() => { string l; while ((l = Console.ReadLine()) != null) input.Add(l); input.CompleteAdding(); }) { IsBackground = true }.Start();
+        int hold = 0;
+        string line;
+        while (hold > 0 || !input.IsCompleted)
         {
-            Run(input);
+            if (hold > 0) hold--;
+            else if (input.TryTake(out line))
+            {
+                string[] w = Split(line);
+                if (w.Length == 2 && w[0] == "frames") hold = int.Parse(w[1]);
+                else if (w.Length == 2 && w[0] == "wait") hold = (int)Math.Ceiling(float.Parse(w[1]) / Frame);
+                else Run(line);
+            }
             Host.Step(Frame);
+            System.Threading.Thread.Sleep((int)(Frame * 1000));
         }
     }
 
-    static void Run(string line)
+    /// <summary>Builds the scene of the file (its objects wake together at the end) and runs its first frame.</summary>
+    public static void Load(string sceneFile)
+    {
+        pending.Clear();
+        loadingScene = true;
+        foreach (string line in File.ReadAllLines(sceneFile)) Run(line);
+        loadingScene = false;
+        foreach (GameObject go in pending) go.SetActive(true);
+        Host.Step(Frame);
+    }
+
+    public static void Run(string line)
     {
         string[] w = Split(line);
         if (w.Length == 0 || w[0].StartsWith("#")) return;
@@ -57,7 +79,8 @@ static class Program
                 case "wait": Host.Run(float.Parse(w[1]), Frame); break;
                 case "key": Host.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1]), w[2] == "down"); break;
                 case "touch": Host.SetTouches(new Touch { position = new Vector2(float.Parse(w[1]), float.Parse(w[2])), phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), w[3]) }); break;
-                case "show": Show(Component(w[1], w[2])); break;
+                case "active": Find(w[1], false).SetActive(bool.Parse(w[2])); break;
+                case "show": Console.WriteLine(w[1] + (Find(w[1], false).activeInHierarchy ? " (shown)" : " (hidden)")); Show(Component(w[1], w[2])); break;
                 case "store": Store(w[1]); break;
                 default: Console.WriteLine("? " + w[0]); break;
             }
@@ -120,11 +143,19 @@ static class Program
         bool wasActive = go.activeSelf && !loadingScene;
         if (wasActive) go.SetActive(false);
         Component c = go.AddComponent(TypeOf(w[2]));
-        foreach (string pair in w.Skip(3))
+        foreach (string pair in w.Skip(3).Where(p => p != "*"))
         {
             int eq = pair.IndexOf('=');
             Assign(c, pair.Substring(0, eq), pair.Substring(eq + 1));
         }
+        if (w.Contains("*"))
+            foreach (FieldInfo f in c.GetType().GetFields(All))
+                if (f.GetValue(c) == null && typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType.Assembly == c.GetType().Assembly)
+                {
+                    var child = new GameObject(f.Name);
+                    child.transform.parent = go.transform;
+                    f.SetValue(c, child.AddComponent(f.FieldType));
+                }
         if (wasActive) go.SetActive(true);
     }
 
