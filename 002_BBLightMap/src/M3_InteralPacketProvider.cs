@@ -2,7 +2,7 @@
 /// The UI's relay ("internal packets"): each member passes a screen's event to the publisher method
 /// or store value its name names.
 /// </summary>
-public class M3_InteralPacketProvider : MonoSingleton_Scene<M3_InteralPacketProvider>
+public partial class M3_InteralPacketProvider : MonoSingleton_Scene<M3_InteralPacketProvider>
 {
 	public GeneralPagePublisher generalPublisher;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The shop page's tabs: the tab last opened is shown, the one before it hidden.
 /// </summary>
-public class UIShopPageController : MonoBehaviour
+public partial class UIShopPageController : MonoBehaviour
 {
 	public GameObject GoldTab;
 	public GameObject RubyTab;
