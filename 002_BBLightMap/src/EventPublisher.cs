@@ -13,8 +13,14 @@ public class EventPublisher : MonoBehaviour
     public GParamPlayer paramPlayer;
     public GParamMonster paramMonster;
 
+    /// <summary>
+    /// The shown level-up is cleared, so the next one opens only its own popups.
+    /// </summary>
     public void SetInitLevelup()
     {
+        LevelupValue levelup = StoreManager.instance.GetSingle("Pages.Levelup.Levelup") as LevelupValue;
+        levelup.IsAccountLevelup_ = false;
+        levelup.IsCharacterLevelup_ = false;
     }
     public void SetTutorialGameStart()
     {

@@ -93,7 +93,7 @@ public class UIAchieveController : MonoBehaviour {
 		
 		IAchievementValue achieveInfo = subs[0].iValue as IAchievementValue;
 
-		if(achieveInfo.SlotNum == 0)
+		if(achieveInfo == null || achieveInfo.SlotNum == 0)
 			return;
 
 		// Moves the window back six entries, with a floor of 0. For example, a first slot of 10
@@ -119,9 +119,10 @@ public class UIAchieveController : MonoBehaviour {
 		}
 
 		float setCelloffset = 5;
-		// The offset in cells is 5, or SlotNum - 1 when setSlot is under 6. For example, SlotNum
-		// 15 gives 5 cells and SlotNum 10 gives 9 cells, each times cellHeight.
-		if(setSlot < 6)
+		// The offset in cells is 5, or SlotNum - 1 when the window starts at the first entry, so the
+		// entry that was first stays where it was. For example, SlotNum 15 gives 5 cells and SlotNum
+		// 4 gives 3 cells, each times cellHeight.
+		if(setSlot == 0)
 			setCelloffset = (achieveInfo.SlotNum - 1);
 		
 		float setOffset = setCelloffset * grid.cellHeight;
@@ -154,8 +155,9 @@ public class UIAchieveController : MonoBehaviour {
 		AchieveInfoSubs[] subs = achieveInfoRootObj.GetComponentsInChildren<AchieveInfoSubs>(true);
 		
 		IAchievementValue achieveInfo = subs[subs.Length-1].iValue as IAchievementValue;
-		// Stops when the last slot already holds an entry whose SlotNum equals the list count.
-		if(achieveInfo.SlotNum == achieveSortList.Count)
+		// Stops when the last slot is empty (the list ends before it) or already holds an entry whose
+		// SlotNum equals the list count.
+		if(achieveInfo == null || achieveInfo.SlotNum == achieveSortList.Count)
 		{
 			return;
 		}
