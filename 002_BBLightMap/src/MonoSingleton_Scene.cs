@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A component of which a scene holds at most one; instance finds it, or is null while the scene
-/// has none.
+/// has none. Subclasses hook in through OnAwake, OnStart and OnLeaveScene_.
 /// </summary>
 public class MonoSingleton_Scene<T> : MonoBehaviour where T : MonoBehaviour
 {
@@ -20,4 +20,12 @@ public class MonoSingleton_Scene<T> : MonoBehaviour where T : MonoBehaviour
             return instance_;
         }
     }
+
+    void Awake() { OnAwake(); }
+    void Start() { OnStart(); }
+    void OnDestroy() { OnLeaveScene_(); }
+
+    public virtual void OnAwake() { }
+    public virtual void OnStart() { }
+    protected virtual void OnLeaveScene_() { }
 }

@@ -5,8 +5,9 @@ using System.Collections.Generic;
 namespace BBLightMap
 {
     /// <summary>
-    /// Dims map_light for tone-down moments. Owners register through OnEnterToneDown and
-    /// OnLeaveToneDown: only the first enter dims, and only the last leave restores.
+    /// Dims map_light for tone-down moments and starts the tone controls found under
+    /// ToneControlRoot. Owners register through OnEnterToneDown and OnLeaveToneDown: only the first
+    /// enter dims, and only the last leave restores.
     /// </summary>
     public class LightmapManager : MonoSingleton_Scene<LightmapManager>
     {
@@ -76,6 +77,7 @@ namespace BBLightMap
 
         public override void OnStart()
         {
+            _Recursively(ToneControlers, ToneControlRoot);
         }
 
         protected override void OnLeaveScene_()
@@ -96,11 +98,13 @@ namespace BBLightMap
                 case TriggerType.ToneRecover:
                 case TriggerType.MapRecover:
                     StartCoroutine(_ToneChange(default_intensity));
+                    foreach (var con in ToneControlers) con.OnDeactivate();
                     is_tone_down_ = false;
                     break;
                 case TriggerType.ToneDown:
                 case TriggerType.MapHide:
                     StartCoroutine(_ToneChange(tonedown_intencity));
+                    foreach (var con in ToneControlers) con.OnActivate();
                     is_tone_down_ = true;
                     break;
             }
