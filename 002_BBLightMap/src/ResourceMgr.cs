@@ -98,7 +98,8 @@ public class ResourceMgr : MonoBehaviour
 		// load finishes. Update's IsLoadedAsset check keeps a duplicate key from reaching Add.
 		yield return StartCoroutine(WWWSchedule.LoadBundle(name));
 
-		assetDic.Add(name, WWWSchedule.Bundle);
+		if(WWWSchedule.Bundle != null)
+			assetDic.Add(name, WWWSchedule.Bundle);
 		nowLoading = false;
 	}
 

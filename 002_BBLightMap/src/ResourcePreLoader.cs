@@ -64,7 +64,7 @@ public class ResourcePreLoader : MonoSingleton_Scene<ResourcePreLoader> {
 			var go = GameObject.Instantiate(prefab) as GameObject;
 			go.name = n;
 			go.transform.parent = transform;
-            transform.localPosition = Vector3.zero;
+            go.transform.localPosition = Vector3.zero;
             go.transform.localRotation = Quaternion.identity; 
 
 

@@ -70,7 +70,8 @@ public class SceneMgr : MonoBehaviour
 		// replace it.
 		yield return StartCoroutine(WWWSchedule.LoadBundle(name));
 		
-		assetDic.Add(name, WWWSchedule.Bundle);
+		if(WWWSchedule.Bundle != null)
+			assetDic.Add(name, WWWSchedule.Bundle);
 		nowLoading = false;
 	}
 	
@@ -89,7 +90,7 @@ public class SceneMgr : MonoBehaviour
 	}
 	
 	// Release AssetBundle
-	public void ReleaseScene()
+	public void ReleaseScene(string name)
 	{
 		if (assetDic.ContainsKey(name))
 		{

@@ -5,8 +5,8 @@ using System.Collections;
 public static class WWWSchedule
 {
 	/// <summary>
-	/// Holds only the latest successful load. Each call overwrites it, so callers read it right
-	/// after their own load.
+	/// Holds only the latest load, null when it failed. Each call overwrites it, so callers read it
+	/// right after their own load.
 	/// </summary>
 	private static AssetBundle bundle_;
 	public static AssetBundle Bundle
@@ -17,7 +17,7 @@ public static class WWWSchedule
 	public static IEnumerator LoadBundle(string name)
 	{
 		BBDebug.Log("Object Name : " + name);
-		var loadPath = "/storage/emulated/0/AssetBundle/";
+		var loadPath = ((TextAsset)Resources.Load("Settings/AssetBundleFolder")).text.Trim();
 		var filePath = loadPath + name + ".unity3d";
 		BBDebug.Log("Full Path : " + filePath);
 
@@ -26,10 +26,12 @@ public static class WWWSchedule
 			// Wait for download to complete
 			yield return www;
 			
+			bundle_ = null;
 			if(www.error != null)
 			{
-				// download error processing
-				throw new System.Exception("WWW download had an error:" + www.error);
+				// download error processing: logged, and the caller's queue goes on
+				BBDebug.LogError("WWW download had an error:" + www.error);
+				yield break;
 			}
 			
 			// asset set
