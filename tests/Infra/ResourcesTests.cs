@@ -84,5 +84,49 @@ namespace Tests.Infra
             }
             finally { Directory.Delete(dir, true); }
         }
+
+        [Fact]
+        public void J54_the_resource_manager_makes_itself_loads_from_resources_and_from_bundles_and_releases_them()
+        {
+            string cwd = Environment.CurrentDirectory, dir = Path.Combine(Path.GetTempPath(), "rm" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "AssetBundle"));
+            File.WriteAllText(Path.Combine(dir, "AssetBundle", "Sword_UI.unity3d"), "");
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                Add<ResourcePreLoader>(new GameObject("Preloader"), "prefabs", new List<string>(), "path", new List<string> { "UI/Layouts" });
+                Host.Step(0.02f);
+                var mgr = ResourceMgr.instance;
+                Assert.Equal("ResourceMgr", mgr.name);
+                var layout = (GameObject)mgr.LoadLayout(1);
+                Assert.Equal("UI/Layouts/Layout_Default", layout.name);
+                Assert.Equal(1000f, layout.transform.position.y);
+                mgr.ReleaseLayout();
+                Assert.False(layout.activeSelf);
+                Assert.NotNull(mgr.LoadLobby());
+                Assert.NotNull(mgr.LoadCharSoundBucket(0));
+                Assert.Null(mgr.LoadCharSoundBucket(1));
+                Assert.Null(mgr.LoadUICharacter(50101));
+
+                Define.BundleMode = true;
+                mgr.LoadAsset("Sword_UI");
+                mgr.LoadAsset("Axe_UI");
+                Assert.False(mgr.IsLoadedAllAsset());
+                Host.Run(0.1f, 0.02f);
+                Assert.True(mgr.IsLoadedAllAsset());
+                Assert.Equal("Sword_UI(Clone)", mgr.LoadUICharacter(50101).name);
+                mgr.ReleaseBundle("Sword_UI");
+                Assert.Null(mgr.LoadUICharacter(50101));
+                Assert.Empty(Host.Exceptions);
+            }
+            finally
+            {
+                Define.BundleMode = false;
+                UnityEngine.Object.Destroy(ResourceMgr.instance.gameObject);
+                Host.Step(0.02f);
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
