@@ -1,5 +1,4 @@
 using UnityEngine;
-using cl_GameLib;
 
 
 /// <summary>
