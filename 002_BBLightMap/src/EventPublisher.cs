@@ -1,4 +1,5 @@
 using UnityEngine;
+using cl_GameLib;
 
 
 /// <summary>
