@@ -36,7 +36,9 @@ public class InventoryPagePublisher : MonoBehaviour
     /// <summary>
     /// 데이터 셋팅 메서드
     /// The first page of the inventory (start_item_id 0) starts the lists again. Every item goes
-    /// into WholeItemList, a weapon (the item table's Slot) into WeaponList too.
+    /// into WholeItemList, a weapon (the item table's Slot) into WeaponList too; of the other items
+    /// a skin (one a character can wear: the table's EquippableCharacterIndex) into SkinList, the
+    /// rest (stones, runes, tickets) into MaterialItemList. Skill cards are the handler's.
     /// </summary>
     public void Set(Recv_MC_ListInventoryRes packet)
     {
@@ -44,6 +46,8 @@ public class InventoryPagePublisher : MonoBehaviour
         {
             WholeItemList.Clear();
             WeaponList.Clear();
+            SkinList.Clear();
+            MaterialItemList.Clear();
         }
         foreach (Recv_MC_ListInventoryRes.Struct_list item in packet.list)
         {
@@ -53,9 +57,16 @@ public class InventoryPagePublisher : MonoBehaviour
             {
                 SetItem(WeaponList.Get<ItemValue>(WeaponList.Count), item, type);
             }
+            else if (type == eItemType.Other)
+            {
+                ListValue list = BBDataTable.DataTablePublisher.Instance.GetItemEquippableCharacterIndex(item.item_index) != 0 ? SkinList : MaterialItemList;
+                SetItem(list.Get<ItemValue>(list.Count), item, type);
+            }
         }
         WholeItemList.OnRefresh(true);
         WeaponList.OnRefresh(true);
+        SkinList.OnRefresh(true);
+        MaterialItemList.OnRefresh(true);
     }
 
     static void SetItem(ItemValue v, Recv_MC_ListInventoryRes.Struct_list item, eItemType type)
@@ -66,6 +77,7 @@ public class InventoryPagePublisher : MonoBehaviour
         v.Amount_ = item.amount;
         v.Level_ = item.item_level;
         v.Exp_ = item.item_exp;
+        v.Grade_ = (eItemGrade)BBDataTable.DataTablePublisher.Instance.GetItemGrade(item.item_index);
         v.Sockets_ = item.socketed_item_index;
     }
 
@@ -120,6 +132,11 @@ public class InventoryPagePublisher : MonoBehaviour
 
         }
 
+        // The used item is marked equipped, in WholeItemList and in WeaponList.
+        foreach (ListValue list in new[] { WholeItemList, WeaponList })
+            for (int i = 0; i < list.Count; i++)
+                if (list.Get<ItemValue>(i).ItemID == packet.item_id) list.Get<ItemValue>(i).IsEquip_ = true;
+
         // Materials are dropped and both selections reset to index 0 after any successful non-skin
         // use, even when no equipped item matched.
         MaterialItemList.Clear();
@@ -127,6 +144,7 @@ public class InventoryPagePublisher : MonoBehaviour
         EquipSelectItemVal.ItemIndex_ = 0;
         SelectItemVal.ItemIndex_ = 0;
         WholeItemList.OnRefresh(true);
+        WeaponList.OnRefresh(true);
         EquipSelectItemVal.OnRefresh(true);
         SelectItemVal.OnRefresh(true);
         InventoryVal.OnRefresh(true);
