@@ -553,7 +553,9 @@ public class InventoryPagePublisher : MonoBehaviour
     }
 
     public void ClearMaterial()
-    {        
+    {
+        MaterialItemList.Clear();
+        MaterialItemList.OnRefresh(true);
     }
 
     public void SetConsumeItem(IItemValue itemVal)

@@ -75,6 +75,59 @@ namespace Tests.Screens
         }
 
         [Fact]
+        public void J27_picked_stones_are_spent_by_an_enhance_that_shows_the_item_the_server_raised()
+        {
+            using (var scene = new StartScene(World))
+            {
+                Assert.True(scene.LogIn("hero"));
+                InventoryPagePublisher inv = Inv;
+                inv.SetSelectEquipItem(Item(inv.WholeItemList, 0));
+                inv.SetConsumeItem(Item(inv.WholeItemList, 3));
+                inv.RemoveMaterial(Item(inv.WholeItemList, 3));
+                inv.SetConsumeItem(Item(inv.WholeItemList, 5));
+                inv.RemoveConsumeItem(Item(inv.WholeItemList, 5));
+                Assert.Equal(new ulong[] { 7005 }, Ids(inv.ConsumeItemList));
+                Assert.Equal(new ulong[] { 7007 }, Ids(inv.MaterialItemList));
+
+                // The server sends the raised item with the list first, as the publisher expects; a refused enhance shows nothing.
+                Push(scene, "push MC_ENCHANT_AITEM_RES\nMC_ENCHANT_AITEM_RES.result = 7\n");
+                Assert.False(inv.EnhanceResultVal.Result);
+                Push(scene, "MC_LIST_INVENTORY_RES.list[0].item_level = 2\npush MC_LIST_INVENTORY_RES\npush MC_ENCHANT_AITEM_RES\nMC_ENCHANT_AITEM_RES.enchanted_item_id = 7001\n");
+                Assert.True(inv.EnhanceResultVal.Result);
+                Assert.Equal(new uint[] { 50101, 2 }, new[] { inv.EnhanceItemVal.ItemIndex, inv.EnhanceItemVal.Level });
+                Assert.Equal(0, inv.ConsumeItemList.Count);
+                Assert.Equal(0, inv.MaterialItemList.Count);
+                Assert.Equal(0u, inv.EquipSelectItemVal.ItemIndex);
+                Assert.Empty(Host.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void J27_a_rune_socketed_and_removed_shows_on_the_selected_item_a_sold_stone_leaves_and_an_evolve_shows_the_new_item()
+        {
+            using (var scene = new StartScene(World))
+            {
+                Assert.True(scene.LogIn("hero"));
+                InventoryPagePublisher inv = Inv;
+                inv.SetSelectItem(Item(inv.WholeItemList, 4));
+                Push(scene, "MC_LIST_INVENTORY_RES.list[4].socketed_item_index[1] = 40001\npush MC_LIST_INVENTORY_RES\npush MC_SOCKET_ARUNE_RES\n"
+                    + "MC_SOCKET_ARUNE_RES.target_item_id = 7006\nMC_SOCKET_ARUNE_RES.socket_slot = 1\n");
+                Assert.Equal(40001u, inv.SelectItemVal.Sockets[1]);
+                Push(scene, "push MC_DESTROY_SOCKETED_RUNE_RES\nMC_DESTROY_SOCKETED_RUNE_RES.target_item_id = 7006\nMC_DESTROY_SOCKETED_RUNE_RES.socket_slot = 1\n");
+                Assert.Equal(0u, inv.SelectItemVal.Sockets[1]);
+
+                Push(scene, "push MC_SELL_AITEM_RES\nMC_SELL_AITEM_RES.item_id = 7007\n");
+                Assert.Equal(new ulong[] { 7005 }, Ids(inv.MaterialItemList));
+
+                Push(scene, "MC_LIST_INVENTORY_RES.list[0].item_index = 50102\npush MC_LIST_INVENTORY_RES\npush MC_EVOLVE_AITEM_RES\n"
+                    + "MC_EVOLVE_AITEM_RES.accquired_item_list[0].item_id = 7001\n");
+                Assert.True(inv.EvolveResultVal.Result);
+                Assert.Equal(50102u, inv.EvolveItemVal.ItemIndex);
+                Assert.Empty(Host.Exceptions);
+            }
+        }
+
+        [Fact]
         public void J28_the_login_gives_the_inventory_cap_and_an_extension_the_new_one()
         {
             using (var scene = new StartScene(World))
