@@ -3,14 +3,16 @@
 // step and passes the player's actions in from standard input, one a line:
 //   add PATH COMPONENT [member=value ...]   an object (made along PATH) with a component, fields filled
 //   set PATH COMPONENT member value         type into a field or set a property
-//   call PATH COMPONENT method [args ...]   press a button / send an event
+//   call PATH COMPONENT method [args ...]   press a button / send an event (prints what it returns)
 //   frames N | wait SECONDS                 let time pass (frames of 1/30 s)
 //   key KEYCODE down|up                     press or release a key
 //   touch X Y PHASE                         a touch for the next frame
-//   show PATH COMPONENT                     print a component's public fields and properties
+//   show PATH COMPONENT                     print a component's public fields and properties ("hidden":
+//                                           its object is not shown)
 //   store DOTTED.PATH                       print a store value, or a list's entries
 // Values: numbers, true/false, enum names, text ("..." keeps spaces); @PATH is an object, @PATH#Type
-// a component of it, a,b,c an array or list. Every command is followed by one frame.
+// a component of it, a,b,c an array or list, x:y[:z] a vector; other objects are made from one value.
+// Every command is followed by one frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -157,7 +159,14 @@ static class Program
             return parts.Length > 1 ? (object)go.GetComponent(TypeOf(parts[1])) : type == typeof(GameObject) ? (object)go : go.GetComponent(type);
         }
         if (type == typeof(string)) return text;
+        if (type == typeof(Vector2) || type == typeof(Vector3))
+        {
+            float[] v = text.Split(':').Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).Concat(new[] { 0f, 0f }).ToArray();
+            return type == typeof(Vector2) ? (object)new Vector2(v[0], v[1]) : new Vector3(v[0], v[1], v[2]);
+        }
         if (type.IsEnum) return Enum.Parse(type, text);
+        ConstructorInfo made = !type.IsClass ? null : type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 1);
+        if (made != null) return made.Invoke(new[] { Parse(made.GetParameters()[0].ParameterType, text) });
         return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -167,11 +176,13 @@ static class Program
             ?? throw new ArgumentException("no method " + method);
         object r = m.Invoke(target, m.GetParameters().Select((p, i) => Parse(p.ParameterType, args[i])).ToArray());
         if (r is IEnumerator routine) ((MonoBehaviour)target).StartCoroutine(routine);
+        else if (m.ReturnType != typeof(void)) Console.WriteLine("= " + Text(r));
     }
 
     static void Show(object target)
     {
-        Console.WriteLine(target.GetType().Name + ":");
+        var shown = target as Component;
+        Console.WriteLine(target.GetType().Name + (shown != null && !shown.gameObject.activeInHierarchy ? " (hidden)" : "") + ":");
         foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             Console.WriteLine("  " + f.Name + " = " + Text(f.GetValue(target)));
         foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
