@@ -51,6 +51,7 @@ public class AttackInput : MonoBehaviour
 
     private void AttackButtonPress()
     {
+        _isPress = true;
     }
 
     private void AttackButtonRelease()

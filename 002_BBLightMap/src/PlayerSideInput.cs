@@ -222,7 +222,7 @@ public class PlayerSideInput : MonoBehaviour
     {
         foreach ( var v in MonoSingleton_Scene<BBTouch.TouchFlicker>.instance.TouchList )
         {
-            if ( sideFilter_ == v.Side || sideFilter_ == SideType.Right ) {
+            if ( sideFilter_ == v.Side || sideFilter_ == SideType.All ) {
                 switch (v.Direction) {
                     case DirType.Up:    MaskThisFrame |= (int)APlayerInput.SigType.Flick_Left; break;
                     case DirType.Down:  MaskThisFrame |= (int)APlayerInput.SigType.Flick_Right; break;
