@@ -2,8 +2,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Opens (forward) or closes (reverse) a group of tweens together, after a delay, and tells its
-/// object OnToggle(this) when they start.
+/// Opens (forward, from the beginning) or closes (reverse) a group of tweens together, after a
+/// delay, and tells its object OnToggle(this) when they start.
 /// </summary>
 public class ControlTweens : MonoBehaviour
 {
@@ -43,7 +43,11 @@ public class ControlTweens : MonoBehaviour
 		forward_ = forward;
 		foreach (var t in tweens)
 		{
-			if (forward) t.PlayForward();
+			if (forward)
+			{
+				t.PlayForward();
+				t.ResetToBeginning();
+			}
 			else t.PlayReverse();
 		}
 		gameObject.SendMessage("OnToggle", this, SendMessageOptions.DontRequireReceiver);
