@@ -1,8 +1,10 @@
+using System;
 using cl_ms;
 
 /// <summary>
 /// The attendance and badge replies and the server's notices (level-ups, badges gained): they fill
-/// the attendance, achievement and level-up values and the owner's account and characters.
+/// the attendance, achievement and level-up values and the owner's account, AP and characters. AP
+/// counts up to the maximum, which it reaches at time_to_max_ap.
 /// </summary>
 public partial class BBNetHandler
 {
@@ -75,6 +77,12 @@ public partial class BBNetHandler
         levelup.BeforeAccountLevel_ = account.Level;
         levelup.AccountLevel_ = packet.level;
         levelup.MaxAP_ = packet.max_ap;
+        APValue ap = Owner("APValue") as APValue;
+        levelup.BeforeMaxAP_ = ap.MaxAP;
+        ap.MaxAP_ = packet.max_ap;
+        ap.APTimeToMax_ = packet.time_to_max_ap;
+        ap.CurrAP_ = (uint)Math.Min(packet.max_ap, ElsaTec.Util.GetCurrentAP((int)packet.max_ap, packet.time_to_max_ap, DateTime.Now));
+        ap.OnRefresh(true);
         account.Level_ = packet.level;
         account.Exp_ = packet.exp;
         account.OnRefresh(true);

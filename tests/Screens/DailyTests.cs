@@ -150,6 +150,7 @@ namespace Tests.Screens
                 ILevelupValue levelup = StartScene.Store<ILevelupValue>("Pages.Levelup.Levelup");
                 Assert.Equal(new uint[] { 5, 6, 3, 4 }, new[] { levelup.BeforeAccountLevel, levelup.AccountLevel, levelup.BeforeCharacterLevel, levelup.CharacterLevel });
                 Assert.Equal(6u, StartScene.Store<IAccountValue>("_General.Owner.Account").Level);
+                Assert.Equal(35u, StartScene.Store<IAPValue>("_General.Owner.APValue").CurrAP);
                 Assert.Equal(4u, StartScene.Store<ICharacterValue>("_General.Owner.RepChar").Level);
                 IAchievementValue badge = StoreManager.instance.GetList("Pages.Achievement.AchieveSortList").Get(0) as IAchievementValue;
                 Assert.True(badge.Clear && badge.NewAchieve);
@@ -163,6 +164,44 @@ namespace Tests.Screens
                 Assert.False(StartScene.Shown("UI/LevelupPopup"));
                 Assert.False(levelup.IsAccountLevelup || levelup.IsCharacterLevelup);
                 Assert.Empty(Host.Exceptions);
+            }
+        }
+
+        static void ClickAds(uint currAP)
+        {
+            APValue ap = StartScene.Store<APValue>("_General.Owner.APValue");
+            ap.MaxAP_ = 35;
+            ap.CurrAP_ = currAP;
+            Open("AdsPage", "Ads");
+            Program.Run("call UI/AdsPage UIAdsPageController ClickAdsBtn");
+            NetScene.Until(() => !StartScene.Shown("UI/AdsPage"));
+        }
+
+        [Fact]
+        public void J38_a_watched_ad_is_resolved_and_the_page_closes_to_the_main_page()
+        {
+            using (var scene = new StartScene(""))
+            {
+                ClickAds(20);
+                Assert.Equal(new[] { "rewardedVideo" }, UnityEngine.Advertisements.Advertisement.Shown);
+                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_RESOLVE_AD_REQ") && l.Contains("ad_index=1"));
+                Assert.True(StartScene.Shown("UI/MainPage"));
+                Assert.Equal(eUIPage.Main, UIStaticValue.UIPage);
+                Assert.Empty(Host.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void With_full_AP_the_ad_index_is_3_and_a_refused_start_closes_the_page_with_the_lack_of_AP_message()
+        {
+            using (var scene = new StartScene("MC_START_AD_RES.result = 1\n"))
+            {
+                ClickAds(35);
+                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_START_AD_REQ") && l.Contains("ad_index=3"));
+                Assert.Empty(UnityEngine.Advertisements.Advertisement.Shown);
+                Assert.True(StartScene.Shown("UI/ClientErrorPopup"));
+                Assert.Equal(eClientMsg.LackAP, Object.FindObjectsOfType<ClientMsgValue>()[0].ClientMsg);
+                Assert.Equal(0, scene.Requests("CM_RESOLVE_AD_REQ"));
             }
         }
 
