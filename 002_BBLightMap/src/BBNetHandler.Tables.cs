@@ -1,7 +1,7 @@
 using cl_ms;
 
 /// <summary>
-/// The replies that go to the shop, tourney and async-match publishers.
+/// The replies that go to the shop publisher.
 /// </summary>
 public partial class BBNetHandler
 {
@@ -15,19 +15,16 @@ public partial class BBNetHandler
         Each<UIShopPublisher>(p => p.Set(packet));
     }
 
+    /// <summary>
+    /// The owner pays the costs and gains the gold and rubies the purchase gave.
+    /// </summary>
     partial void ShopAndMatch(Recv_MC_BuyAProductRes packet)
     {
         Each<UIShopPublisher>(p => p.Set(packet));
-    }
-
-    partial void ShopAndMatch(Recv_MC_CheckTourneyRes packet)
-    {
-        Each<UITourneyPublisher>(p => p.Set(packet));
-    }
-
-    partial void ShopAndMatch(Recv_MC_ResolveTourneyMatchRes packet)
-    {
-        Each<UITourneyPublisher>(p => p.Set(packet));
+        AccountValue account = Owner("Account") as AccountValue;
+        account.Gold_ = (uint)(account.Gold_ - packet.cost_gold + packet.accquired_gold);
+        account.Ruby_ = (uint)(account.Ruby_ - packet.cost_ruby + packet.accquired_ruby);
+        account.OnRefresh(true);
     }
 
     public override Result On_MC_IssueAPurchaseRes(Recv_MC_IssueAPurchaseRes packet)
@@ -48,40 +45,5 @@ public partial class BBNetHandler
     public override Result On_MC_PopupProductRes(Recv_MC_PopupProductRes packet)
     {
         return Reply(Recv_MC_PopupProductRes.Type, packet.result, () => Each<UIShopPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_StartTourneyRes(Recv_MC_StartTourneyRes packet)
-    {
-        return Reply(Recv_MC_StartTourneyRes.Type, packet.result, () => Each<UITourneyPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_StartTourneyMatchRes(Recv_MC_StartTourneyMatchRes packet)
-    {
-        return Reply(Recv_MC_StartTourneyMatchRes.Type, packet.result, () => Each<UITourneyPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_ResolveTourneyRes(Recv_MC_ResolveTourneyRes packet)
-    {
-        return Reply(Recv_MC_ResolveTourneyRes.Type, packet.result, () => Each<UITourneyPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_ListHistoryTourneyRes(Recv_MC_ListHistoryTourneyRes packet)
-    {
-        return Reply(Recv_MC_ListHistoryTourneyRes.Type, packet.result, () => Each<UITourneyPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_StartAsyncMatchRes(Recv_MC_StartAsyncMatchRes packet)
-    {
-        return Reply(Recv_MC_StartAsyncMatchRes.Type, packet.result, () => Each<UIASyncMatchPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_ListHistoryAsyncMatchRes(Recv_MC_ListHistoryAsyncMatchRes packet)
-    {
-        return Reply(Recv_MC_ListHistoryAsyncMatchRes.Type, packet.result, () => Each<UIASyncMatchPublisher>(p => p.Set(packet)));
-    }
-
-    public override Result On_MC_SetAccountCustomRes(Recv_MC_SetAccountCustomRes packet)
-    {
-        return Reply(Recv_MC_SetAccountCustomRes.Type, packet.result, () => Each<UIASyncMatchPublisher>(p => p.Set(packet)));
     }
 }

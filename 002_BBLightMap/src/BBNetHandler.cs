@@ -513,8 +513,6 @@ public partial class BBNetHandler : AMSToCLHandler
     public override Result On_MC_ListRankRes(Recv_MC_ListRankRes packet) { return Reply(Recv_MC_ListRankRes.Type, packet.result, () => { }); }
     public override Result On_MC_ResolveAsyncMatchRes(Recv_MC_ResolveAsyncMatchRes packet) { return Reply(Recv_MC_ResolveAsyncMatchRes.Type, packet.result, () => { }); }
     public override Result On_MC_CancelQuickMatchRes(Recv_MC_CancelQuickMatchRes packet) { return Reply(Recv_MC_CancelQuickMatchRes.Type, packet.result, () => { }); }
-    public override Result On_MC_ListBoxRes(Recv_MC_ListBoxRes packet) { return Reply(Recv_MC_ListBoxRes.Type, packet.result, () => { }); }
-    public override Result On_MC_UnlockBoxRes(Recv_MC_UnlockBoxRes packet) { return Reply(Recv_MC_UnlockBoxRes.Type, packet.result, () => { }); }
     public override Result On_MC_CheckRewardRes(Recv_MC_CheckRewardRes packet) { return Reply(Recv_MC_CheckRewardRes.Type, packet.result, () => { }); }
     public override Result On_MC_ResolveSumAttendanceRes(Recv_MC_ResolveSumAttendanceRes packet) { return Reply(Recv_MC_ResolveSumAttendanceRes.Type, packet.result, () => { }); }
     public override Result On_MC_StartAdRes(Recv_MC_StartAdRes packet) { return Reply(Recv_MC_StartAdRes.Type, packet.result, () => { }); }

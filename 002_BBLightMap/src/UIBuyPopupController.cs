@@ -92,7 +92,7 @@ public class UIBuyPopupController : MonoBehaviour
 			if (boxValue.UnlockTime.Ticks > System.DateTime.Now.Ticks)
 			{
 				difference = boxValue.UnlockTime - System.DateTime.Now;
-				time = difference.Hours * 6;
+				time = (int)difference.TotalHours * 6;
 				time += difference.Minutes / 10;
                 time += 1;
 			}

@@ -35,6 +35,7 @@ namespace UnityEngine
         /// <summary>As Invoke, then every repeatRate seconds.</summary>
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Scene.AddInvoke(this, methodName, time, repeatRate); }
         public void CancelInvoke() { Scene.invokes.RemoveAll(i => i.owner == this); }
+        public void CancelInvoke(string methodName) { Scene.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
     }
 
     public class YieldInstruction { }
