@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Screens
 {
     /// <summary>
-    /// The toughen-weapon preview (needs ResourceMgr: out of the build until it is in).
+    /// The toughen-weapon preview of the shop's selected weapon product.
     /// </summary>
     public class ShopWeaponTests
     {
