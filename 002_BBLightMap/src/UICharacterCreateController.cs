@@ -267,8 +267,8 @@ public class UICharacterCreateController : MonoBehaviour
     }
 
     /// <summary>
-    /// For each character with no weapon (WeaponID 0), looks for its start weapon in the inventory
-    /// and equips it. result records whether any equip request was sent.
+    /// For the first character with no weapon (WeaponID 0) whose start weapon is in the inventory,
+    /// sends an equip request. result records whether one was sent.
     /// </summary>
     void SetCharacterItem()
     {
@@ -305,9 +305,14 @@ public class UICharacterCreateController : MonoBehaviour
                                 M3_InteralPacketProvider.instance.OnServerWait(false);
                             }
                         });
+                        // One equip request at a time: its reply runs the scan again.
                         break;
                     }
                 }
+            }
+            if (result)
+            {
+                break;
             }
         }
         // Runs only when no equip was needed or possible.

@@ -1,0 +1,17 @@
+/// <summary>
+/// The relay's tourney part: the type list from the tables and the tourney page's values.
+/// </summary>
+public partial class M3_InteralPacketProvider
+{
+	public UITourneyPublisher tourneyPublisher;
+
+	partial void TourneyTypeInfo()
+	{
+		tourneyPublisher.SetToruneyTypeInfo();
+	}
+
+	partial void InitTourneyInfo()
+	{
+		tourneyPublisher.InitTourneyInfo();
+	}
+}
