@@ -1,0 +1,81 @@
+using System.IO;
+using System.Linq;
+using Tests.Net;
+using Tests.Start;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Screens
+{
+    /// <summary>
+    /// The first-run character creation page of example/'s first scene.
+    /// </summary>
+    public class AccountCreateTests
+    {
+        const string NewCharacters = "MC_SELECT_CHARACTER_RES.curr_char_id = 1001\n"
+            + "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
+            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
+            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
+            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
+
+        static void Run(string line) { Program.Run(line); }
+
+        /// <summary>Opens the page, confirms its first card and types a nickname.</summary>
+        static void Open(string nickname)
+        {
+            Run("active UI/CharacterCreatePage true");
+            NetScene.Until(() => StartScene.Shown("UI/CharacterCreatePage/TutorialOverlay"));
+            Run("call UI/CharacterCreatePage UICharacterCreateController OnClickCharacterSelectButton");
+            Run("call UI/CharacterCreatePage UICharacterCreateController OnClickCharacterBuyConfirmBtn");
+            Run("set UI/CharacterCreatePage/NickNamePopup/Input UIInput value " + nickname);
+            Run("call UI/CharacterCreatePage UICharacterCreateController OnClickSetNickNameBtn");
+        }
+
+        [Fact]
+        public void J15_a_new_player_picks_a_free_character_names_the_account_and_the_setup_chain_reaches_the_main_page()
+        {
+            using (var scene = new StartScene(NewCharacters))
+            {
+                Open("Newbie");
+                Assert.Equal(new[] { "Knight", "Ninja", "Monk" }, Enumerable.Range(0, 3).Select(i => (StoreManager.instance.GetList("Pages.Character.CardList").Get(i) as ICharacterCardValue).CharName));
+                Assert.Equal(3, StartScene.At("UI/CharacterCreatePage/Cards/Grid").transform.childCount);
+                Assert.Equal(1u, StartScene.Store<IDisplayCharacterValue>("Pages.Character.DisplayCharacter").CharIdx);
+                Assert.False(StartScene.Shown("UI/CharacterCreatePage/ConfirmPopup"));
+                Assert.True(StartScene.Shown("UI/Tutorial/Progress_1"));
+                Assert.True(StartScene.Shown("UI/CharacterCreatePage/Create"));
+                Assert.True(UIStaticValue.IsTutorial);
+
+                Run("call UI/CharacterCreatePage UICharacterCreateController OnClickTutorialBuyCharacterConfirmBtn");
+                Assert.True(NetScene.Until(() => StartScene.Shown("UI/MainPage")));
+
+                Assert.False(StartScene.Shown("UI/CharacterCreatePage"));
+                Assert.Equal("Newbie", StartScene.Store<IAccountValue>("_General.Owner.Account").Nick);
+                Assert.True(NetScene.Until(() => { lock (scene.Server.Log) return scene.Server.Log.Any(l => l.Contains("CM_BUY_APRODUCT_REQ") && l.Contains("product_index=2001")); }));
+                Assert.Equal(7001ul, StartScene.Store<ICharacterValue>("_General.Owner.RepChar").WeaponID);
+                Assert.Equal(new uint[] { 50101, 50201 }, new[] { StartScene.Character(0).WeaponIndex, StartScene.Character(1).WeaponIndex });
+                Assert.Equal(2, scene.Requests("CM_USE_AITEM_REQ"));
+                Assert.Equal(1, scene.Requests("CM_CHECK_REWARD_REQ"));
+                Assert.Contains("FirstChar_1", FacebookManager.instance.LoggedEvents);
+                Assert.Contains("InitIGAWorks", IGAWorksManager.Instance.Calls);
+                Assert.False(UIStaticValue.IsTutorial);
+                Assert.Empty(Host.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void A_refused_start_character_disconnects_and_stops_the_chain()
+        {
+            using (var scene = new StartScene("MC_BUY_APRODUCT_RES.result = 1\n"))
+            {
+                Open("Newbie");
+                Run("call UI/CharacterCreatePage UICharacterCreateController OnClickTutorialBuyCharacterConfirmBtn");
+
+                Assert.True(NetScene.Until(() => !BBNet.handler.Connected));
+                Assert.Equal(0, scene.Requests("CM_LIST_CHARACTER_REQ"));
+                Assert.False(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.False(StartScene.Shown("UI/MainPage"));
+                UIStaticValue.IsTutorial = false;
+            }
+        }
+    }
+}
