@@ -15,9 +15,16 @@ public partial class BBNetHandler
         Each<UIShopPublisher>(p => p.Set(packet));
     }
 
+    /// <summary>
+    /// The owner pays the costs and gains the gold and rubies the purchase gave.
+    /// </summary>
     partial void ShopAndMatch(Recv_MC_BuyAProductRes packet)
     {
         Each<UIShopPublisher>(p => p.Set(packet));
+        AccountValue account = Owner("Account") as AccountValue;
+        account.Gold_ = (uint)(account.Gold_ - packet.cost_gold + packet.accquired_gold);
+        account.Ruby_ = (uint)(account.Ruby_ - packet.cost_ruby + packet.accquired_ruby);
+        account.OnRefresh(true);
     }
 
     partial void ShopAndMatch(Recv_MC_CheckTourneyRes packet)

@@ -55,6 +55,7 @@ namespace Tests.Screens
                 Assert.Equal(new uint[] { 50101, 50201 }, new[] { StartScene.Character(0).WeaponIndex, StartScene.Character(1).WeaponIndex });
                 Assert.Equal(2, scene.Requests("CM_USE_AITEM_REQ"));
                 Assert.Equal(1, scene.Requests("CM_CHECK_REWARD_REQ"));
+                Assert.Equal(3, StoreManager.instance.GetList("Pages.Tourney.TypeInfoList").Count);
                 Assert.Contains("FirstChar_1", FacebookManager.instance.LoggedEvents);
                 Assert.Contains("InitIGAWorks", IGAWorksManager.Instance.Calls);
                 Assert.False(UIStaticValue.IsTutorial);
