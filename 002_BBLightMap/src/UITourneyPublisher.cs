@@ -134,6 +134,7 @@ public class UITourneyPublisher : MonoBehaviour{
 		EnemyAccountVal.TierPoint_ = (int)packet.list[index].curr_ladder_pt;
 		EnemyAccountVal.WinningCount_ = 0;
 		EnemyAccountVal.DisplayWinningCount_ = 0;
+		EnemyAccountVal.AccountCustomNation_ = packet.list[index].srch_account_custom[0];
 		
 		EnemyPlayerVal.NormalWin_ = packet.list[index].srch_char_match_win;
 		EnemyPlayerVal.NormalLose_ = packet.list[index].srch_char_match_lose;
