@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Tests.Start;
 using Xunit;
 
@@ -10,12 +8,10 @@ namespace Tests.Battle
     /// </summary>
     public class AssassinTests
     {
-        static readonly string ExampleWorld = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
-
         [Fact]
         public void The_assassin_check_fills_the_opponents_and_the_start_flag()
         {
-            using (var scene = new StartScene(ExampleWorld))
+            using (var scene = new StartScene(StartScene.ExampleWorld))
             {
                 Assert.True(scene.LogIn("hero"));
 
@@ -33,7 +29,7 @@ namespace Tests.Battle
         [Fact]
         public void No_opponent_found_means_no_assassin_start()
         {
-            using (var scene = new StartScene(ExampleWorld + "MC_CHECK_ASSASSIN_MODE_RES.list.count = 0\n"))
+            using (var scene = new StartScene(StartScene.ExampleWorld + "MC_CHECK_ASSASSIN_MODE_RES.list.count = 0\n"))
             {
                 Assert.True(scene.LogIn("hero"));
 

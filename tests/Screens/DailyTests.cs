@@ -207,7 +207,7 @@ namespace Tests.Screens
 
         static string StartTestsWorld()
         {
-            return System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
+            return Tests.Start.StartScene.ExampleWorld;
         }
     }
 }

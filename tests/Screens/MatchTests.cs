@@ -16,7 +16,7 @@ namespace Tests.Screens
     /// </summary>
     public class MatchTests
     {
-        static readonly string World = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
+        static readonly string World = Tests.Start.StartScene.ExampleWorld;
         static readonly string TourneyWorld = World.Replace("after CM_LIST_ARENA_HISTORY_REQ push MC_START_ASYNC_MATCH_RES", "")
             + "after CM_LIST_ARENA_HISTORY_REQ push MC_START_TOURNEY_RES\nafter CM_LIST_ARENA_HISTORY_REQ push MC_START_TOURNEY_MATCH_RES\n"
             + "MC_RESOLVE_TOURNEY_MATCH_RES.curr_win = 7\nafter CM_RESOLVE_TOURNEY_MATCH_REQ push MC_RESOLVE_TOURNEY_RES\n"

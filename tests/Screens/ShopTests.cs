@@ -14,7 +14,7 @@ namespace Tests.Screens
     /// </summary>
     public class ShopTests
     {
-        static readonly string World = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"))
+        static readonly string World = Tests.Start.StartScene.ExampleWorld
             + "MC_LOGIN_RES.time_to_free_product[1] = now+36000\n";
 
         static IProductValue Product(string list, int i) { return StoreManager.instance.GetList(list).Get(i) as IProductValue; }

@@ -11,7 +11,7 @@ namespace Tests.Screens
     /// </summary>
     public class ShopWeaponTests
     {
-        static readonly string World = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
+        static readonly string World = Tests.Start.StartScene.ExampleWorld;
 
         [Fact]
         public void J25_the_preview_waits_for_the_store_and_loads_the_selected_products_toughen_weapon_under_itself()

@@ -16,6 +16,7 @@ namespace Tests.Start
     {
         readonly string dir_ = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         public readonly StandInServer Server;
+        public static readonly string ExampleWorld = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
 
         public StartScene(string world, string lastAccount = null)
         {
@@ -79,7 +80,7 @@ namespace Tests.Start
 
     public class StartTests
     {
-        static readonly string ExampleWorld = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
+        static readonly string ExampleWorld = StartScene.ExampleWorld;
         const string TwoCharacters = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
             + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
             + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
