@@ -508,7 +508,6 @@ public partial class BBNetHandler : AMSToCLHandler
     public override Result On_MC_ChangeNicknameRes(Recv_MC_ChangeNicknameRes packet) { return Reply(Recv_MC_ChangeNicknameRes.Type, packet.result, () => { }); }
     public override Result On_MC_ListMissionRes(Recv_MC_ListMissionRes packet) { return Reply(Recv_MC_ListMissionRes.Type, packet.result, () => { }); }
     public override Result On_MC_ListArenaHistoryRes(Recv_MC_ListArenaHistoryRes packet) { return Reply(Recv_MC_ListArenaHistoryRes.Type, packet.result, () => { }); }
-    public override Result On_MC_ListRankRes(Recv_MC_ListRankRes packet) { return Reply(Recv_MC_ListRankRes.Type, packet.result, () => { }); }
     public override Result On_MC_ResolveAsyncMatchRes(Recv_MC_ResolveAsyncMatchRes packet) { return Reply(Recv_MC_ResolveAsyncMatchRes.Type, packet.result, () => { }); }
     public override Result On_MC_CancelQuickMatchRes(Recv_MC_CancelQuickMatchRes packet) { return Reply(Recv_MC_CancelQuickMatchRes.Type, packet.result, () => { }); }
     public override Result On_MC_StartAdRes(Recv_MC_StartAdRes packet) { return Reply(Recv_MC_StartAdRes.Type, packet.result, () => { }); }

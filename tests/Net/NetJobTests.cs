@@ -44,6 +44,22 @@ namespace Tests.Net
         }
 
         [Fact]
+        public void The_rank_list_gives_the_owner_its_arena_tier_from_its_own_row()
+        {
+            using (var server = new StandInServer("MC_LOGIN_RES.acct_id = 10001\n"
+                + "MC_LIST_RANK_RES.list[0].srch_acct_id = 20002\nMC_LIST_RANK_RES.list[0].arena_tier = 9\n"
+                + "MC_LIST_RANK_RES.list[1].srch_acct_id = 10001\nMC_LIST_RANK_RES.list[1].arena_tier = 4\nMC_LIST_RANK_RES.list[1].rank = 12\n"))
+            using (var scene = new NetScene(server.Port))
+            {
+                bool? result = null;
+                BBNet.handler.ReqLogin(0, "player", string.Empty, r => BBNet.handler.ReqListRankRes(0, r2 => result = r2));
+                Assert.True(NetScene.Until(() => result != null));
+                Assert.Equal((AccountTier)4, scene.Account.Tier);
+                Assert.Equal(12u, scene.Account.Rank);
+            }
+        }
+
+        [Fact]
         public void J11_a_failed_reply_is_reported_with_its_type_and_code_and_the_callback_still_runs()
         {
             using (var server = new StandInServer("MC_LOGIN_RES.result = 104\n"))
