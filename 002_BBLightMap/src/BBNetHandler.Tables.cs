@@ -5,36 +5,35 @@ using cl_ms;
 /// </summary>
 public partial class BBNetHandler
 {
-    partial void ShopAndMatch(Recv_MC_LoginRes packet)
+    public override Result On_MC_Sys_ListProductRes(Recv_MC_Sys_ListProductRes packet)
     {
-        Each<UIShopPublisher>(p => p.Set(packet));
-    }
-
-    partial void ShopAndMatch(Recv_MC_Sys_ListProductRes packet)
-    {
-        Each<UIShopPublisher>(p => p.Set(packet));
+        return Reply(Recv_MC_Sys_ListProductRes.Type, packet.result, () => Each<UIShopPublisher>(p => p.Set(packet)));
     }
 
     /// <summary>
     /// The owner pays the costs and gains the gold and rubies the purchase gave.
     /// </summary>
-    partial void ShopAndMatch(Recv_MC_BuyAProductRes packet)
+    public override Result On_MC_BuyAProductRes(Recv_MC_BuyAProductRes packet)
     {
-        Each<UIShopPublisher>(p => p.Set(packet));
-        AccountValue account = Owner("Account") as AccountValue;
-        account.Gold_ = (uint)(account.Gold_ - packet.cost_gold + packet.accquired_gold);
-        account.Ruby_ = (uint)(account.Ruby_ - packet.cost_ruby + packet.accquired_ruby);
-        account.OnRefresh(true);
+        return Reply(Recv_MC_BuyAProductRes.Type, packet.result, () =>
+        {
+            Each<InventoryPagePublisher>(p => p.Set(packet));
+            Each<UIShopPublisher>(p => p.Set(packet));
+            AccountValue account = Owner("Account") as AccountValue;
+            account.Gold_ = (uint)(account.Gold_ - packet.cost_gold + packet.accquired_gold);
+            account.Ruby_ = (uint)(account.Ruby_ - packet.cost_ruby + packet.accquired_ruby);
+            account.OnRefresh(true);
+        });
     }
 
-    partial void ShopAndMatch(Recv_MC_CheckTourneyRes packet)
+    public override Result On_MC_CheckTourneyRes(Recv_MC_CheckTourneyRes packet)
     {
-        Each<UITourneyPublisher>(p => p.Set(packet));
+        return Reply(Recv_MC_CheckTourneyRes.Type, packet.result, () => Each<UITourneyPublisher>(p => p.Set(packet)));
     }
 
-    partial void ShopAndMatch(Recv_MC_ResolveTourneyMatchRes packet)
+    public override Result On_MC_ResolveTourneyMatchRes(Recv_MC_ResolveTourneyMatchRes packet)
     {
-        Each<UITourneyPublisher>(p => p.Set(packet));
+        return Reply(Recv_MC_ResolveTourneyMatchRes.Type, packet.result, () => Each<UITourneyPublisher>(p => p.Set(packet)));
     }
 
     public override Result On_MC_IssueAPurchaseRes(Recv_MC_IssueAPurchaseRes packet)

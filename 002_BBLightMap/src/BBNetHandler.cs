@@ -299,7 +299,7 @@ public partial class BBNetHandler : AMSToCLHandler
         {
             Each<LoginPagePublisher>(p => p.Set(packet));
             Each<InventoryPagePublisher>(p => p.Set(packet));
-            ShopAndMatch(packet);
+            Each<UIShopPublisher>(p => p.Set(packet));
             AccountValue account = Owner("Account") as AccountValue;
             account.AccountID_ = packet.acct_id;
             account.Nick_ = packet.nickname;
@@ -471,37 +471,6 @@ public partial class BBNetHandler : AMSToCLHandler
     {
         return Reply(Recv_MC_ResolveMissionTreasureBoxRes.Type, packet.result, () => Each<InventoryPagePublisher>(p => p.Set(packet)));
     }
-
-    public override Result On_MC_BuyAProductRes(Recv_MC_BuyAProductRes packet)
-    {
-        return Reply(Recv_MC_BuyAProductRes.Type, packet.result, () =>
-        {
-            Each<InventoryPagePublisher>(p => p.Set(packet));
-            ShopAndMatch(packet);
-        });
-    }
-
-    public override Result On_MC_Sys_ListProductRes(Recv_MC_Sys_ListProductRes packet)
-    {
-        return Reply(Recv_MC_Sys_ListProductRes.Type, packet.result, () => ShopAndMatch(packet));
-    }
-
-    public override Result On_MC_CheckTourneyRes(Recv_MC_CheckTourneyRes packet)
-    {
-        return Reply(Recv_MC_CheckTourneyRes.Type, packet.result, () => ShopAndMatch(packet));
-    }
-
-    public override Result On_MC_ResolveTourneyMatchRes(Recv_MC_ResolveTourneyMatchRes packet)
-    {
-        return Reply(Recv_MC_ResolveTourneyMatchRes.Type, packet.result, () => ShopAndMatch(packet));
-    }
-
-    // The shop and tourney publishers take these replies too (BBNetHandler.Tables.cs, built with them).
-    partial void ShopAndMatch(Recv_MC_LoginRes packet);
-    partial void ShopAndMatch(Recv_MC_BuyAProductRes packet);
-    partial void ShopAndMatch(Recv_MC_Sys_ListProductRes packet);
-    partial void ShopAndMatch(Recv_MC_CheckTourneyRes packet);
-    partial void ShopAndMatch(Recv_MC_ResolveTourneyMatchRes packet);
 
     // Replies that only run the request's callback.
     public override Result On_MC_LinkAccountRes(Recv_MC_LinkAccountRes packet) { return Reply(Recv_MC_LinkAccountRes.Type, packet.result, () => { }); }
