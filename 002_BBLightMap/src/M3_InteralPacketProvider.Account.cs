@@ -100,18 +100,4 @@ public partial class M3_InteralPacketProvider
 	{
 		(StoreManager.instance.GetSingle("Pages.DailyCheck.DailyCheck") as ASingleValue).OnRefresh(true);
 	}
-
-	// The tourney publisher takes these (M3_InteralPacketProvider.Tourney.cs, built with it).
-	public void SetTourneyType()
-	{
-		TourneyTypeInfo();
-	}
-
-	public void OnInitTourneyTypeInfo()
-	{
-		InitTourneyInfo();
-	}
-
-	partial void TourneyTypeInfo();
-	partial void InitTourneyInfo();
 }

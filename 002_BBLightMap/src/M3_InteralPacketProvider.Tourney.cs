@@ -5,12 +5,12 @@ public partial class M3_InteralPacketProvider
 {
 	public UITourneyPublisher tourneyPublisher;
 
-	partial void TourneyTypeInfo()
+	public void SetTourneyType()
 	{
 		tourneyPublisher.SetToruneyTypeInfo();
 	}
 
-	partial void InitTourneyInfo()
+	public void OnInitTourneyTypeInfo()
 	{
 		tourneyPublisher.InitTourneyInfo();
 	}
