@@ -105,7 +105,7 @@ public partial class BBNetHandler
             c.Level_ = packet.level;
             c.Exp_ = packet.exp;
             chars.OnRefresh(true);
-            SetRepChar((Owner("RepChar") as ICharacterValue).CharID);
+            RefreshRepChar();
             levelup.OnRefresh(true);
         }
         return Result.RESULT_TRUE;

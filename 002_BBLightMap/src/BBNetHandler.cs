@@ -337,7 +337,7 @@ public partial class BBNetHandler : AMSToCLHandler
                 v.TourneyLose_ = c.tourney_lose;
             }
             chars.OnRefresh(true);
-            SetRepChar((Owner("RepChar") as ICharacterValue).CharID);
+            RefreshRepChar();
         });
     }
 
@@ -362,6 +362,14 @@ public partial class BBNetHandler : AMSToCLHandler
     }
 
     /// <summary>
+    /// The representative character is copied again from its listed entry, after the list changed.
+    /// </summary>
+    static void RefreshRepChar()
+    {
+        SetRepChar((Owner("RepChar") as ICharacterValue).CharID);
+    }
+
+    /// <summary>
     /// An owned weapon used on a character becomes that character's weapon.
     /// </summary>
     public override Result On_MC_UseAItemRes(Recv_MC_UseAItemRes packet)
@@ -382,7 +390,7 @@ public partial class BBNetHandler : AMSToCLHandler
                     c.WeaponID_ = item.ItemID;
                     c.WeaponIndex_ = item.ItemIndex;
                 }
-                SetRepChar((Owner("RepChar") as ICharacterValue).CharID);
+                RefreshRepChar();
             }
         });
     }
@@ -423,7 +431,7 @@ public partial class BBNetHandler : AMSToCLHandler
             }
             weapons.OnRefresh(true);
             skills.OnRefresh(true);
-            SetRepChar((Owner("RepChar") as ICharacterValue).CharID);
+            RefreshRepChar();
         });
     }
 
