@@ -13,7 +13,7 @@ public partial class M3_InteralPacketProvider
 
 	public void OnChangeNickName(string nickName)
 	{
-		AccountValue account = StoreManager.instance.GetSingle("_General.Owner.Account") as AccountValue;
+		AccountValue account = Account();
 		account.Nick_ = nickName;
 		account.OnRefresh(true);
 	}
