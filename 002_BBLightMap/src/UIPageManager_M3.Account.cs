@@ -13,14 +13,7 @@ public partial class UIPageManager_M3
 	/// <summary>
 	/// The scene's page manager.
 	/// </summary>
-	public static UIPageManager_M3 Instance
-	{
-		get
-		{
-			UIPageManager_M3[] found = FindObjectsOfType<UIPageManager_M3>();
-			return found.Length > 0 ? found[0] : null;
-		}
-	}
+	public static UIPageManager_M3 Instance { get { return instance; } }
 
 	public void ChangeModeSelectPage()
 	{

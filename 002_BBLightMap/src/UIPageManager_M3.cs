@@ -4,7 +4,7 @@ using UnityEngine;
 /// Shows one page of the UI at a time and records which in UIStaticValue.UIPage; popups open over
 /// the page. currentPage is the page the scene starts on.
 /// </summary>
-public partial class UIPageManager_M3 : MonoBehaviour
+public partial class UIPageManager_M3 : MonoSingleton_Scene<UIPageManager_M3>
 {
 	public GameObject currentPage;
 	public GameObject MainPage;
