@@ -5,12 +5,11 @@ using UnityEngine;
 /// An ordered list of values. Entry i is the child object named i, made by the template's Create,
 /// so an entry's id and its position agree, also after Remove and Sort.
 /// </summary>
-public class ListValue : MonoBehaviour, IListValue
+public class ListValue : AStoreValue, IListValue
 {
     public ASingleValue template;
 
     readonly List<ASingleValue> entries_ = new List<ASingleValue>();
-    readonly List<GameObject> listeners_ = new List<GameObject>();
 
     public int Count { get { return entries_.Count; } }
 
@@ -70,18 +69,8 @@ public class ListValue : MonoBehaviour, IListValue
         entries_.Clear();
     }
 
-    public void AddListener(GameObject go)
-    {
-        if (!listeners_.Contains(go)) listeners_.Add(go);
-    }
-
-    public void RemoveListener(GameObject go)
-    {
-        listeners_.Remove(go);
-    }
-
     public void OnRefresh(bool isNetReceive = false)
     {
-        AVirtualSubscriber.Tell(listeners_, this);
+        TellListeners();
     }
 }
