@@ -1,7 +1,6 @@
 // Stand-in for the StateMachine add-on (namespace StateMachine): a component that runs a state
 // machine made of named states. Parameters are set by name; a state's transitions fire on an event
-// (SendEvent) or when a parameter holds a value (checked each Update); entering a state sends its
-// messages to the object. The graph (executingStateMachine) is scene data that the host fills.
+// (SendEvent). The graph (executingStateMachine) is scene data that the host fills.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -17,22 +16,6 @@ namespace StateMachine
 
         void Start() { if (currentState == null) SetDefaultState(); }
 
-        void Update()
-        {
-            if (currentState == null) return;
-            var t = currentState.transitions.FirstOrDefault(x => x.eventName == null && x.parameter != null && Holds(x));
-            if (t != null) SetState(t.toState);
-        }
-
-        bool Holds(Transition t)
-        {
-            object v;
-            if (!parameters.TryGetValue(t.parameter, out v) || v == null || t.value == null) return v == null && t.value == null && parameters.ContainsKey(t.parameter);
-            if (v.Equals(t.value)) return true;
-            try { return System.Convert.ToDouble(v) == System.Convert.ToDouble(t.value); }
-            catch (System.Exception) { return false; }
-        }
-
         public void SetParameter(string name, object value) { parameters[name] = value; }
 
         /// <summary>Enters the named state (a name the machine does not have is reported and ignored).</summary>
@@ -40,13 +23,13 @@ namespace StateMachine
         {
             var s = executingStateMachine.states.Find(x => x.name == stateName);
             if (s == null) { Debug.LogWarning(name + ": no state '" + stateName + "'"); return; }
-            Enter(s);
+            currentState = s;
         }
 
         public void SetDefaultState()
         {
             var s = executingStateMachine.states.Find(x => x.isDefaultState) ?? executingStateMachine.states.FirstOrDefault();
-            if (s != null) Enter(s);
+            if (s != null) currentState = s;
         }
 
         /// <summary>The event's value is kept as the parameter of the event's name; a transition of the current state on that event fires.</summary>
@@ -56,13 +39,6 @@ namespace StateMachine
             if (currentState == null) return;
             var t = currentState.transitions.FirstOrDefault(x => x.eventName == eventName);
             if (t != null) SetState(t.toState);
-        }
-
-        void Enter(State s)
-        {
-            currentState = s;
-            foreach (var m in s.messages)
-                gameObject.SendMessage(m.methodName, m.parameter, SendMessageOptions.DontRequireReceiver);
         }
     }
 
@@ -76,22 +52,12 @@ namespace StateMachine
         public string name;
         public bool isDefaultState;
         public List<Transition> transitions = new List<Transition>();
-        public List<StateMessage> messages = new List<StateMessage>();
     }
 
-    /// <summary>Goes to toState on the event eventName, or (no event) when parameter equals value.</summary>
+    /// <summary>Goes to toState on the event eventName.</summary>
     public class Transition
     {
         public string toState;
         public string eventName;
-        public string parameter;
-        public object value;
-    }
-
-    /// <summary>A message sent to the object on entering a state.</summary>
-    public class StateMessage
-    {
-        public string methodName;
-        public object parameter;
     }
 }
