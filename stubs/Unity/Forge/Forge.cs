@@ -1,7 +1,8 @@
 // Stand-in for Forge Networking (BeardedManStudios.Network: SimpleNetworkedMonoBehavior, NetWorker,
 // BRPC, ForgeSerializableClass) and the in-game DebugConsole: every side of the game runs in this one
 // process, so an RPC is delivered at once, by reflection, to the copies of the same networked object
-// (same NetworkedId) that its receivers name. NetworkReceivers itself is the project's own enum
+// (same NetworkedId) that its receivers name (Others or Server: the ones the game sends to).
+// NetworkReceivers itself is the project's own enum
 // (002_BBLightMap/src/BeardedManStudios/Network/NetworkReceivers.cs), so RPC takes it as an Enum and
 // reads the member's name.
 using System;
@@ -29,8 +30,7 @@ namespace BeardedManStudios.Network
     public class SimpleNetworkedMonoBehavior : MonoBehaviour
     {
         static readonly List<SimpleNetworkedMonoBehavior> copies = new List<SimpleNetworkedMonoBehavior>();
-        static readonly List<KeyValuePair<ulong, Action<SimpleNetworkedMonoBehavior>>> buffered = new List<KeyValuePair<ulong, Action<SimpleNetworkedMonoBehavior>>>();
-        static SimpleNetworkedMonoBehavior() { Host.OnReset += () => { copies.Clear(); buffered.Clear(); }; }
+        static SimpleNetworkedMonoBehavior() { Host.OnReset += copies.Clear; }
 
         NetWorker owningNetWorker;
 
@@ -41,15 +41,11 @@ namespace BeardedManStudios.Network
             set
             {
                 owningNetWorker = value;
-                if (value == null || copies.Contains(this)) return;
-                copies.Add(this);
-                foreach (var b in buffered.Where(b => b.Key == NetworkedId).ToList()) b.Value(this);
+                if (value != null && !copies.Contains(this)) copies.Add(this);
             }
         }
         /// <summary>Copies of one networked object on different sides share this id.</summary>
         public ulong NetworkedId { get; set; }
-        /// <summary>True on the copy that belongs to the player who owns the object.</summary>
-        public bool IsOwner { get; set; }
 
         void Update() { UnityUpdate(); }
         protected virtual void UnityUpdate() { }
@@ -59,25 +55,14 @@ namespace BeardedManStudios.Network
         {
             var who = receivers.ToString();
             Func<SimpleNetworkedMonoBehavior, bool> pick;
-            if (who.StartsWith("All") || who == "MessageGroup") pick = c => true;
-            else if (who.StartsWith("Others")) pick = c => c != this;
+            if (who == "Others") pick = c => c != this;
             else if (who == "Server") pick = c => c.owningNetWorker != null && c.owningNetWorker.IsServer;
-            else if (who == "Owner") pick = c => c.IsOwner;
             else throw new ArgumentException("Unknown receivers: " + who);
 
             copies.RemoveAll(c => c == null);
             var targets = copies.Where(c => c.NetworkedId == NetworkedId).ToList();
             if (!targets.Contains(this)) targets.Insert(0, this);
             foreach (var c in targets.Where(pick)) Deliver(c, methodName, arguments);
-
-            if (who.EndsWith("Buffered"))
-            {
-                var sent = new HashSet<SimpleNetworkedMonoBehavior>(targets);
-                buffered.Add(new KeyValuePair<ulong, Action<SimpleNetworkedMonoBehavior>>(NetworkedId, c =>
-                {
-                    if (!sent.Contains(c) && pick(c)) Deliver(c, methodName, arguments);
-                }));
-            }
         }
 
         static void Deliver(SimpleNetworkedMonoBehavior target, string methodName, object[] args)
