@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 
 namespace BeardedManStudios.Network
@@ -68,11 +67,8 @@ namespace BeardedManStudios.Network
         static void Deliver(SimpleNetworkedMonoBehavior target, string methodName, object[] args)
         {
             args = args ?? new object[0];
-            MethodInfo m = null;
-            for (var t = target.GetType(); t != null && m == null; t = t.BaseType)
-                m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                     .FirstOrDefault(x => x.Name == methodName && x.IsDefined(typeof(BRPC), true) && x.GetParameters().Length == args.Length);
-            if (m == null) { Debug.LogError("RPC " + methodName + " has no [BRPC] receiver on " + target.GetType().Name); return; }
+            var m = Messages.Find(target.GetType(), methodName, args.Length);
+            if (m == null || !m.IsDefined(typeof(BRPC), true)) { Debug.LogError("RPC " + methodName + " has no [BRPC] receiver on " + target.GetType().Name); return; }
             var ps = m.GetParameters();
             var converted = new object[args.Length];
             for (int i = 0; i < args.Length; i++)
