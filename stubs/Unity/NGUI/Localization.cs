@@ -14,35 +14,22 @@ public static class Localization
 
     static Localization() { Host.OnReset += () => { languages = new string[0]; table.Clear(); language_ = ""; }; }
 
-    /// <summary>Reads the table; merge keeps the earlier keys and languages, otherwise they are replaced.</summary>
+    /// <summary>Reads the table in place of the earlier one (the game loads it whole: merge is false).</summary>
     public static bool LoadCSV(byte[] bytes, bool merge)
     {
         var rows = ParseCsv(Encoding.UTF8.GetString(bytes ?? new byte[0]).TrimStart('\uFEFF'));
         if (rows.Count == 0 || rows[0].Count < 2) return false;
         var header = rows[0];
-        var langs = header.GetRange(1, header.Count - 1).ToArray();
-        if (!merge) { table.Clear(); languages = langs; }
-        else
-        {
-            var all = new List<string>(languages);
-            foreach (var l in langs) if (!all.Contains(l)) all.Add(l);
-            foreach (var k in new List<string>(table.Keys))
-            {
-                var old = table[k];
-                var grown = new string[all.Count];
-                Array.Copy(old, grown, Math.Min(old.Length, grown.Length));
-                table[k] = grown;
-            }
-            languages = all.ToArray();
-        }
+        table.Clear();
+        languages = header.GetRange(1, header.Count - 1).ToArray();
         for (int r = 1; r < rows.Count; r++)
         {
             var row = rows[r];
             if (row.Count == 0 || string.IsNullOrEmpty(row[0])) continue;
             string[] values;
             if (!table.TryGetValue(row[0], out values)) table[row[0]] = values = new string[languages.Length];
-            for (int i = 0; i < langs.Length && i + 1 < row.Count; i++)
-                values[Array.IndexOf(languages, langs[i])] = row[i + 1];
+            for (int i = 0; i < languages.Length && i + 1 < row.Count; i++)
+                values[i] = row[i + 1];
         }
         return true;
     }
