@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.GameObject (Unity engine): a named, taggable, activatable holder of
-// components, always with a Transform; Find by name or path, messages by method name.
+// components, always with a Transform; found by tag, messages by method name.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -100,31 +100,6 @@ namespace UnityEngine
         }
 
         // ---- find ----
-        /// <summary>Finds an active scene object by name, or by a path "a/b/c" from a root object.</summary>
-        public static GameObject Find(string name)
-        {
-            if (string.IsNullOrEmpty(name)) return null;
-            if (name.Contains("/"))
-            {
-                var rooted = name.StartsWith("/");
-                var parts = name.TrimStart('/').Split(new[] { '/' }, 2);
-                foreach (var go in Scene.objects.ToList())
-                {
-                    if (go.destroyed || go.transform.parent != null || go.name != parts[0]) continue;
-                    var t = parts.Length > 1 ? go.transform.Find(parts[1]) : go.transform;
-                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-                }
-                if (rooted) return null;
-                foreach (var go in Scene.objects.ToList())
-                {
-                    if (go.destroyed || !go.activeInHierarchy) continue;
-                    var t = go.transform.Find(name);
-                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-                }
-                return null;
-            }
-            return Scene.objects.FirstOrDefault(g => !g.destroyed && g.name == name && g.activeInHierarchy);
-        }
         public static GameObject FindGameObjectWithTag(string tag)
         {
             return Scene.objects.FirstOrDefault(g => !g.destroyed && g.tag == tag && g.activeInHierarchy);
