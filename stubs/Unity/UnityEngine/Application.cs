@@ -1,22 +1,14 @@
-// Stand-in for UnityEngine.Application and SystemLanguage (Unity engine): Quit and level loads are
-// recorded for the host (Host.QuitCalled, Host.LoadedLevels); a LoadLevel destroys the scene's
-// objects (except DontDestroyOnLoad ones) at the end of the frame, as Unity does, then calls
-// Host.LevelLoaded so that the host can build the level.
+// Stand-in for UnityEngine.Application and SystemLanguage (Unity engine): Quit is recorded for the
+// host (Host.QuitCalled); a LoadLevel destroys the scene's objects (except DontDestroyOnLoad ones)
+// at the end of the frame, as Unity does. No level is built here (the host builds only the first
+// scene), so a LoadLevelAdditive adds nothing.
 namespace UnityEngine
 {
     public static class Application
     {
         public static void Quit() { Host.quitCalled = true; }
-        public static void LoadLevel(string name)
-        {
-            Host.loadedLevels.Add(name);
-            Scene.pendingLevel = name;
-        }
-        public static void LoadLevelAdditive(string name)
-        {
-            Host.loadedLevels.Add(name);
-            Host.OnLevelLoaded(name);
-        }
+        public static void LoadLevel(string name) { Scene.pendingLevel = name; }
+        public static void LoadLevelAdditive(string name) { }
         public static SystemLanguage systemLanguage { get { return Host.SystemLanguage; } }
     }
 

@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         internal static readonly List<Exception> exceptions = new List<Exception>();
         internal static readonly List<string> log = new List<string>();
-        internal static readonly List<string> loadedLevels = new List<string>();
         internal static bool quitCalled;
         internal static event Action OnReset;   // stand-ins with static state clear it here
         static string resourcesPath;
@@ -46,11 +45,10 @@ namespace UnityEngine
             PlayerPrefs.values.Clear();
             Resources.Reset();
             Random.Reset(0);
-            exceptions.Clear(); log.Clear(); loadedLevels.Clear();
+            exceptions.Clear(); log.Clear();
             quitCalled = false;
             resourcesPath = null;
             SystemLanguage = SystemLanguage.English;
-            LevelLoaded = null;
             OnReset?.Invoke();
         }
 
@@ -82,9 +80,6 @@ namespace UnityEngine
 
         // ---- records ----
         public static bool QuitCalled { get { return quitCalled; } }
-        public static IList<string> LoadedLevels { get { return loadedLevels.AsReadOnly(); } }
-        /// <summary>Called when a LoadLevel(Additive) takes effect, with the level name: the host builds that scene.</summary>
-        public static Action<string> LevelLoaded { get; set; }
         /// <summary>Exceptions thrown by scripts that the engine called (logged, as Unity does).</summary>
         public static IList<Exception> Exceptions { get { return exceptions.AsReadOnly(); } }
         /// <summary>Every Debug line, e.g. "Error: ...".</summary>
@@ -92,11 +87,5 @@ namespace UnityEngine
 
         /// <summary>The live scene objects, in creation order.</summary>
         public static GameObject[] Objects { get { return Scene.objects.ToArray(); } }
-
-        internal static void OnLevelLoaded(string level)
-        {
-            var cb = LevelLoaded;
-            if (cb != null) cb(level);
-        }
     }
 }

@@ -190,11 +190,9 @@ namespace UnityEngine
         internal static void ProcessLevelLoad()
         {
             if (pendingLevel == null) return;
-            var level = pendingLevel;
             pendingLevel = null;
             foreach (var g in objects.ToList())
                 if (!g.destroyed && g.transform.parent == null && !g.dontDestroyOnLoad) DestroyNow(g);
-            Host.OnLevelLoaded(level);
         }
 
         // ---------- coroutines ----------
