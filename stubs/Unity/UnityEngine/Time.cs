@@ -1,29 +1,27 @@
-// Stand-in for UnityEngine.Time (Unity engine): frame timing, advanced by Host.Step.
+// Stand-in for UnityEngine.Time (Unity engine): frame timing, advanced by Host.Step. Nothing here
+// changes the time scale (it stays 1), so scaled and unscaled time are the same.
 namespace UnityEngine
 {
     public static class Time
     {
-        static float timeScale_ = 1f;
-        internal static double timeD, unscaledD;   // kept in double so that many small steps add up exactly enough
+        internal static double timeD;   // kept in double so that many small steps add up exactly enough
         internal static int frameCount;
 
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
-        public static float unscaledTime { get { return (float)unscaledD; } }
-        public static float timeScale { get { return timeScale_; } set { timeScale_ = value < 0f ? 0f : value; } }
+        public static float unscaledDeltaTime { get { return deltaTime; } }
+        public static float unscaledTime { get { return (float)timeD; } }
+        public static float timeScale { get { return 1f; } }
 
         internal static void Advance(float dt)
         {
             frameCount++;
-            unscaledDeltaTime = dt;
-            deltaTime = dt * timeScale_;
-            timeD += (double)dt * timeScale_;
-            unscaledD += dt;
+            deltaTime = dt;
+            timeD += dt;
         }
 
         internal static void Reset()
         {
-            timeScale_ = 1f; deltaTime = unscaledDeltaTime = 0f; timeD = unscaledD = 0; frameCount = 0;
+            deltaTime = 0f; timeD = 0; frameCount = 0;
         }
     }
 }
