@@ -97,11 +97,9 @@ static class Codec
 			return;
 		}
 		// a list: the records go together into the variable area, their own variable data after them
-		MemoryStream recs = new MemoryStream();
-		foreach (object e in a) WriteOne(et, e, new BinaryWriter(recs), new MemoryStream());
 		long start = var.Length;
-		var.SetLength(start + recs.Length);
-		recs = new MemoryStream();
+		var.SetLength(start + a.Length * FixedSize(et));
+		MemoryStream recs = new MemoryStream();
 		foreach (object e in a) WriteOne(et, e, new BinaryWriter(recs), var);
 		var.Position = start;
 		var.Write(recs.ToArray(), 0, (int)recs.Length);
@@ -150,7 +148,8 @@ static class Codec
 
 	// ---- decoding ----
 
-	// Size of the fixed part, where the variable area begins: that of an empty packet of this type.
+	// Size of the fixed part of a value of this type (the same for every value): that of an empty one.
+	// For a packet it is where the variable area begins; for a list's element, its record's size.
 	static int FixedSize(Type t)
 	{
 		lock (fixedSizes)
@@ -158,7 +157,7 @@ static class Codec
 			int n;
 			if (fixedSizes.TryGetValue(t, out n)) return n;
 			MemoryStream fix = new MemoryStream();
-			WriteRecord(null, t, new BinaryWriter(fix), new MemoryStream());
+			WriteOne(t, null, new BinaryWriter(fix), new MemoryStream());
 			return fixedSizes[t] = (int)fix.Length;
 		}
 	}
