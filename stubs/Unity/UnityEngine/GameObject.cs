@@ -11,6 +11,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfFlag = true;
         internal bool isAsset;            // a loaded template (Resources/AssetBundle): not in the scene
+        internal bool dontDestroyOnLoad;  // a scene root that a LoadLevel keeps
         Transform transform_;
         string tag_ = "Untagged";
 

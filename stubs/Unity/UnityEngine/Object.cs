@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         string name_;
         internal bool destroyed;          // set when the object is really destroyed
-        internal bool dontDestroyOnLoad;
 
         public virtual string name
         {
@@ -48,7 +47,6 @@ namespace UnityEngine
         {
             var go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.transform.root.gameObject.dontDestroyOnLoad = true;
-            else if (target != null) target.dontDestroyOnLoad = true;
         }
 
         // ---- Find ----
@@ -83,7 +81,6 @@ namespace UnityEngine
             {
                 var copy = (Object)original.MemberwiseClone();
                 copy.name = original.name + "(Clone)";
-                copy.dontDestroyOnLoad = false;
                 return copy;
             }
             var map = new Dictionary<Object, Object>();
