@@ -61,7 +61,7 @@ public class UIPanel : MonoBehaviour
 
 public class UIScrollView : MonoBehaviour
 {
-    public enum Movement { Horizontal, Vertical, Unrestricted }
+    public enum Movement { Horizontal, Vertical }
     public delegate void OnDragNotification();
 
     public Movement movement = Movement.Horizontal;
@@ -69,8 +69,8 @@ public class UIScrollView : MonoBehaviour
     public OnDragNotification onStoppedMoving;
 
     public UIPanel panel { get { return GetComponent<UIPanel>(); } }
-    public bool canMoveHorizontally { get { return movement == Movement.Horizontal || movement == Movement.Unrestricted; } }
-    public bool canMoveVertically { get { return movement == Movement.Vertical || movement == Movement.Unrestricted; } }
+    public bool canMoveHorizontally { get { return movement == Movement.Horizontal; } }
+    public bool canMoveVertically { get { return movement == Movement.Vertical; } }
 }
 
 /// <summary>Moves a panel so that a child comes to the centre of its clipped area.</summary>

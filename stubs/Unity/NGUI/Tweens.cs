@@ -6,7 +6,7 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Style { Once, Loop, PingPong }
+    public enum Style { Once, PingPong }
 
     public Style style = Style.Once;
     public float duration = 1f;
@@ -37,11 +37,7 @@ public abstract class UITweener : MonoBehaviour
         var step = duration > 0f ? Time.unscaledDeltaTime * tweenSpeed / duration : 1f;
         factor += step * direction;
         bool finished = false;
-        if (style == Style.Loop)
-        {
-            if (factor > 1f || factor < 0f) factor -= (float)System.Math.Floor(factor);
-        }
-        else if (style == Style.PingPong)
+        if (style == Style.PingPong)
         {
             if (factor > 1f) { factor = 2f - factor; direction = -1f; }
             if (factor < 0f) { factor = -factor; direction = 1f; }
