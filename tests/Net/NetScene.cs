@@ -23,16 +23,7 @@ namespace Tests.Net
 
         public NetScene(int port, float keepAliveSeconds = 1000f)
         {
-            Host.Reset();
-            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
-            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(Dir, file.Substring(resources.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            File.WriteAllText(Path.Combine(Dir, "ServerInfo.txt"), "eTest 127.0.0.1 " + port + "\n");
-            Host.ResourcesPath = Dir;
+            UseResources(Dir, port);
             Store = new GameObject("Store").AddComponent<StoreManager>();
             Account = Node<AccountValue>(Store, "_General/Owner/Account");
             Node<CharacterValue>(Store, "_General/Owner/RepChar");
@@ -59,6 +50,33 @@ namespace Tests.Net
             bbnet.serverInfo = info;
             bbnet.keepAliveSeconds = keepAliveSeconds;
             net.SetActive(true);
+        }
+
+        /// <summary>
+        /// Resets the host onto a copy of the game's Resources in dir whose ServerInfo.txt names a server
+        /// on this machine at port.
+        /// </summary>
+        public static void UseResources(string dir, int port)
+        {
+            Host.Reset();
+            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(dir, file.Substring(resources.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            File.WriteAllText(Path.Combine(dir, "ServerInfo.txt"), "eTest 127.0.0.1 " + port + "\n");
+            Host.ResourcesPath = dir;
+        }
+
+        /// <summary>Closes the connection, resets the host and deletes the copy UseResources made.</summary>
+        public static void Close(string dir)
+        {
+            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
+            BBNet.handler = null;
+            Host.Reset();
+            Directory.Delete(dir, true);
         }
 
         static T Node<T>(StoreManager store, string path) where T : Component
@@ -95,13 +113,7 @@ namespace Tests.Net
             return port;
         }
 
-        public void Dispose()
-        {
-            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
-            BBNet.handler = null;
-            Host.Reset();
-            Directory.Delete(Dir, true);
-        }
+        public void Dispose() { Close(Dir); }
     }
 
     /// <summary>The stand-in master server (stubs/server) as a child process on a free port.</summary>

@@ -21,16 +21,7 @@ namespace Tests.Start
         public StartScene(string world, string lastAccount = null)
         {
             Server = new StandInServer(world);
-            Host.Reset();
-            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
-            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(dir_, file.Substring(resources.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            File.WriteAllText(Path.Combine(dir_, "ServerInfo.txt"), "eTest 127.0.0.1 " + Server.Port + "\n");
-            Host.ResourcesPath = dir_;
+            NetScene.UseResources(dir_, Server.Port);
             if (lastAccount != null) PlayerPrefs.SetString("LastAccount", lastAccount);
             Program.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scene.txt"));
         }
@@ -69,12 +60,9 @@ namespace Tests.Start
 
         public void Dispose()
         {
-            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
-            BBNet.handler = null;
             UIStaticValue.UIPage = eUIPage.None;
-            Host.Reset();
+            NetScene.Close(dir_);
             Server.Dispose();
-            Directory.Delete(dir_, true);
         }
     }
 
