@@ -1,5 +1,6 @@
 using System;
 using BBEffect;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -24,7 +25,7 @@ namespace Tests.Battle
             character.SetActive(false);
             controller = character.AddComponent<FxController>();
             mats = character.AddComponent<MatEffManager>();
-            typeof(FxController).GetField("matManager_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(controller, mats);
+            Rig.Set(controller, "matManager_", mats);
             character.SetActive(true);
             root = new GameObject("Hand").transform;
             root.parent = character.transform;
@@ -81,7 +82,7 @@ namespace Tests.Battle
         public void A_material_effect_registers_with_the_material_manager_and_leaves_after_its_life_time()
         {
             var glow = Pooled<Glow>("Glow", null);
-            typeof(ABBEffect_matbase).GetField("life_time", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(glow, 1f);
+            Rig.Set(glow, "life_time", 1f);
             root.position = new Vector3(5, 5, 5);
 
             glow.OnActivate(controller, root);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -9,9 +9,6 @@ namespace Tests.Battle
 {
     public class KnifeGameTests : IDisposable
     {
-        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
-        static void Set(object o, string field, object v) { o.GetType().GetField(field, Priv | BindingFlags.Public).SetValue(o, v); }
-
         readonly ShapeKnifeManager knife;
         readonly UILabel clock, result;
         readonly TweenRotation hand;
@@ -28,11 +25,7 @@ namespace Tests.Battle
 
         GameObject Button(string name, ShapeKnifeManager.ShapeState state, int times, int idx)
         {
-            GameObject go;
-            var b = Inactive<ShapeBtn>(name, out go);
-            Set(b, "state_", state); Set(b, "times_", times); Set(b, "idx", idx);
-            go.SetActive(true);
-            return go;
+            return Rig.Add<ShapeBtn>(new GameObject(name), "state_", state, "times_", times, "idx", idx).gameObject;
         }
 
         public KnifeGameTests()
@@ -44,15 +37,15 @@ namespace Tests.Battle
             hand = new GameObject("Hand").AddComponent<TweenRotation>();
             movil = new GameObject("Movil");
             movil.SetActive(false);
-            Set(knife, "labels_", clock); Set(knife, "tr_", hand); Set(knife, "movilGameObj", movil);
-            Set(knife, "mins", new[] { 5, 20 }); Set(knife, "maxs", new[] { 8, 30 });
+            Rig.Set(knife, "labels_", clock); Rig.Set(knife, "tr_", hand); Rig.Set(knife, "movilGameObj", movil);
+            Rig.Set(knife, "mins", new[] { 5, 20 }); Rig.Set(knife, "maxs", new[] { 8, 30 });
             knife.tweens_ = new List<ShapeTween>(); knife.s_labels_ = new List<ShapeLabel>();
             go.SetActive(true);
 
             var mgr = Inactive<ShapeBtnManager>("Buttons", out go);
             timesBtnGo = Button("Times3", ShapeKnifeManager.ShapeState.TimesBtn, 3, 1);
             timesBtn = timesBtnGo.AddComponent<UIButton>();
-            Set(mgr, "btns_", new[] { timesBtn });
+            Rig.Set(mgr, "btns_", new[] { timesBtn });
             go.SetActive(true);
             resultBtnGo = Button("Result", ShapeKnifeManager.ShapeState.ResultBtn, 0, 0);
 
@@ -106,8 +99,8 @@ namespace Tests.Battle
             var touch = Inactive<TouchInput>("Board", out go);
             go.transform.parent = new GameObject("Panel").transform;
             var target = new GameObject("Knife3D").transform;
-            Set(touch, "go_", new[] { new GameObject("Hit"), new GameObject("BigHit") });
-            Set(touch, "target", target);
+            Rig.Set(touch, "go_", new[] { new GameObject("Hit"), new GameObject("BigHit") });
+            Rig.Set(touch, "target", target);
             go.SetActive(true);
             Func<int> spawned = () => Host.Objects.Count(o => o.name.Contains("Hit(Clone)"));
 

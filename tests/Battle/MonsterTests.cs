@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using StateMachine;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -10,12 +10,10 @@ namespace Tests.Battle
 {
     public class MonsterTests : IDisposable
     {
-        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
-        static void Set(object o, string field, object v) { o.GetType().GetField(field, Priv).SetValue(o, v); }
         static object P(StateMachineBehaviour m, string name)
         {
             object v;
-            ((Dictionary<string, object>)typeof(StateMachineBehaviour).GetField("parameters", Priv).GetValue(m)).TryGetValue(name, out v);
+            ((Dictionary<string, object>)Rig.Get(m, "parameters")).TryGetValue(name, out v);
             return v;
         }
         static string S(StateMachineBehaviour m) { return m.currentState.name; }
@@ -56,14 +54,14 @@ namespace Tests.Battle
             longA = Machine(monster, "Idle", "Start");
             var fields = new[] { "controlState", "tagEventState", "tagControlState", "observeState", "wanderState", "shortAttackState", "longAttackState" };
             var machines = new[] { control, tagEvent, tagControl, observe, wander, shortA, longA };
-            for (int i = 0; i < fields.Length; i++) Set(mgr, fields[i], machines[i]);
+            for (int i = 0; i < fields.Length; i++) Rig.Set(mgr, fields[i], machines[i]);
             if (withGuardAndExtra)
             {
-                Set(mgr, "guardState", guard = Machine(monster, "Idle", "Start"));
-                Set(mgr, "extraState", extra = Machine(monster, "Idle", "Start"));
+                Rig.Set(mgr, "guardState", guard = Machine(monster, "Idle", "Start"));
+                Rig.Set(mgr, "extraState", extra = Machine(monster, "Idle", "Start"));
             }
-            Set(mgr, "patternValue", ratio);
-            Set(mgr, "observeValue", observeRatio);
+            Rig.Set(mgr, "patternValue", ratio);
+            Rig.Set(mgr, "observeValue", observeRatio);
             Host.Step(0.02f);
         }
 
@@ -221,7 +219,7 @@ namespace Tests.Battle
             var model = new GameObject("Model");
             model.AddComponent<Animator>();
             var m = Machine(model, "Idle");
-            Set(model.AddComponent<MonsterProvider>(), "soundEffect", sound);
+            Rig.Set(model.AddComponent<MonsterProvider>(), "soundEffect", sound);
             Host.Step(0.02f);
             AudioClip swing = new AudioClip(), roar = new AudioClip(), clang = new AudioClip();
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -19,8 +20,7 @@ namespace Tests.Battle
 
         static float MoveSpeed(Animator a)
         {
-            var floats = (Dictionary<string, float>)typeof(Animator).GetField("floats", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(a);
-            return floats["MoveSpeed"];
+            return ((Dictionary<string, float>)Rig.Get(a, "floats"))["MoveSpeed"];
         }
 
         [Fact]
@@ -80,9 +80,8 @@ namespace Tests.Battle
             var animator = rig.AddComponent<Animator>();
             var controller = rig.AddComponent<CharacterController>();
             var test = rig.AddComponent<TestRunRootMotion>();
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            typeof(TestRunRootMotion).GetField("_animator", flags).SetValue(test, animator);
-            typeof(TestRunRootMotion).GetField("_characterCtrl", flags).SetValue(test, controller);
+            Rig.Set(test, "_animator", animator);
+            Rig.Set(test, "_characterCtrl", controller);
             test.forcePower = 10f;
             rig.SetActive(true);
             Host.Step(0.02f);

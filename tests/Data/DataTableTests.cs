@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using BBDataTable;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -26,11 +26,6 @@ namespace Tests.Data
             fill(c);
             go.SetActive(true);
             return c;
-        }
-
-        static void Set(object o, string field, object value)
-        {
-            o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
         }
 
         [Fact]
@@ -63,7 +58,7 @@ namespace Tests.Data
                 for (int i = 0; i < 8; i++)
                 {
                     labels[i] = new GameObject("Lab" + i).AddComponent<UILabel>();
-                    Set(p, i < 7 ? "Box" + (i + 1) + "CardLab" : "GoldLab", labels[i]);
+                    Rig.Set(p, i < 7 ? "Box" + (i + 1) + "CardLab" : "GoldLab", labels[i]);
                 }
             });
             var armor = new GameObject("Armor").AddComponent<ArmorAttribute>();

@@ -1,6 +1,6 @@
 using System;
-using System.Reflection;
 using BBLightMap;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -10,17 +10,6 @@ namespace Tests.Infra
     {
         public LightAndGridTests() { Host.Reset(); }
         public void Dispose() { Host.Reset(); }
-
-        internal static T Add<T>(GameObject go, params object[] fields) where T : Component
-        {
-            bool was = go.activeSelf;
-            go.SetActive(false);
-            var c = go.AddComponent<T>();
-            for (int i = 0; i < fields.Length; i += 2)
-                typeof(T).GetField((string)fields[i], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(c, fields[i + 1]);
-            go.SetActive(was);
-            return c;
-        }
 
         internal static GameObject Child(string name, GameObject parent)
         {
@@ -40,9 +29,9 @@ namespace Tests.Infra
             var wall = Child("Wall", Child("Floor", root));
             wall.AddComponent<Renderer>().materials = new[] { mat, new Material(Shader.Find("Diffuse")) };
             wall.AddComponent<ToneMappedControl>();
-            Add<LightmapManager>(new GameObject("Lightmap"), "map_light", light, "ToneControlRoot", root.transform);
+            Rig.Add<LightmapManager>(new GameObject("Lightmap"), "map_light", light, "ToneControlRoot", root.transform);
             var shown = new GameObject("Alarm");
-            Add<FuckReactToneDown>(new GameObject("React"), "target", shown);
+            Rig.Add<FuckReactToneDown>(new GameObject("React"), "target", shown);
             Host.Step(0.02f);
 
             Host.SetKey(KeyCode.Space, true);
@@ -65,7 +54,7 @@ namespace Tests.Infra
         public void Owners_dim_the_light_once_and_only_the_last_to_leave_restores_it()
         {
             var light = new GameObject("MapLight").AddComponent<Light>();
-            var mgr = Add<LightmapManager>(new GameObject("Lightmap"), "map_light", light, "ToneControlRoot", new GameObject("Root").transform);
+            var mgr = Rig.Add<LightmapManager>(new GameObject("Lightmap"), "map_light", light, "ToneControlRoot", new GameObject("Root").transform);
             GameObject a = new GameObject("A"), b = new GameObject("B");
             Host.Step(0.02f);
 
@@ -92,7 +81,7 @@ namespace Tests.Infra
             grid.AddComponent<UIGridAutoIndexer>();
             var source = new GameObject("Skills");
             var toggles = new[] { Child("S0", source).AddComponent<UIToggleAdvanced>(), Child("S1", source).AddComponent<UIToggleAdvanced>(), Child("S2", source).AddComponent<UIToggleAdvanced>() };
-            var injector = Add<UIGridInjector>(grid, "sourceRoot", source, "maxCount", 2, "spawnPoint", new GameObject("Spawn").transform);
+            var injector = Rig.Add<UIGridInjector>(grid, "sourceRoot", source, "maxCount", 2, "spawnPoint", new GameObject("Spawn").transform);
             var bench = new GameObject("Bench");
             GameObject c1 = Child("Card1", bench), c2 = Child("Card2", bench);
             c1.AddComponent<VirtualName>(); c2.AddComponent<VirtualName>();
@@ -119,7 +108,7 @@ namespace Tests.Infra
 
             var weapons = new[] { new GameObject("Sword"), new GameObject("Axe") };
             foreach (var w in weapons) w.SetActive(false);
-            Add<WeaponList>(new GameObject("Weapons"), "weaponList", weapons).SetWeaponList(1);
+            Rig.Add<WeaponList>(new GameObject("Weapons"), "weaponList", weapons).SetWeaponList(1);
             Assert.True(weapons[1].activeSelf);
             Assert.False(weapons[0].activeSelf);
             Assert.Empty(Host.Exceptions);

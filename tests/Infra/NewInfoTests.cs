@@ -1,4 +1,5 @@
 using System;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 using static Tests.Infra.LightAndGridTests;
@@ -19,7 +20,7 @@ namespace Tests.Infra
             account.GainExp_ = 5;
             new GameObject("Relay").AddComponent<M3_InteralPacketProvider>();
             var mark = new GameObject("GoldMark");
-            Add<InitNewInfoValueSender>(mark, "type", NewInfoType.Gold);
+            Rig.Add<InitNewInfoValueSender>(mark, "type", NewInfoType.Gold);
             Host.Step(0.02f);
 
             mark.SetActive(false);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 using static Tests.Infra.LightAndGridTests;
@@ -18,7 +19,7 @@ namespace Tests.Infra
         {
             var go = new GameObject("Preloader");
             go.transform.localPosition = new Vector3(5f, 0f, 0f);
-            var pre = Add<ResourcePreLoader>(go, "prefabs", new List<string> { "UI/Lobby_Root" }, "path", new List<string> { "UI/Layouts" });
+            var pre = Rig.Add<ResourcePreLoader>(go, "prefabs", new List<string> { "UI/Lobby_Root" }, "path", new List<string> { "UI/Layouts" });
             Host.Step(0.02f);
             pre.Setup();
             Assert.Equal(2, pre.transform.childCount);
@@ -35,7 +36,7 @@ namespace Tests.Infra
             var hit = Child("Hit", pool.gameObject);
             UIToggle speed = new GameObject("Speed").AddComponent<UIToggle>(), auto = new GameObject("Auto").AddComponent<UIToggle>();
             speed.value = true;
-            Add<Rearranger_Layout>(layout, "Notice_Panel", notice.transform, "deactivatedOnStart", new GameObject[0], "speedToggleBtn", speed, "autoToggleBtn", auto);
+            Rig.Add<Rearranger_Layout>(layout, "Notice_Panel", notice.transform, "deactivatedOnStart", new GameObject[0], "speedToggleBtn", speed, "autoToggleBtn", auto);
 
             pre.ReleaseGo(layout);
             Assert.Same(pre.transform, layout.transform.parent);
@@ -94,7 +95,7 @@ namespace Tests.Infra
             Environment.CurrentDirectory = dir;
             try
             {
-                Add<ResourcePreLoader>(new GameObject("Preloader"), "prefabs", new List<string>(), "path", new List<string> { "UI/Layouts" });
+                Rig.Add<ResourcePreLoader>(new GameObject("Preloader"), "prefabs", new List<string>(), "path", new List<string> { "UI/Layouts" });
                 Host.Step(0.02f);
                 var mgr = ResourceMgr.instance;
                 Assert.Equal("ResourceMgr", mgr.name);

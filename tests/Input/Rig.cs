@@ -30,7 +30,12 @@ namespace Tests.InputHud
         /// <summary>Adds T at path with fields given as name, value pairs.</summary>
         public static T Add<T>(string path, params object[] fields) where T : Component
         {
-            var go = Go(path);
+            return Add<T>(Go(path), fields);
+        }
+
+        /// <summary>Adds T to go with fields given as name, value pairs, set before its Awake.</summary>
+        public static T Add<T>(GameObject go, params object[] fields) where T : Component
+        {
             bool was = go.activeSelf;
             go.SetActive(false);
             var c = go.AddComponent<T>();

@@ -1,4 +1,5 @@
 using System;
+using Tests.InputHud;
 using UnityEngine;
 using Xunit;
 
@@ -41,8 +42,8 @@ namespace Tests.Store
             shown.SetActive(false);
             var label = new GameObject("Label").AddComponent<UILocalize>();
             var subs = hud.AddComponent<CommandInfoSubs>();
-            typeof(CommandInfoSubs).GetField("commandComplteObj", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(subs, shown);
-            typeof(CommandInfoSubs).GetField("commandComplteLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(subs, label);
+            Rig.Set(subs, "commandComplteObj", shown);
+            Rig.Set(subs, "commandComplteLabel", label);
             subs.path = "Pages.Battle.CommandInfo";
             Host.Step(0.02f);
             Assert.Same(info, subs._value);
