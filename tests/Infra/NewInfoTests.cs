@@ -2,7 +2,6 @@ using System;
 using Tests.InputHud;
 using UnityEngine;
 using Xunit;
-using static Tests.Infra.LightAndGridTests;
 
 namespace Tests.Infra
 {
@@ -14,8 +13,8 @@ namespace Tests.Infra
         [Fact]
         public void Closing_a_new_info_mark_clears_what_the_account_gained_of_its_kind_only()
         {
-            var store = new GameObject("Store").AddComponent<StoreManager>();
-            var account = Child("Account", Child("Owner", Child("_General", store.gameObject))).AddComponent<AccountValue>();
+            new GameObject("Store").AddComponent<StoreManager>();
+            var account = Rig.Add<AccountValue>("Store/_General/Owner/Account");
             account.GainGold_ = 30;
             account.GainExp_ = 5;
             new GameObject("Relay").AddComponent<M3_InteralPacketProvider>();

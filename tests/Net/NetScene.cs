@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Tests.InputHud;
 using UnityEngine;
 
 namespace Tests.Net
@@ -25,9 +26,9 @@ namespace Tests.Net
         {
             UseResources(Dir, port);
             Store = new GameObject("Store").AddComponent<StoreManager>();
-            Account = Node<AccountValue>(Store, "_General/Owner/Account");
-            Node<CharacterValue>(Store, "_General/Owner/RepChar");
-            foreach (string list in new[] { "CharList", "Weapon", "Skill" }) Node<ListValue>(Store, "_General/Owner/" + list);
+            Account = Rig.Add<AccountValue>("Store/_General/Owner/Account");
+            Rig.Add<CharacterValue>("Store/_General/Owner/RepChar");
+            foreach (string list in new[] { "CharList", "Weapon", "Skill" }) Rig.Add<ListValue>("Store/_General/Owner/" + list);
             General = new GameObject("General").AddComponent<GeneralPagePublisher>();
             General.ErrorCodeVal = General.gameObject.AddComponent<ErrorCodeValue>();
             General.ServerWaitVal = General.gameObject.AddComponent<ServerWaitValue>();
@@ -35,7 +36,7 @@ namespace Tests.Net
             General.ExitGameVal = General.gameObject.AddComponent<ExitGameValue>();
             var info = new GameObject("ServerInfo").AddComponent<GParamServerInfo>();
             Login = new GameObject("Login").AddComponent<LoginPagePublisher>();
-            Login.loginVal_ = Node<LoginValue>(Store, "Pages/Login");
+            Login.loginVal_ = Rig.Add<LoginValue>("Store/Pages/Login");
             Login.LoginErrorVal = Login.gameObject.AddComponent<LoginErrorValue>();
             Login.serverInfoVal_ = info;
             var inventory = new GameObject("Inventory").AddComponent<InventoryPagePublisher>();
@@ -77,18 +78,6 @@ namespace Tests.Net
             BBNet.handler = null;
             Host.Reset();
             Directory.Delete(dir, true);
-        }
-
-        static T Node<T>(StoreManager store, string path) where T : Component
-        {
-            Transform parent = store.transform;
-            foreach (string name in path.Split('/'))
-            {
-                Transform child = parent.Find(name) ?? new GameObject(name).transform;
-                child.parent = parent;
-                parent = child;
-            }
-            return parent.gameObject.AddComponent<T>();
         }
 
         /// <summary>Runs frames until the condition holds (false after five seconds).</summary>

@@ -17,26 +17,10 @@ namespace Tests.Store
 
         public void Dispose() { Host.Reset(); }
 
-        T Node<T>(string path) where T : Component
-        {
-            Transform parent = store.transform;
-            foreach (string name in path.Split('.'))
-            {
-                Transform child = parent.Find(name);
-                if (child == null)
-                {
-                    child = new GameObject(name).transform;
-                    child.parent = parent;
-                }
-                parent = child;
-            }
-            return parent.gameObject.AddComponent<T>();
-        }
-
         [Fact]
         public void A_refresh_reaches_the_subscriber_bound_by_path_before_the_value_clears_itself()
         {
-            var info = Node<CommandInfoValue>("Pages.Battle.CommandInfo");
+            var info = Rig.Add<CommandInfoValue>("Store/Pages/Battle/CommandInfo");
             var hud = new GameObject("CommandInfoHud");
             var shown = new GameObject("Shown");
             shown.SetActive(false);
@@ -59,8 +43,8 @@ namespace Tests.Store
         [Fact]
         public void Paths_find_values_and_lists_and_an_unknown_path_finds_nothing()
         {
-            var login = Node<LoginValue>("Pages.Login");
-            var chars = Node<ListValue>("_General.Owner.CharList");
+            var login = Rig.Add<LoginValue>("Store/Pages/Login");
+            var chars = Rig.Add<ListValue>("Store/_General/Owner/CharList");
 
             Assert.Same(login, store.GetSingle("Pages.Login") as ILoginValue);
             Assert.Same(chars, store.GetList("_General.Owner.CharList"));
@@ -72,7 +56,7 @@ namespace Tests.Store
         [Fact]
         public void A_list_appends_selects_removes_sorts_and_clears_keeping_ids_at_positions()
         {
-            var list = Node<ListValue>("_General.Owner.Weapon");
+            var list = Rig.Add<ListValue>("Store/_General/Owner/Weapon");
             for (int i = 0; i < 3; i++) list.Get<ItemValue>(list.Count).ItemID_ = (ulong)(100 + i);
 
             Assert.Equal(3, list.Count);
