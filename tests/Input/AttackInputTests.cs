@@ -38,14 +38,9 @@ namespace Tests.InputHud
         public void SwipesQueueTheirSectorsUpToThree()
         {
             var cut = Rig.Add<CutInput>("Swipe");
-            Action<Vector2, Vector2> swipe = (a, b) =>
-            {
-                Host.SetTouches(new Touch { position = a, phase = TouchPhase.Began }); Host.Step(Rig.Dt);
-                Host.SetTouches(new Touch { position = b, phase = TouchPhase.Ended }); Host.Step(Rig.Dt);
-            };
-            swipe(new Vector2(600, 300), new Vector2(700, 400));   // the sector is of press minus release
+            Rig.Flick(new Vector2(600, 300), new Vector2(700, 400));   // the sector is of press minus release
             Assert.Equal(new[] { 5 }, cut.Values);
-            swipe(new Vector2(600, 300), new Vector2(600, 100));   // a new touch starts a new queue
+            Rig.Flick(new Vector2(600, 300), new Vector2(600, 100));   // a new touch starts a new queue
             Assert.Equal(new[] { 0 }, cut.Values);
             foreach (var end in new[] { new Vector2(500, 300), new Vector2(600, 400), new Vector2(700, 300) })
             {

@@ -102,10 +102,7 @@ namespace Tests.InputHud
         public void FlicksByDirectionLengthAndSwitch()
         {
             var flicker = MonoSingleton_Scene<BBTouch.TouchFlicker>.instance;
-            Host.SetTouches(new Touch { position = new Vector2(200, 300), phase = TouchPhase.Began });
-            Host.Step(Rig.Dt);
-            Host.SetTouches(new Touch { position = new Vector2(150, 250), phase = TouchPhase.Ended });
-            Host.Step(Rig.Dt);
+            Rig.Flick(new Vector2(200, 300), new Vector2(150, 250));
             Assert.Equal(BBTouch.DirType.DownLeft, flicker.TouchList[0].Direction);
             Assert.Equal(BBTouch.SideType.Left, flicker.TouchList[0].Side);
 
