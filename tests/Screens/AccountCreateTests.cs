@@ -50,7 +50,7 @@ namespace Tests.Screens
 
                 Assert.False(StartScene.Shown("UI/CharacterCreatePage"));
                 Assert.Equal("Newbie", StartScene.Store<IAccountValue>("_General.Owner.Account").Nick);
-                Assert.True(NetScene.Until(() => { lock (scene.Server.Log) return scene.Server.Log.Any(l => l.Contains("CM_BUY_APRODUCT_REQ") && l.Contains("product_index=2001")); }));
+                Assert.True(NetScene.Until(() => scene.Received("CM_BUY_APRODUCT_REQ", "product_index=2001")));
                 Assert.Equal(7001ul, StartScene.Store<ICharacterValue>("_General.Owner.RepChar").WeaponID);
                 Assert.Equal(new uint[] { 50101, 50201 }, new[] { StartScene.Character(0).WeaponIndex, StartScene.Character(1).WeaponIndex });
                 Assert.Equal(2, scene.Requests("CM_USE_AITEM_REQ"));

@@ -88,7 +88,7 @@ namespace Tests.Screens
                 Assert.True(NetScene.Until(() => StartScene.Shown("UI/OptionPopup/AccountLink/GoogleLinked")));
                 Assert.False(StartScene.Shown("UI/OptionPopup/AccountLink/FacebookLinked"));
                 Assert.Equal((int)eLoginType.Google, PlayerPrefs.GetInt("LoginType"));
-                Assert.True(NetScene.Until(() => { lock (scene.Server.Log) return scene.Server.Log.Any(l => l.Contains("CM_LINK_ACCOUNT_REQ") && l.Contains("acct_type=1") && l.Contains("acct_passwd=gp:")); }));
+                Assert.True(NetScene.Until(() => scene.Received("CM_LINK_ACCOUNT_REQ", "acct_type=1", "acct_passwd=gp:")));
                 Assert.Empty(Host.Exceptions);
             }
         }

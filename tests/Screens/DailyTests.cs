@@ -37,7 +37,7 @@ namespace Tests.Screens
                 Assert.True(NetScene.Until(() => home.enabled));
 
                 Assert.Equal(3, scene.Requests("CM_RESOLVE_SUM_ATTENDANCE_REQ"));
-                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_RESOLVE_SUM_ATTENDANCE_REQ") && l.Contains("attendance_day=5"));
+                Assert.True(scene.Received("CM_RESOLVE_SUM_ATTENDANCE_REQ", "attendance_day=5"));
                 Assert.Equal(5u, StartScene.Store<IDailyCheckValue>("Pages.DailyCheck.DailyCheck").RewardCnt);
                 IListValue days = StoreManager.instance.GetList("Pages.DailyCheck.DailyRewardList");
                 Assert.Equal(28, days.Count);
@@ -58,7 +58,7 @@ namespace Tests.Screens
                 Assert.Equal(0, scene.Requests("CM_RESOLVE_SUM_ATTENDANCE_REQ"));
 
                 UIStaticValue.IsTutorial = false;
-                Assert.True(NetScene.Until(() => scene.Server.Log.Any(l => l.Contains("<- CM_RESOLVE_SUM_ATTENDANCE_REQ"))));
+                Assert.True(NetScene.Until(() => scene.Received("CM_RESOLVE_SUM_ATTENDANCE_REQ")));
                 Program.Run("active UI/DailyPage false");
                 Assert.Equal(1, scene.Requests("CM_RESOLVE_SUM_ATTENDANCE_REQ"));
                 Assert.False(StartScene.At("UI/DailyPage/HomeButton").GetComponent<UIButton>().enabled);
@@ -184,7 +184,7 @@ namespace Tests.Screens
             {
                 ClickAds(20);
                 Assert.Equal(new[] { "rewardedVideo" }, UnityEngine.Advertisements.Advertisement.Shown);
-                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_RESOLVE_AD_REQ") && l.Contains("ad_index=1"));
+                Assert.True(scene.Received("CM_RESOLVE_AD_REQ", "ad_index=1"));
                 Assert.True(StartScene.Shown("UI/MainPage"));
                 Assert.Equal(eUIPage.Main, UIStaticValue.UIPage);
                 Assert.Empty(Host.Exceptions);
@@ -197,7 +197,7 @@ namespace Tests.Screens
             using (var scene = new StartScene("MC_START_AD_RES.result = 1\n"))
             {
                 ClickAds(35);
-                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_START_AD_REQ") && l.Contains("ad_index=3"));
+                Assert.True(scene.Received("CM_START_AD_REQ", "ad_index=3"));
                 Assert.Empty(UnityEngine.Advertisements.Advertisement.Shown);
                 Assert.True(StartScene.Shown("UI/ClientErrorPopup"));
                 Assert.Equal(eClientMsg.LackAP, Object.FindObjectsOfType<ClientMsgValue>()[0].ClientMsg);

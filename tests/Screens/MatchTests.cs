@@ -215,7 +215,7 @@ namespace Tests.Screens
                 Program.Run("call UI/PageManager UIPageManager_M3 ChangePage @UI/InGame InGame");
                 Program.Run("call UI/ExitPopup ExitPopupController ClickApplicationQuitBtn");
                 Assert.Equal(1, scene.Requests("CM_RESOLVE_ASYNC_MATCH_REQ"));
-                lock (scene.Server.Log) Assert.Contains(scene.Server.Log, l => l.Contains("CM_RESOLVE_ASYNC_MATCH_REQ") && l.Contains("opponent_life_at_arena_end=1"));
+                Assert.True(scene.Received("CM_RESOLVE_ASYNC_MATCH_REQ", "opponent_life_at_arena_end=1"));
 
                 var main = new GameObject("BattleMain").AddComponent<BBGame.BBGameMain>();
                 Program.Run("call UI/PageManager UIPageManager_M3 ChangePage @UI/TrainingPage Training");

@@ -116,7 +116,7 @@ namespace Tests.Screens
 
                 (StoreManager.instance.GetList("_General.Owner.BoxTicket") as ListValue).Get<ItemValue>(0).ItemIndex_ = 9001;
                 Buy("Pages.Shop.CashGacha", 0);
-                Assert.True(NetScene.Until(() => { lock (scene.Server.Log) return scene.Server.Log.Any(l => l.Contains("<- CM_BUY_APRODUCT_REQ") && l.Contains("cost_ruby=0") && l.Contains("use_ticket=1")); }));
+                Assert.True(NetScene.Until(() => scene.Received("CM_BUY_APRODUCT_REQ", "cost_ruby=0", "use_ticket=1")));
             }
         }
 
@@ -230,7 +230,7 @@ namespace Tests.Screens
                 Program.Run("call UI/BuyPopup UIBuyPopupController SetTimePriceLab 0");
                 Program.Run("call UI/BuyPopup UIBuyPopupController OnClickConfirm");
                 Assert.Equal(1, scene.Requests("CM_UNLOCK_BOX_REQ"));
-                lock (scene.Server.Log) Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_UNLOCK_BOX_REQ") && l.Contains("box_slot=1") && l.Contains("cost_ruby=151"));
+                Assert.True(scene.Received("CM_UNLOCK_BOX_REQ", "box_slot=1", "cost_ruby=151"));
             }
         }
 

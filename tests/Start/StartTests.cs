@@ -54,6 +54,12 @@ namespace Tests.Start
             lock (Server.Log) return Server.Log.Count(l => l.Contains("<- " + name + " "));
         }
 
+        /// <summary>Whether a request of that name carrying every given field text has reached the server.</summary>
+        public bool Received(string name, params string[] fields)
+        {
+            lock (Server.Log) return Server.Log.Any(l => l.Contains("<- " + name + " ") && fields.All(l.Contains));
+        }
+
         public static T Store<T>(string path) where T : class { return StoreManager.instance.GetSingle(path) as T; }
 
         public static ICharacterValue Character(int i) { return StoreManager.instance.GetList("_General.Owner.CharList").Get(i) as ICharacterValue; }
