@@ -139,7 +139,7 @@ namespace Tests.Screens
         [Fact]
         public void J39_level_up_notices_fill_their_values_and_the_popups_show_account_then_character_then_hand_on()
         {
-            string world = StartTestsWorld() + "after CM_CHECK_REWARD_REQ push MC_LEVEL_UP_ACCOUNT_NTF\nafter CM_CHECK_REWARD_REQ push MC_LEVEL_UP_CHARACTERT_NTF\n"
+            string world = StartScene.ExampleWorld + "after CM_CHECK_REWARD_REQ push MC_LEVEL_UP_ACCOUNT_NTF\nafter CM_CHECK_REWARD_REQ push MC_LEVEL_UP_CHARACTERT_NTF\n"
                 + "after CM_CHECK_REWARD_REQ push MC_BADGE_ACCQUIRED_NTF\n";
             using (var scene = new StartScene(world))
             {
@@ -203,11 +203,6 @@ namespace Tests.Screens
                 Assert.Equal(eClientMsg.LackAP, Object.FindObjectsOfType<ClientMsgValue>()[0].ClientMsg);
                 Assert.Equal(0, scene.Requests("CM_RESOLVE_AD_REQ"));
             }
-        }
-
-        static string StartTestsWorld()
-        {
-            return Tests.Start.StartScene.ExampleWorld;
         }
     }
 }

@@ -11,12 +11,10 @@ namespace Tests.Screens
     /// </summary>
     public class ShopWeaponTests
     {
-        static readonly string World = Tests.Start.StartScene.ExampleWorld;
-
         [Fact]
         public void J25_the_preview_waits_for_the_store_and_loads_the_selected_products_toughen_weapon_under_itself()
         {
-            using (var scene = new StartScene(World))
+            using (var scene = new StartScene(StartScene.ExampleWorld))
             {
                 Assert.True(scene.LogIn("hero"));
                 Program.Run("call Publishers/Shop UIShopPublisher SetSelectProduct @Store/Pages/Shop/Weapon/0#ProductValue");
@@ -34,7 +32,7 @@ namespace Tests.Screens
         [Fact]
         public void The_shape_preview_waits_while_there_is_no_store()
         {
-            using (var scene = new StartScene(World))
+            using (var scene = new StartScene(StartScene.ExampleWorld))
             {
                 Assert.True(scene.LogIn("hero"));
                 StoreManager store = StoreManager.instance;

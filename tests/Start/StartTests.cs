@@ -74,7 +74,6 @@ namespace Tests.Start
 
     public class StartTests
     {
-        static readonly string ExampleWorld = StartScene.ExampleWorld;
         const string TwoCharacters = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
             + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
             + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
@@ -99,7 +98,7 @@ namespace Tests.Start
         [Fact]
         public void J09_a_typed_id_logs_in_through_the_chain_to_the_main_page_and_a_weaponless_character_gets_its_start_weapon()
         {
-            using (var scene = new StartScene(ExampleWorld))
+            using (var scene = new StartScene(StartScene.ExampleWorld))
             {
                 Assert.True(scene.LogIn("hero"));
 
