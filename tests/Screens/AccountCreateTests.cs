@@ -12,11 +12,7 @@ namespace Tests.Screens
     /// </summary>
     public class AccountCreateTests
     {
-        const string NewCharacters = "MC_SELECT_CHARACTER_RES.curr_char_id = 1001\n"
-            + "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
-            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
-            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
-            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
+        const string NewCharacters = "MC_SELECT_CHARACTER_RES.curr_char_id = 1001\n" + StartScene.TwoCharacters;
 
         static void Run(string line) { Program.Run(line); }
 

@@ -17,6 +17,11 @@ namespace Tests.Start
         readonly string dir_ = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         public readonly StandInServer Server;
         public static readonly string ExampleWorld = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
+        /// <summary>A world of two weaponless characters whose start weapons are in the inventory.</summary>
+        public const string TwoCharacters = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
+            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
+            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
+            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
 
         public StartScene(string world, string lastAccount = null)
         {
@@ -74,11 +79,6 @@ namespace Tests.Start
 
     public class StartTests
     {
-        const string TwoCharacters = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
-            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
-            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
-            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
-
         [Fact]
         public void J08_the_first_scene_loads_tables_and_language_connects_and_shows_the_login_page_with_the_last_account()
         {
@@ -141,7 +141,7 @@ namespace Tests.Start
         [Fact]
         public void The_equip_loop_equips_one_character_at_a_time_until_none_lacks_a_weapon_and_the_chain_runs_once()
         {
-            using (var scene = new StartScene(TwoCharacters))
+            using (var scene = new StartScene(StartScene.TwoCharacters))
             {
                 Assert.True(scene.LogIn("hero"));
 
