@@ -69,7 +69,7 @@ namespace Tests.Screens
 
                 Assert.True(NetScene.Until(() => !BBNet.handler.Connected));
                 Assert.Equal(0, scene.Requests("CM_LIST_CHARACTER_REQ"));
-                Assert.False(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.False(StartScene.Waiting);
                 Assert.False(StartScene.Shown("UI/MainPage"));
                 UIStaticValue.IsTutorial = false;
             }

@@ -34,7 +34,7 @@ namespace Tests.Screens
                 Assert.True(NetScene.Until(() => StartScene.Shown("UI/UILoad")));
                 Assert.Equal("Hero Two", StartScene.Store<IAccountValue>("_General.Owner.Account").Nick);
                 Assert.Contains("AccountLevel_Lv1", FacebookManager.instance.LoggedEvents);
-                Assert.False(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.False(StartScene.Waiting);
                 Assert.Empty(Host.Exceptions);
             }
         }
@@ -66,10 +66,9 @@ namespace Tests.Screens
             {
                 Run("active UI/EmptyPage true");
                 Nickname("EmptyPage", "Hero Two");
-                ServerWaitValue wait = Object.FindObjectsOfType<ServerWaitValue>()[0];
-                Assert.True(wait.IsWait);
+                Assert.True(StartScene.Waiting);
 
-                Assert.True(NetScene.Until(() => !wait.IsWait));
+                Assert.True(NetScene.Until(() => !StartScene.Waiting));
                 Assert.Equal(1, scene.Requests("CM_CHANGE_NICKNAME_REQ"));
                 Assert.False(StartScene.Shown("UI/UILoad"));
                 Assert.NotEqual("Hero Two", StartScene.Store<IAccountValue>("_General.Owner.Account").Nick);
@@ -104,7 +103,7 @@ namespace Tests.Screens
                 Run("call UI/OptionPopup/AccountLink UIAccountLinkController FacebookLogin");
 
                 Assert.True(NetScene.Until(() => StartScene.Shown("UI/ClientErrorPopup")));
-                Assert.Equal(eClientMsg.AccountLinkFail, Object.FindObjectsOfType<ClientMsgValue>()[0].ClientMsg);
+                Assert.Equal(eClientMsg.AccountLinkFail, StartScene.Message);
                 Assert.False(Facebook.Unity.FB.IsLoggedIn);
                 Assert.False(StartScene.Shown("UI/OptionPopup/AccountLink/FacebookLinked"));
                 Assert.Equal((int)eLoginType.Google, PlayerPrefs.GetInt("LoginType"));

@@ -71,9 +71,9 @@ namespace Tests.Screens
             using (var scene = new StartScene(Badges(12)))
             {
                 Open("AchievePage", "Achievement");
-                Assert.True(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.True(StartScene.Waiting);
                 Assert.True(NetScene.Until(() => StoreManager.instance.GetList("Pages.Achievement.AchieveSortList").Count == 12 && Badge(7) == 108));
-                Assert.False(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.False(StartScene.Waiting);
                 Assert.Equal(-83f * 3, Slot(3).transform.localPosition.y);
 
                 Program.Run("call UI/AchievePage UIAchieveController OnClickAchieveInfoBtn @UI/AchievePage/Scroll/Grid/1#AchieveInfoSubs");
@@ -128,7 +128,7 @@ namespace Tests.Screens
             using (var scene = new StartScene("MC_GET_BADGE_RES.result = 1\n"))
             {
                 Open("AchievePage", "Achievement");
-                Assert.True(NetScene.Until(() => !Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait && scene.Requests("CM_GET_BADGE_REQ") == 1));
+                Assert.True(NetScene.Until(() => !StartScene.Waiting && scene.Requests("CM_GET_BADGE_REQ") == 1));
                 Assert.False(StartScene.Shown("UI/AchievePage/Scroll/Grid/0"));
                 ScrollTo(-400);
                 ScrollTo(10);
@@ -200,7 +200,7 @@ namespace Tests.Screens
                 Assert.True(scene.Received("CM_START_AD_REQ", "ad_index=3"));
                 Assert.Empty(UnityEngine.Advertisements.Advertisement.Shown);
                 Assert.True(StartScene.Shown("UI/ClientErrorPopup"));
-                Assert.Equal(eClientMsg.LackAP, Object.FindObjectsOfType<ClientMsgValue>()[0].ClientMsg);
+                Assert.Equal(eClientMsg.LackAP, StartScene.Message);
                 Assert.Equal(0, scene.Requests("CM_RESOLVE_AD_REQ"));
             }
         }

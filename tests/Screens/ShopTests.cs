@@ -20,7 +20,6 @@ namespace Tests.Screens
         static IProductValue Product(string list, int i) { return StoreManager.instance.GetList(list).Get(i) as IProductValue; }
         static uint[] Indexes(string list) { var l = StoreManager.instance.GetList(list); return Enumerable.Range(0, l.Count).Select(i => Product(list, i).ProductIndex).ToArray(); }
         static T Store<T>(string path) where T : class { return StartScene.Store<T>(path); }
-        static eClientMsg Message { get { return StartScene.At("Publishers/Values").GetComponent<ClientMsgValue>().ClientMsg; } }
 
         /// <summary>The shop page selects the product, the buy popup opens and its confirm is pressed; the reply is waited for.</summary>
         static void Buy(string list, int i)
@@ -28,7 +27,7 @@ namespace Tests.Screens
             Program.Run("call Publishers/Shop UIShopPublisher SetSelectProduct @Store/" + list.Replace('.', '/') + "/" + i + "#ProductValue");
             Program.Run("active UI/BuyPopup true");
             Program.Run("call UI/BuyPopup UIBuyPopupController OnClickConfirm");
-            Assert.True(NetScene.Until(() => !StartScene.At("Publishers/Values").GetComponent<ServerWaitValue>().IsWait));
+            Assert.True(NetScene.Until(() => !StartScene.Waiting));
         }
 
         [Fact]
@@ -84,12 +83,12 @@ namespace Tests.Screens
             {
                 Assert.True(scene.LogIn("hero"));
                 Buy("Pages.Shop.Character", 0);
-                Assert.Equal(eClientMsg.LackRuby, Message);
+                Assert.Equal(eClientMsg.LackRuby, StartScene.Message);
                 Assert.True(StartScene.Shown("UI/ClientErrorPopup"));
 
                 Program.Run("set Store/_General/Owner/Account AccountValue Gold_ 1000");
                 Buy("Pages.Shop.Weapon", 0);
-                Assert.Equal(eClientMsg.LackGold, Message);
+                Assert.Equal(eClientMsg.LackGold, StartScene.Message);
                 Assert.Equal(0, scene.Requests("CM_BUY_APRODUCT_REQ"));
             }
         }
@@ -223,7 +222,7 @@ namespace Tests.Screens
                 Program.Run("call UI/BuyPopup UIBuyPopupController SetTimePriceLab 0");
                 Program.Run("set Store/_General/Owner/Account AccountValue Ruby_ 150");
                 Program.Run("call UI/BuyPopup UIBuyPopupController OnClickConfirm");
-                Assert.Equal(eClientMsg.LackRuby, Message);
+                Assert.Equal(eClientMsg.LackRuby, StartScene.Message);
 
                 Program.Run("set Store/_General/Owner/Account AccountValue Ruby_ 151");
                 Program.Run("active UI/BuyPopup true");

@@ -65,6 +65,12 @@ namespace Tests.Start
             lock (Server.Log) return Server.Log.Any(l => l.Contains("<- " + name + " ") && fields.All(l.Contains));
         }
 
+        /// <summary>Whether the scene's wait overlay value is up.</summary>
+        public static bool Waiting { get { return At("Publishers/Values").GetComponent<ServerWaitValue>().IsWait; } }
+
+        /// <summary>The client message the scene's message value holds.</summary>
+        public static eClientMsg Message { get { return At("Publishers/Values").GetComponent<ClientMsgValue>().ClientMsg; } }
+
         public static T Store<T>(string path) where T : class { return StoreManager.instance.GetSingle(path) as T; }
 
         public static ICharacterValue Character(int i) { return StoreManager.instance.GetList("_General.Owner.CharList").Get(i) as ICharacterValue; }
