@@ -6,21 +6,15 @@ using Side = APlayerInput.SideType;
 
 namespace Tests.InputHud
 {
-    public class AIInputTests : IDisposable
+    public class AIInputTests : BattleInputTests
     {
-        readonly PlayerSideInput left, right;
-        readonly InputManager input;
         readonly InputWrp_AIPlayer ai;
 
         public AIInputTests()
         {
-            Host.Reset();
-            input = Rig.Battle(out left, out right);
             ai = Rig.Add<InputWrp_AIPlayer>("Battle/AI");
             Rig.Frames(1);
         }
-
-        public void Dispose() { Host.Reset(); }
 
         [Fact]
         public void TheAIsSignalsUntilCleared()

@@ -7,18 +7,14 @@ using Side = APlayerInput.SideType;
 
 namespace Tests.InputHud
 {
-    public class JoystickGridTests : IDisposable
+    public class JoystickGridTests : BattleInputTests
     {
-        readonly InputManager input;
         readonly UISprite[] sprites = new UISprite[4];
         readonly UIJoystickGridUnit[] units = new UIJoystickGridUnit[4];
 
         // Units up, right, down and left of the stick's centre; commands up-right-down and up-left-down.
         public JoystickGridTests()
         {
-            Host.Reset();
-            PlayerSideInput l, r;
-            input = Rig.Battle(out l, out r);
             var at = new[] { new Vector3(0, 1, 0), new Vector3(1, 0, 0), new Vector3(0, -1, 0), new Vector3(-1, 0, 0) };
             for (int i = 0; i < 4; i++)
             {
@@ -31,8 +27,6 @@ namespace Tests.InputHud
             Rig.Add<UIJoystickGridCommand>("Grid/Comms/A", "unitList", new[] { units[0], units[1], units[2] });
             Rig.Add<UIJoystickGridCommand>("Grid/Comms/B", "unitList", new[] { units[0], units[3], units[2] });
         }
-
-        public void Dispose() { Host.Reset(); }
 
         void Mapper<T>() where T : AUIGridHandler
         {

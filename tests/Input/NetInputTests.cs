@@ -8,19 +8,8 @@ using Side = APlayerInput.SideType;
 
 namespace Tests.InputHud
 {
-    public class NetInputTests : IDisposable
+    public class NetInputTests : BattleInputTests
     {
-        readonly PlayerSideInput left, right;
-        readonly InputManager input;
-
-        public NetInputTests()
-        {
-            Host.Reset();
-            input = Rig.Battle(out left, out right);
-        }
-
-        public void Dispose() { Host.Reset(); }
-
         static T Copy<T>(string path, bool server) where T : SimpleNetworkedMonoBehavior
         {
             var c = Rig.Add<T>(path, "NetworkedId", 1UL);

@@ -90,4 +90,19 @@ namespace Tests.InputHud
             Host.Step(Dt);
         }
     }
+
+    /// <summary>The screen input of a battle (Rig.Battle) on a fresh host, for the input wrapper tests.</summary>
+    public abstract class BattleInputTests : IDisposable
+    {
+        protected readonly PlayerSideInput left, right;
+        protected readonly InputManager input;
+
+        protected BattleInputTests()
+        {
+            Host.Reset();
+            input = Rig.Battle(out left, out right);
+        }
+
+        public void Dispose() { Host.Reset(); }
+    }
 }

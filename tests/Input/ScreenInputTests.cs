@@ -6,22 +6,16 @@ using Side = APlayerInput.SideType;
 
 namespace Tests.InputHud
 {
-    public class ScreenInputTests : IDisposable
+    public class ScreenInputTests : BattleInputTests
     {
-        readonly PlayerSideInput left, right;
-        readonly InputManager input;
         readonly InputWrp_LocalPlayer player;
 
         public ScreenInputTests()
         {
-            Host.Reset();
-            input = Rig.Battle(out left, out right);
             player = Rig.Add<InputWrp_LocalPlayer>("Battle/Player");
             player.SetActiveInput(true);
             Rig.Frames(1);
         }
-
-        public void Dispose() { Host.Reset(); }
 
         [Fact]
         public void ButtonsPadAndFlicksReachTheLocalPlayer()
