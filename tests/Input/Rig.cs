@@ -30,7 +30,12 @@ namespace Tests.InputHud
         /// <summary>Adds T at path with fields given as name, value pairs.</summary>
         public static T Add<T>(string path, params object[] fields) where T : Component
         {
-            var go = Go(path);
+            return Add<T>(Go(path), fields);
+        }
+
+        /// <summary>Adds T to go with fields given as name, value pairs, set before its Awake.</summary>
+        public static T Add<T>(GameObject go, params object[] fields) where T : Component
+        {
             bool was = go.activeSelf;
             go.SetActive(false);
             var c = go.AddComponent<T>();
@@ -84,5 +89,20 @@ namespace Tests.InputHud
             Host.SetTouches(new Touch { position = to, phase = TouchPhase.Ended });
             Host.Step(Dt);
         }
+    }
+
+    /// <summary>The screen input of a battle (Rig.Battle) on a fresh host, for the input wrapper tests.</summary>
+    public abstract class BattleInputTests : IDisposable
+    {
+        protected readonly PlayerSideInput left, right;
+        protected readonly InputManager input;
+
+        protected BattleInputTests()
+        {
+            Host.Reset();
+            input = Rig.Battle(out left, out right);
+        }
+
+        public void Dispose() { Host.Reset(); }
     }
 }

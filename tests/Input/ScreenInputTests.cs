@@ -6,22 +6,16 @@ using Side = APlayerInput.SideType;
 
 namespace Tests.InputHud
 {
-    public class ScreenInputTests : IDisposable
+    public class ScreenInputTests : BattleInputTests
     {
-        readonly PlayerSideInput left, right;
-        readonly InputManager input;
         readonly InputWrp_LocalPlayer player;
 
         public ScreenInputTests()
         {
-            Host.Reset();
-            input = Rig.Battle(out left, out right);
             player = Rig.Add<InputWrp_LocalPlayer>("Battle/Player");
             player.SetActiveInput(true);
             Rig.Frames(1);
         }
-
-        public void Dispose() { Host.Reset(); }
 
         [Fact]
         public void ButtonsPadAndFlicksReachTheLocalPlayer()
@@ -102,10 +96,7 @@ namespace Tests.InputHud
         public void FlicksByDirectionLengthAndSwitch()
         {
             var flicker = MonoSingleton_Scene<BBTouch.TouchFlicker>.instance;
-            Host.SetTouches(new Touch { position = new Vector2(200, 300), phase = TouchPhase.Began });
-            Host.Step(Rig.Dt);
-            Host.SetTouches(new Touch { position = new Vector2(150, 250), phase = TouchPhase.Ended });
-            Host.Step(Rig.Dt);
+            Rig.Flick(new Vector2(200, 300), new Vector2(150, 250));
             Assert.Equal(BBTouch.DirType.DownLeft, flicker.TouchList[0].Direction);
             Assert.Equal(BBTouch.SideType.Left, flicker.TouchList[0].Side);
 

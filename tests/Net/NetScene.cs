@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Tests.InputHud;
 using UnityEngine;
 
 namespace Tests.Net
@@ -23,20 +24,11 @@ namespace Tests.Net
 
         public NetScene(int port, float keepAliveSeconds = 1000f)
         {
-            Host.Reset();
-            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
-            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(Dir, file.Substring(resources.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            File.WriteAllText(Path.Combine(Dir, "ServerInfo.txt"), "eTest 127.0.0.1 " + port + "\n");
-            Host.ResourcesPath = Dir;
+            UseResources(Dir, port);
             Store = new GameObject("Store").AddComponent<StoreManager>();
-            Account = Node<AccountValue>(Store, "_General/Owner/Account");
-            Node<CharacterValue>(Store, "_General/Owner/RepChar");
-            foreach (string list in new[] { "CharList", "Weapon", "Skill" }) Node<ListValue>(Store, "_General/Owner/" + list);
+            Account = Rig.Add<AccountValue>("Store/_General/Owner/Account");
+            Rig.Add<CharacterValue>("Store/_General/Owner/RepChar");
+            foreach (string list in new[] { "CharList", "Weapon", "Skill" }) Rig.Add<ListValue>("Store/_General/Owner/" + list);
             General = new GameObject("General").AddComponent<GeneralPagePublisher>();
             General.ErrorCodeVal = General.gameObject.AddComponent<ErrorCodeValue>();
             General.ServerWaitVal = General.gameObject.AddComponent<ServerWaitValue>();
@@ -44,7 +36,7 @@ namespace Tests.Net
             General.ExitGameVal = General.gameObject.AddComponent<ExitGameValue>();
             var info = new GameObject("ServerInfo").AddComponent<GParamServerInfo>();
             Login = new GameObject("Login").AddComponent<LoginPagePublisher>();
-            Login.loginVal_ = Node<LoginValue>(Store, "Pages/Login");
+            Login.loginVal_ = Rig.Add<LoginValue>("Store/Pages/Login");
             Login.LoginErrorVal = Login.gameObject.AddComponent<LoginErrorValue>();
             Login.serverInfoVal_ = info;
             var inventory = new GameObject("Inventory").AddComponent<InventoryPagePublisher>();
@@ -61,16 +53,31 @@ namespace Tests.Net
             net.SetActive(true);
         }
 
-        static T Node<T>(StoreManager store, string path) where T : Component
+        /// <summary>
+        /// Resets the host onto a copy of the game's Resources in dir whose ServerInfo.txt names a server
+        /// on this machine at port.
+        /// </summary>
+        public static void UseResources(string dir, int port)
         {
-            Transform parent = store.transform;
-            foreach (string name in path.Split('/'))
+            Host.Reset();
+            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
             {
-                Transform child = parent.Find(name) ?? new GameObject(name).transform;
-                child.parent = parent;
-                parent = child;
+                string copy = Path.Combine(dir, file.Substring(resources.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
             }
-            return parent.gameObject.AddComponent<T>();
+            File.WriteAllText(Path.Combine(dir, "ServerInfo.txt"), "eTest 127.0.0.1 " + port + "\n");
+            Host.ResourcesPath = dir;
+        }
+
+        /// <summary>Closes the connection, resets the host and deletes the copy UseResources made.</summary>
+        public static void Close(string dir)
+        {
+            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
+            BBNet.handler = null;
+            Host.Reset();
+            Directory.Delete(dir, true);
         }
 
         /// <summary>Runs frames until the condition holds (false after five seconds).</summary>
@@ -95,13 +102,7 @@ namespace Tests.Net
             return port;
         }
 
-        public void Dispose()
-        {
-            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
-            BBNet.handler = null;
-            Host.Reset();
-            Directory.Delete(Dir, true);
-        }
+        public void Dispose() { Close(Dir); }
     }
 
     /// <summary>The stand-in master server (stubs/server) as a child process on a free port.</summary>

@@ -12,11 +12,7 @@ namespace Tests.Screens
     /// </summary>
     public class AccountCreateTests
     {
-        const string NewCharacters = "MC_SELECT_CHARACTER_RES.curr_char_id = 1001\n"
-            + "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
-            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
-            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
-            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
+        const string NewCharacters = "MC_SELECT_CHARACTER_RES.curr_char_id = 1001\n" + StartScene.TwoCharacters;
 
         static void Run(string line) { Program.Run(line); }
 
@@ -50,7 +46,7 @@ namespace Tests.Screens
 
                 Assert.False(StartScene.Shown("UI/CharacterCreatePage"));
                 Assert.Equal("Newbie", StartScene.Store<IAccountValue>("_General.Owner.Account").Nick);
-                Assert.True(NetScene.Until(() => { lock (scene.Server.Log) return scene.Server.Log.Any(l => l.Contains("CM_BUY_APRODUCT_REQ") && l.Contains("product_index=2001")); }));
+                Assert.True(NetScene.Until(() => scene.Received("CM_BUY_APRODUCT_REQ", "product_index=2001")));
                 Assert.Equal(7001ul, StartScene.Store<ICharacterValue>("_General.Owner.RepChar").WeaponID);
                 Assert.Equal(new uint[] { 50101, 50201 }, new[] { StartScene.Character(0).WeaponIndex, StartScene.Character(1).WeaponIndex });
                 Assert.Equal(2, scene.Requests("CM_USE_AITEM_REQ"));
@@ -73,7 +69,7 @@ namespace Tests.Screens
 
                 Assert.True(NetScene.Until(() => !BBNet.handler.Connected));
                 Assert.Equal(0, scene.Requests("CM_LIST_CHARACTER_REQ"));
-                Assert.False(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.False(StartScene.Waiting);
                 Assert.False(StartScene.Shown("UI/MainPage"));
                 UIStaticValue.IsTutorial = false;
             }

@@ -37,7 +37,7 @@ namespace Tests.Screens
                 Assert.True(NetScene.Until(() => home.enabled));
 
                 Assert.Equal(3, scene.Requests("CM_RESOLVE_SUM_ATTENDANCE_REQ"));
-                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_RESOLVE_SUM_ATTENDANCE_REQ") && l.Contains("attendance_day=5"));
+                Assert.True(scene.Received("CM_RESOLVE_SUM_ATTENDANCE_REQ", "attendance_day=5"));
                 Assert.Equal(5u, StartScene.Store<IDailyCheckValue>("Pages.DailyCheck.DailyCheck").RewardCnt);
                 IListValue days = StoreManager.instance.GetList("Pages.DailyCheck.DailyRewardList");
                 Assert.Equal(28, days.Count);
@@ -58,7 +58,7 @@ namespace Tests.Screens
                 Assert.Equal(0, scene.Requests("CM_RESOLVE_SUM_ATTENDANCE_REQ"));
 
                 UIStaticValue.IsTutorial = false;
-                Assert.True(NetScene.Until(() => scene.Server.Log.Any(l => l.Contains("<- CM_RESOLVE_SUM_ATTENDANCE_REQ"))));
+                Assert.True(NetScene.Until(() => scene.Received("CM_RESOLVE_SUM_ATTENDANCE_REQ")));
                 Program.Run("active UI/DailyPage false");
                 Assert.Equal(1, scene.Requests("CM_RESOLVE_SUM_ATTENDANCE_REQ"));
                 Assert.False(StartScene.At("UI/DailyPage/HomeButton").GetComponent<UIButton>().enabled);
@@ -71,9 +71,9 @@ namespace Tests.Screens
             using (var scene = new StartScene(Badges(12)))
             {
                 Open("AchievePage", "Achievement");
-                Assert.True(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.True(StartScene.Waiting);
                 Assert.True(NetScene.Until(() => StoreManager.instance.GetList("Pages.Achievement.AchieveSortList").Count == 12 && Badge(7) == 108));
-                Assert.False(Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait);
+                Assert.False(StartScene.Waiting);
                 Assert.Equal(-83f * 3, Slot(3).transform.localPosition.y);
 
                 Program.Run("call UI/AchievePage UIAchieveController OnClickAchieveInfoBtn @UI/AchievePage/Scroll/Grid/1#AchieveInfoSubs");
@@ -128,7 +128,7 @@ namespace Tests.Screens
             using (var scene = new StartScene("MC_GET_BADGE_RES.result = 1\n"))
             {
                 Open("AchievePage", "Achievement");
-                Assert.True(NetScene.Until(() => !Object.FindObjectsOfType<ServerWaitValue>()[0].IsWait && scene.Requests("CM_GET_BADGE_REQ") == 1));
+                Assert.True(NetScene.Until(() => !StartScene.Waiting && scene.Requests("CM_GET_BADGE_REQ") == 1));
                 Assert.False(StartScene.Shown("UI/AchievePage/Scroll/Grid/0"));
                 ScrollTo(-400);
                 ScrollTo(10);
@@ -139,7 +139,7 @@ namespace Tests.Screens
         [Fact]
         public void J39_level_up_notices_fill_their_values_and_the_popups_show_account_then_character_then_hand_on()
         {
-            string world = StartTestsWorld() + "after CM_CHECK_REWARD_REQ push MC_LEVEL_UP_ACCOUNT_NTF\nafter CM_CHECK_REWARD_REQ push MC_LEVEL_UP_CHARACTERT_NTF\n"
+            string world = StartScene.ExampleWorld + "after CM_CHECK_REWARD_REQ push MC_LEVEL_UP_ACCOUNT_NTF\nafter CM_CHECK_REWARD_REQ push MC_LEVEL_UP_CHARACTERT_NTF\n"
                 + "after CM_CHECK_REWARD_REQ push MC_BADGE_ACCQUIRED_NTF\n";
             using (var scene = new StartScene(world))
             {
@@ -184,7 +184,7 @@ namespace Tests.Screens
             {
                 ClickAds(20);
                 Assert.Equal(new[] { "rewardedVideo" }, UnityEngine.Advertisements.Advertisement.Shown);
-                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_RESOLVE_AD_REQ") && l.Contains("ad_index=1"));
+                Assert.True(scene.Received("CM_RESOLVE_AD_REQ", "ad_index=1"));
                 Assert.True(StartScene.Shown("UI/MainPage"));
                 Assert.Equal(eUIPage.Main, UIStaticValue.UIPage);
                 Assert.Empty(Host.Exceptions);
@@ -197,17 +197,12 @@ namespace Tests.Screens
             using (var scene = new StartScene("MC_START_AD_RES.result = 1\n"))
             {
                 ClickAds(35);
-                Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_START_AD_REQ") && l.Contains("ad_index=3"));
+                Assert.True(scene.Received("CM_START_AD_REQ", "ad_index=3"));
                 Assert.Empty(UnityEngine.Advertisements.Advertisement.Shown);
                 Assert.True(StartScene.Shown("UI/ClientErrorPopup"));
-                Assert.Equal(eClientMsg.LackAP, Object.FindObjectsOfType<ClientMsgValue>()[0].ClientMsg);
+                Assert.Equal(eClientMsg.LackAP, StartScene.Message);
                 Assert.Equal(0, scene.Requests("CM_RESOLVE_AD_REQ"));
             }
-        }
-
-        static string StartTestsWorld()
-        {
-            return Tests.Start.StartScene.ExampleWorld;
         }
     }
 }

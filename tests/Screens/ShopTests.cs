@@ -20,7 +20,6 @@ namespace Tests.Screens
         static IProductValue Product(string list, int i) { return StoreManager.instance.GetList(list).Get(i) as IProductValue; }
         static uint[] Indexes(string list) { var l = StoreManager.instance.GetList(list); return Enumerable.Range(0, l.Count).Select(i => Product(list, i).ProductIndex).ToArray(); }
         static T Store<T>(string path) where T : class { return StartScene.Store<T>(path); }
-        static eClientMsg Message { get { return StartScene.At("Publishers/Values").GetComponent<ClientMsgValue>().ClientMsg; } }
 
         /// <summary>The shop page selects the product, the buy popup opens and its confirm is pressed; the reply is waited for.</summary>
         static void Buy(string list, int i)
@@ -28,7 +27,7 @@ namespace Tests.Screens
             Program.Run("call Publishers/Shop UIShopPublisher SetSelectProduct @Store/" + list.Replace('.', '/') + "/" + i + "#ProductValue");
             Program.Run("active UI/BuyPopup true");
             Program.Run("call UI/BuyPopup UIBuyPopupController OnClickConfirm");
-            Assert.True(NetScene.Until(() => !StartScene.At("Publishers/Values").GetComponent<ServerWaitValue>().IsWait));
+            Assert.True(NetScene.Until(() => !StartScene.Waiting));
         }
 
         [Fact]
@@ -84,12 +83,12 @@ namespace Tests.Screens
             {
                 Assert.True(scene.LogIn("hero"));
                 Buy("Pages.Shop.Character", 0);
-                Assert.Equal(eClientMsg.LackRuby, Message);
+                Assert.Equal(eClientMsg.LackRuby, StartScene.Message);
                 Assert.True(StartScene.Shown("UI/ClientErrorPopup"));
 
                 Program.Run("set Store/_General/Owner/Account AccountValue Gold_ 1000");
                 Buy("Pages.Shop.Weapon", 0);
-                Assert.Equal(eClientMsg.LackGold, Message);
+                Assert.Equal(eClientMsg.LackGold, StartScene.Message);
                 Assert.Equal(0, scene.Requests("CM_BUY_APRODUCT_REQ"));
             }
         }
@@ -116,7 +115,7 @@ namespace Tests.Screens
 
                 (StoreManager.instance.GetList("_General.Owner.BoxTicket") as ListValue).Get<ItemValue>(0).ItemIndex_ = 9001;
                 Buy("Pages.Shop.CashGacha", 0);
-                Assert.True(NetScene.Until(() => { lock (scene.Server.Log) return scene.Server.Log.Any(l => l.Contains("<- CM_BUY_APRODUCT_REQ") && l.Contains("cost_ruby=0") && l.Contains("use_ticket=1")); }));
+                Assert.True(NetScene.Until(() => scene.Received("CM_BUY_APRODUCT_REQ", "cost_ruby=0", "use_ticket=1")));
             }
         }
 
@@ -223,14 +222,14 @@ namespace Tests.Screens
                 Program.Run("call UI/BuyPopup UIBuyPopupController SetTimePriceLab 0");
                 Program.Run("set Store/_General/Owner/Account AccountValue Ruby_ 150");
                 Program.Run("call UI/BuyPopup UIBuyPopupController OnClickConfirm");
-                Assert.Equal(eClientMsg.LackRuby, Message);
+                Assert.Equal(eClientMsg.LackRuby, StartScene.Message);
 
                 Program.Run("set Store/_General/Owner/Account AccountValue Ruby_ 151");
                 Program.Run("active UI/BuyPopup true");
                 Program.Run("call UI/BuyPopup UIBuyPopupController SetTimePriceLab 0");
                 Program.Run("call UI/BuyPopup UIBuyPopupController OnClickConfirm");
                 Assert.Equal(1, scene.Requests("CM_UNLOCK_BOX_REQ"));
-                lock (scene.Server.Log) Assert.Contains(scene.Server.Log, l => l.Contains("<- CM_UNLOCK_BOX_REQ") && l.Contains("box_slot=1") && l.Contains("cost_ruby=151"));
+                Assert.True(scene.Received("CM_UNLOCK_BOX_REQ", "box_slot=1", "cost_ruby=151"));
             }
         }
 

@@ -17,20 +17,16 @@ namespace Tests.Start
         readonly string dir_ = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         public readonly StandInServer Server;
         public static readonly string ExampleWorld = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/server/world.txt"));
+        /// <summary>A world of two weaponless characters whose start weapons are in the inventory.</summary>
+        public const string TwoCharacters = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
+            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
+            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
+            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
 
         public StartScene(string world, string lastAccount = null)
         {
             Server = new StandInServer(world);
-            Host.Reset();
-            string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
-            foreach (string file in Directory.GetFiles(resources, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(dir_, file.Substring(resources.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            File.WriteAllText(Path.Combine(dir_, "ServerInfo.txt"), "eTest 127.0.0.1 " + Server.Port + "\n");
-            Host.ResourcesPath = dir_;
+            NetScene.UseResources(dir_, Server.Port);
             if (lastAccount != null) PlayerPrefs.SetString("LastAccount", lastAccount);
             Program.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scene.txt"));
         }
@@ -63,29 +59,32 @@ namespace Tests.Start
             lock (Server.Log) return Server.Log.Count(l => l.Contains("<- " + name + " "));
         }
 
+        /// <summary>Whether a request of that name carrying every given field text has reached the server.</summary>
+        public bool Received(string name, params string[] fields)
+        {
+            lock (Server.Log) return Server.Log.Any(l => l.Contains("<- " + name + " ") && fields.All(l.Contains));
+        }
+
+        /// <summary>Whether the scene's wait overlay value is up.</summary>
+        public static bool Waiting { get { return At("Publishers/Values").GetComponent<ServerWaitValue>().IsWait; } }
+
+        /// <summary>The client message the scene's message value holds.</summary>
+        public static eClientMsg Message { get { return At("Publishers/Values").GetComponent<ClientMsgValue>().ClientMsg; } }
+
         public static T Store<T>(string path) where T : class { return StoreManager.instance.GetSingle(path) as T; }
 
         public static ICharacterValue Character(int i) { return StoreManager.instance.GetList("_General.Owner.CharList").Get(i) as ICharacterValue; }
 
         public void Dispose()
         {
-            if (BBNet.handler != null) BBNet.handler.OnDisConnect();
-            BBNet.handler = null;
             UIStaticValue.UIPage = eUIPage.None;
-            Host.Reset();
+            NetScene.Close(dir_);
             Server.Dispose();
-            Directory.Delete(dir_, true);
         }
     }
 
     public class StartTests
     {
-        static readonly string ExampleWorld = StartScene.ExampleWorld;
-        const string TwoCharacters = "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\n"
-            + "MC_LIST_CHARACTER_RES.list[1].char_id = 1002\nMC_LIST_CHARACTER_RES.list[1].char_index = 2\n"
-            + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
-            + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
-
         [Fact]
         public void J08_the_first_scene_loads_tables_and_language_connects_and_shows_the_login_page_with_the_last_account()
         {
@@ -105,7 +104,7 @@ namespace Tests.Start
         [Fact]
         public void J09_a_typed_id_logs_in_through_the_chain_to_the_main_page_and_a_weaponless_character_gets_its_start_weapon()
         {
-            using (var scene = new StartScene(ExampleWorld))
+            using (var scene = new StartScene(StartScene.ExampleWorld))
             {
                 Assert.True(scene.LogIn("hero"));
 
@@ -148,7 +147,7 @@ namespace Tests.Start
         [Fact]
         public void The_equip_loop_equips_one_character_at_a_time_until_none_lacks_a_weapon_and_the_chain_runs_once()
         {
-            using (var scene = new StartScene(TwoCharacters))
+            using (var scene = new StartScene(StartScene.TwoCharacters))
             {
                 Assert.True(scene.LogIn("hero"));
 
