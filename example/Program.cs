@@ -16,7 +16,8 @@
 // Values: numbers, true/false, enum names, text ("..." keeps spaces); @PATH is an object, @PATH#Type
 // a component of it, a,b,c an array or list, x:y[:z] a vector; other objects are made from one value.
 // Every command is followed by one frame; "frames" and "wait" hold the next command back while the
-// frames run. The game ends at the end of the input.
+// frames run. The game ends at the end of the input, or when it quits (Application.Quit), as the device
+// closes the app. PlayerPrefs are kept in PlayerPrefs.txt beside the program, as a device keeps them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,12 +35,14 @@ public static class Program
 
     static void Main(string[] args)
     {
-        Load(args.Length > 0 ? args[0] : Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "scene.txt"));
+        string dir = Path.GetDirectoryName(typeof(Program).Assembly.Location);
+        Host.PlayerPrefsFile = Path.Combine(dir, "PlayerPrefs.txt");
+        Load(args.Length > 0 ? args[0] : Path.Combine(dir, "scene.txt"));
         var input = new System.Collections.Concurrent.BlockingCollection<string>();
         new System.Threading.Thread(() => { string l; while ((l = Console.ReadLine()) != null) input.Add(l); input.CompleteAdding(); }) { IsBackground = true }.Start();
         int hold = 0;
         string line;
-        while (hold > 0 || !input.IsCompleted)
+        while ((hold > 0 || !input.IsCompleted) && !Host.QuitCalled)
         {
             if (hold > 0) hold--;
             else if (input.TryTake(out line))

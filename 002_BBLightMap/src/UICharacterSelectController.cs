@@ -12,9 +12,9 @@ public class UICharacterSelectController : MonoBehaviour
     private GameObject CharacterRoot;
 
     /// <summary>
-    /// Moves the selection effect onto the card of the representative character. It uses the card's
-    /// first child position and skips cards with no product value. If no card matches, the effect
-    /// stays where it was.
+    /// Moves the selection effect onto the card of the representative character and makes that card
+    /// the selected one. It uses the card's first child position and skips cards with no product
+    /// value. If no card matches, the effect and the selection stay where they were.
     /// </summary>
     void OnEnable()
     {
@@ -37,6 +37,8 @@ public class UICharacterSelectController : MonoBehaviour
                 Transform subTrans = subs[i].transform.GetChild(0);
 
                 SelectCharacterEffObj.transform.localPosition = subTrans.localPosition;
+                // The card list (CharacterCardController) centres on this card.
+                M3_InteralPacketProvider.instance.OnSelectCharacterCardIndex(i, repCharacter.SkinIndex);
                 break;
             }
         }

@@ -50,7 +50,11 @@ public class UILoginController : MonoBehaviour
                 ILoginValue loginvalue = StoreManager.instance.GetSingle("Pages.Login") as ILoginValue;
                 if (loginvalue.IsLoginSuccess == true)
                 {
-                    GetCharacterList();
+                    PlayerPrefs.SetString("LastAccount", id);
+                    // An account without a character starts on the character creation page, which
+                    // runs its own setup chain.
+                    if (loginvalue.CharCount == 0) _pageManager.CharacterPage.SetActive(true);
+                    else GetCharacterList();
                 }
                 else
                 {

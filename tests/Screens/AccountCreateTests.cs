@@ -12,14 +12,16 @@ namespace Tests.Screens
     /// </summary>
     public class AccountCreateTests
     {
-        const string NewCharacters = "MC_SELECT_CHARACTER_RES.curr_char_id = 1001\n" + StartScene.TwoCharacters;
+        /// <summary>An account without characters; the list is the server's once the start character is bought.</summary>
+        const string NewCharacters = "MC_LOGIN_RES.char_count = 0\nMC_SELECT_CHARACTER_RES.curr_char_id = 1001\n" + StartScene.TwoCharacters;
 
         static void Run(string line) { Program.Run(line); }
 
-        /// <summary>Opens the page, confirms its first card and types a nickname.</summary>
+        /// <summary>Logs in (the page opens), confirms its first card and types a nickname.</summary>
         static void Open(string nickname)
         {
-            Run("active UI/CharacterCreatePage true");
+            Run("set UI/LoginPage/IdInput UIInput value newbie");
+            Run("call UI/LoginPage UILoginController OnLogin");
             NetScene.Until(() => StartScene.Shown("UI/CharacterCreatePage/TutorialOverlay"));
             Run("call UI/CharacterCreatePage UICharacterCreateController OnClickCharacterSelectButton");
             Run("call UI/CharacterCreatePage UICharacterCreateController OnClickCharacterBuyConfirmBtn");
@@ -33,6 +35,7 @@ namespace Tests.Screens
             using (var scene = new StartScene(NewCharacters))
             {
                 Open("Newbie");
+                Assert.False(StartScene.Shown("UI/LoginPage"));
                 Assert.Equal(new[] { "Knight", "Ninja", "Monk" }, Enumerable.Range(0, 3).Select(i => (StoreManager.instance.GetList("Pages.Character.CardList").Get(i) as ICharacterCardValue).CharName));
                 Assert.Equal(3, StartScene.At("UI/CharacterCreatePage/Cards/Grid").transform.childCount);
                 Assert.Equal(1u, StartScene.Store<IDisplayCharacterValue>("Pages.Character.DisplayCharacter").CharIdx);
@@ -62,7 +65,7 @@ namespace Tests.Screens
         [Fact]
         public void A_refused_start_character_disconnects_and_stops_the_chain()
         {
-            using (var scene = new StartScene("MC_BUY_APRODUCT_RES.result = 1\n"))
+            using (var scene = new StartScene("MC_LOGIN_RES.char_count = 0\nMC_BUY_APRODUCT_RES.result = 1\n"))
             {
                 Open("Newbie");
                 Run("call UI/CharacterCreatePage UICharacterCreateController OnClickTutorialBuyCharacterConfirmBtn");

@@ -111,21 +111,19 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void J18_the_character_page_marks_the_representative_characters_card_and_centres_the_selected_card()
+        public void J18_the_character_page_marks_and_centres_the_representative_characters_card_and_a_tap_moves_the_mark()
         {
-            using (var scene = new StartScene(""))
+            using (var scene = new StartScene("MC_LIST_CHARACTER_RES.list[0].char_id = 3003\nMC_LIST_CHARACTER_RES.list[0].char_index = 3\nMC_LIST_CHARACTER_RES.list[0].slot_item_id[0] = 9\n"))
             {
-                var rep = StartScene.Store<CharacterValue>("_General.Owner.RepChar");
-                rep.CharIndex_ = 2;
-                rep.WeaponIndex_ = 50201;
-                StartScene.At("UI/CharacterSelectPage/Cards/Grid/Ninja/Name").transform.localPosition = new Vector3(0, 40, 0);
-                M3_InteralPacketProvider.instance.OnSelectCharacterCardIndex(1, 0);
+                Assert.True(scene.LogIn("ranger7"));
                 Run("active UI/CharacterSelectPage true");
 
-                Assert.Equal(new Vector3(0, 40, 0), StartScene.At("UI/CharacterSelectPage/Cards/SelectEffect").transform.localPosition);
+                Assert.Equal(new Vector3(400, 0, 0), StartScene.At("UI/CharacterSelectPage/Cards/SelectEffect").transform.localPosition);
+                Assert.Equal(-400f, StartScene.At("UI/CharacterSelectPage/Cards").GetComponent<SpringPanel>().target.x);
                 Assert.False(StartScene.Shown("UI/CharacterSelectPage/NotReady"));
-                Assert.Equal(new uint[] { 2, 50201 }, new[] { StartScene.Store<IDisplayCharacterValue>("Pages.Character.DisplayCharacter").CharIdx, StartScene.Store<IDisplayCharacterValue>("Pages.Character.DisplayCharacter").WeaponIdx });
-                Assert.Equal(-200f, StartScene.At("UI/CharacterSelectPage/Cards").GetComponent<SpringPanel>().target.x);
+                Assert.Equal(3u, StartScene.Store<IDisplayCharacterValue>("Pages.Character.DisplayCharacter").CharIdx);
+                Run("call UI/CharacterSelectPage UICharacterSelectController SelectCharacter @UI/CharacterSelectPage/Cards/Grid/Ninja");
+                Assert.Equal(new Vector3(200, 0, 0), StartScene.At("UI/CharacterSelectPage/Cards/SelectEffect").transform.localPosition);
                 Assert.Empty(Host.Exceptions);
             }
         }

@@ -235,5 +235,17 @@ namespace Tests.Screens
                 End();
             }
         }
+
+        [Fact]
+        public void J34_example_ends_when_the_game_quits_and_runs_no_command_after_it()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.exe");
+            var game = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            game.StandardInput.WriteLine("call UI/ExitPopup ExitPopupController ClickApplicationQuitBtn");
+            game.StandardInput.WriteLine("show UI/MainPage UIPanel");
+
+            Assert.True(game.WaitForExit(20000));
+            Assert.DoesNotContain("UI/MainPage", game.StandardOutput.ReadToEnd());
+        }
     }
 }

@@ -23,11 +23,15 @@ namespace Tests.Start
             + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
             + "MC_LIST_INVENTORY_RES.list[1].item_id = 7002\nMC_LIST_INVENTORY_RES.list[1].item_index = 50201\n";
 
-        public StartScene(string world, string lastAccount = null)
+        /// <summary>
+        /// The account of a world that does not set MC_LOGIN_RES.char_count holds characters. PlayerPrefs
+        /// are kept in prefsFile, if given, as example/ keeps them.
+        /// </summary>
+        public StartScene(string world, string prefsFile = null)
         {
-            Server = new StandInServer(world);
+            Server = new StandInServer("MC_LOGIN_RES.char_count = 1\n" + world);
             NetScene.UseResources(dir_, Server.Port);
-            if (lastAccount != null) PlayerPrefs.SetString("LastAccount", lastAccount);
+            Host.PlayerPrefsFile = prefsFile;
             Program.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scene.txt"));
         }
 
@@ -88,17 +92,20 @@ namespace Tests.Start
         [Fact]
         public void J08_the_first_scene_loads_tables_and_language_connects_and_shows_the_login_page_with_the_last_account()
         {
-            using (var scene = new StartScene("", lastAccount: "hero"))
+            string prefs = Path.GetTempFileName();
+            using (var scene = new StartScene(StartScene.ExampleWorld, prefs)) Assert.True(scene.LogIn("ranger7"));
+            using (var scene = new StartScene("", prefs))
             {
                 Assert.True(BBNet.handler.Connected);
                 Assert.Equal("Not enough gold.", Localization.Get("LackGold"));
                 Assert.Equal(50101u, BBDataTable.DataTablePublisher.Instance.GetCharacterStartWeapon(1));
                 Assert.True(StartScene.Shown("UI/LoginPage/EnterButton"));
-                Assert.Equal("hero", StartScene.At("UI/LoginPage/IdInput").GetComponent<UIInput>().value);
+                Assert.Equal("ranger7", StartScene.At("UI/LoginPage/IdInput").GetComponent<UIInput>().value);
                 Assert.False(StartScene.Shown("UI/LoginPage/Loading"));
                 Assert.False(StartScene.Shown("UI/MainPage"));
                 Assert.Empty(Host.Exceptions);
             }
+            File.Delete(prefs);
         }
 
         [Fact]
@@ -131,6 +138,7 @@ namespace Tests.Start
                 Assert.True(StartScene.Shown("UI/LoginPage/IdInput"));
                 Assert.False(StartScene.Shown("UI/LoginPage/Loading"));
                 Assert.Equal(0, scene.Requests("CM_LIST_CHARACTER_REQ"));
+                Assert.False(PlayerPrefs.HasKey("LastAccount"));
             }
         }
 

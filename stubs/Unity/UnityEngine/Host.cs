@@ -36,13 +36,13 @@ namespace UnityEngine
             for (float t = 0f; t < seconds - 1e-6f; t += dt) Step(dt);
         }
 
-        /// <summary>Forgets every object, timer, coroutine, input, PlayerPrefs, log and record; time restarts at 0.</summary>
+        /// <summary>Forgets every object, timer, coroutine, input, PlayerPrefs (their file is left as it is), log and record; time restarts at 0.</summary>
         public static void Reset()
         {
             Scene.Clear();
             Time.Reset();
             Input.Reset();
-            PlayerPrefs.values.Clear();
+            PlayerPrefs.Open(null);
             Resources.Reset();
             Random.Reset(0);
             exceptions.Clear(); log.Clear();
@@ -50,6 +50,13 @@ namespace UnityEngine
             resourcesPath = null;
             SystemLanguage = SystemLanguage.English;
             OnReset?.Invoke();
+        }
+
+        /// <summary>The file PlayerPrefs are read from and saved to (null: in memory only); setting it reads it.</summary>
+        public static string PlayerPrefsFile
+        {
+            get { return PlayerPrefs.file; }
+            set { PlayerPrefs.Open(value); }
         }
 
         /// <summary>The folder Resources.Load reads; default: "Resources" beside the entry assembly.</summary>
