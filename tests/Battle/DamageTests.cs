@@ -2,37 +2,24 @@ using System;
 using System.Collections.Generic;
 using BBPassiveCard;
 using UnityEngine;
+using Tests.InputHud;
 using Xunit;
 
 namespace Tests.Battle
 {
     public class DamageTests : IDisposable
     {
-        class Fighter : ACharacterManager { }
         class Passive : APassiveHandler
         {
             public Dictionary<string, object> state = new Dictionary<string, object>();
             public override IPassiveState IpassiveState { get { return Fake<IPassiveState>.With(state); } }
         }
-        class Stats : AAttributeData
-        {
-            public float armor, pierceArmor;
-            public MinMaxValue std, cri, pierce;
-            public override float N_Armor { get { return armor; } }
-            public override float N_PierceArmor { get { return pierceArmor; } }
-            public override MinMaxValue N_StandardDamage { get { return std; } }
-            public override MinMaxValue N_CriticalDamage { get { return cri; } }
-            public override MinMaxValue N_PierceDamage { get { return pierce; } }
-        }
-
-        static MinMaxValue Range(string s) { var v = new MinMaxValue(); v.Set(s); return v; }
-
-        static Fighter Make(string name, out Stats stats, out Passive passive)
+        static ACharacterManager Make(string name, out CharacterAttribute stats, out Passive passive)
         {
             var go = new GameObject(name);
-            stats = go.AddComponent<Stats>();
+            stats = go.AddComponent<CharacterAttribute>();
             passive = go.AddComponent<Passive>();
-            return go.AddComponent<Fighter>();
+            return go.AddComponent<ACharacterManager>();
         }
 
         static IHitInfo Hit(bool counter, HitPattern pattern)
@@ -40,8 +27,8 @@ namespace Tests.Battle
             return Fake<IHitInfo>.With(new Dictionary<string, object> { { "IsCounterHit", counter }, { "EHitPattern", pattern } });
         }
 
-        readonly Fighter a, d;
-        readonly Stats sa, sd;
+        readonly ACharacterManager a, d;
+        readonly CharacterAttribute sa, sd;
         readonly Passive pa, pd;
 
         public DamageTests()
@@ -50,8 +37,8 @@ namespace Tests.Battle
             a = Make("Attacker", out sa, out pa);
             d = Make("Defender", out sd, out pd);
             // Concentration 1 lifts the low end to the armoured top, so every draw is exact.
-            sa.std = Range("10/20"); sa.cri = Range("6/6"); sa.pierce = Range("4~4");
-            sd.armor = 3; sd.pierceArmor = 9;
+            Rig.Set(sa, "_standardDamage", "10/20"); Rig.Set(sa, "_criticalDamage", "6/6"); Rig.Set(sa, "_pierceDamage", "4~4");
+            Rig.Set(sd, "_armor", 3f); Rig.Set(sd, "_pierceArmor", 9f);
             pa.state["Concentration"] = 1f; pa.state["StandardDamAdd"] = 2f; pa.state["CriDamAdd"] = 1f; pa.state["PierceDamAdd"] = 1f;
             pd.state["ArmorAdd"] = 2f; pd.state["TrueDeffRatio"] = 0.2f;
         }
@@ -97,7 +84,7 @@ namespace Tests.Battle
         [Fact]
         public void A_grab_may_deal_nothing_while_any_other_hit_deals_at_least_one()
         {
-            sa.std = Range("0/0"); sa.pierce = Range("0/0");
+            Rig.Set(sa, "_standardDamage", "0/0"); Rig.Set(sa, "_pierceDamage", "0/0");
             pa.state.Clear(); pd.state.Clear();
             var info = new DamageCalcInfo { coef = 1f, chargedCoef = 1f, pierce_coef = 1f };
 

@@ -6,13 +6,6 @@ namespace Tests.InputHud
 {
     public class GaugeTests : IDisposable
     {
-        class Fighter : ACharacterManager { }
-        class Stats : AAttributeData
-        {
-            public override float PerfectRatio { get { return 0.1f; } }
-            public override float GoodRatio { get { return 0.3f; } }
-        }
-
         readonly InputManager input;
         readonly AttackRageValue rage;
         readonly ControlTweens tweens;
@@ -28,8 +21,8 @@ namespace Tests.InputHud
         {
             Host.Reset();
             input = Rig.Add<InputManager>("Battle/Input");
-            Rig.Add<Stats>("Player");
-            Rig.Add<ATargetManager>("Battle/Targets", "PlayerRoot", Rig.Add<Fighter>("Player").gameObject);
+            Rig.Add<CharacterAttribute>("Player", "_perfectRatio", 0.1f, "_goodRatio", 0.3f);
+            Rig.Add<ATargetManager>("Battle/Targets", "PlayerRoot", Rig.Add<ACharacterManager>("Player").gameObject);
             rage = Rig.Add<AttackRageValue>("Store/Rage", "CurrRatio_", 0.5f);
             var rageWrapper = Rig.Add<AttackRageWrapper>("Gauge/Rage", "value", rage);
             var ctrlWrapper = Rig.Add<ControlBtnWrapper>("Gauge/Ctrl", "value", Rig.Add<ControlBtnValue>("Store/Ctrl"));
