@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -13,30 +14,24 @@ namespace Tests.InputHud
         readonly GameObject normal, berserk, perfect, good, balance;
         readonly Transform shaker;
 
-        static GameObject Widget(string path) { return Rig.Add<UISprite>(path).gameObject; }
-
-        // The gauge's window centre is 60/90: perfect 0.617-0.717, good 0.517-0.817. The marker
-        // goes from 0 to 1 in a second.
+        // example/'s battle scene with the player's character spawned into it, as README runs it. The
+        // gauge's window centre is 60/90: perfect 0.617-0.717, good 0.517-0.817. The marker goes from 0
+        // to 1 in a second.
         public GaugeTests()
         {
             Host.Reset();
-            input = Rig.Add<InputManager>("Battle/Input");
-            Rig.Add<CharacterAttribute>("Player", "_perfectRatio", 0.1f, "_goodRatio", 0.3f);
-            Rig.Add<ATargetManager>("Battle/Targets", "PlayerRoot", Rig.Add<ACharacterManager>("Player").gameObject);
-            rage = Rig.Add<AttackRageValue>("Store/Rage", "CurrRatio_", 0.5f);
-            var rageWrapper = Rig.Add<AttackRageWrapper>("Gauge/Rage", "value", rage);
-            var ctrlWrapper = Rig.Add<ControlBtnWrapper>("Gauge/Ctrl", "value", Rig.Add<ControlBtnValue>("Store/Ctrl"));
-            var marker = Rig.Add<TweenScale>("Gauge/Balance", "from", new Vector3(0, 1, 1), "to", Vector3.one, "style", UITweener.Style.PingPong, "enabled", false);
-            balance = marker.gameObject;
-            foreach (var p in new[] { "perfect/left", "perfect/right", "good/left", "good/right" }) Rig.Add<UITexture>("Gauge/Displayer/" + p);
-            var displayer = Rig.Add<GuageDisplayer>("Gauge/Displayer", "perfect_root", Rig.Go("Gauge/Displayer/perfect").transform, "good_root", Rig.Go("Gauge/Displayer/good").transform);
-            shaker = Rig.Add<BBShaker>("Gauge/Shaker").transform;
-            normal = Widget("Gauge/Normal"); berserk = Widget("Gauge/Berserk");
-            perfect = Widget("Gauge/Perfect"); good = Widget("Gauge/Good");
-            tweens = Rig.Add<ControlTweens>("Gauge", "tweens", new UITweener[] { marker });
-            gauge = Rig.Add<GuageHandler>("Gauge", "displayer", displayer, "rootTweens", tweens, "shaker", shaker.GetComponent<BBShaker>(),
-                "balanceScale", balance.transform, "fillTex", Rig.Add<UITexture>("Gauge/Fill"), "rageWrapper", rageWrapper, "ctrlWrapper", ctrlWrapper,
-                "normalState", normal, "berserkState", berserk, "PerfectEff", perfect, "GoodEff", good);
+            Program.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "battle.txt"));
+            Program.Run("add Player CharacterAttribute _perfectRatio=0.1 _goodRatio=0.3");
+            Program.Run("add Player ACharacterManager");
+            Program.Run("set Battle/Targets ATargetManager PlayerRoot @Player");
+            input = Rig.Go("Battle/Input").GetComponent<InputManager>();
+            rage = Rig.Go("Store/Battle/Rage").GetComponent<AttackRageValue>();
+            tweens = Rig.Go("UI/Gauge").GetComponent<ControlTweens>();
+            gauge = Rig.Go("UI/Gauge").GetComponent<GuageHandler>();
+            normal = Rig.Go("UI/Gauge/Normal"); berserk = Rig.Go("UI/Gauge/Berserk");
+            perfect = Rig.Go("UI/Gauge/Perfect"); good = Rig.Go("UI/Gauge/Good");
+            balance = Rig.Go("UI/Gauge/Balance");
+            shaker = Rig.Go("UI/Gauge/Shaker").transform;
             Rig.Frames(1);
         }
 
