@@ -14,7 +14,8 @@
 //                                           its object is not shown)
 //   store DOTTED.PATH                       print a store value, or a list's entries
 // Values: numbers, true/false, enum names, text ("..." keeps spaces); @PATH is an object, @PATH#Type
-// a component of it, a,b,c an array or list, x:y[:z] a vector; other objects are made from one value.
+// a component of it, a,b,c an array or list, x:y[:z] a vector; other objects are made from their
+// constructor's values, a[:b ...] (@PATH#Type:method is a callback).
 // Every command is followed by one frame; "frames" and "wait" hold the next command back while the
 // frames run. The game ends at the end of the input.
 using System;
@@ -182,7 +183,7 @@ public static class Program
             foreach (object o in a) list.Add(o);
             return list;
         }
-        if (text.StartsWith("@"))
+        if (text.StartsWith("@") && !text.Contains(":"))
         {
             string[] parts = text.Substring(1).Split('#');
             GameObject go = Find(parts[0], false);
@@ -195,8 +196,9 @@ public static class Program
             return type == typeof(Vector2) ? (object)new Vector2(v[0], v[1]) : new Vector3(v[0], v[1], v[2]);
         }
         if (type.IsEnum) return Enum.Parse(type, text);
-        ConstructorInfo made = !type.IsClass ? null : type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 1);
-        if (made != null) return made.Invoke(new[] { Parse(made.GetParameters()[0].ParameterType, text) });
+        string[] args = text.Split(':');
+        ConstructorInfo made = !type.IsClass ? null : type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == args.Length);
+        if (made != null) return made.Invoke(made.GetParameters().Select((p, i) => Parse(p.ParameterType, args[i])).ToArray());
         return Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
     }
 

@@ -11,7 +11,8 @@ public partial class BBNetHandler
     }
 
     /// <summary>
-    /// The owner pays the costs and gains the gold and rubies the purchase gave.
+    /// The owner pays the costs and gains the gold, rubies, items and characters the purchase gave; a
+    /// purchase made with tickets spends them.
     /// </summary>
     public override Result On_MC_BuyAProductRes(Recv_MC_BuyAProductRes packet)
     {
@@ -19,10 +20,29 @@ public partial class BBNetHandler
         {
             Each<InventoryPagePublisher>(p => p.Set(packet));
             Each<UIShopPublisher>(p => p.Set(packet));
-            AccountValue account = Owner("Account") as AccountValue;
-            account.Gold_ = (uint)(account.Gold_ - packet.cost_gold + packet.accquired_gold);
-            account.Ruby_ = (uint)(account.Ruby_ - packet.cost_ruby + packet.accquired_ruby);
-            account.OnRefresh(true);
+            AddToAccount(packet.accquired_gold - (long)packet.cost_gold, packet.accquired_ruby - (long)packet.cost_ruby);
+            foreach (Recv_MC_BuyAProductRes.Struct_accquired_item_list i in packet.accquired_item_list) GainItem(i.item_id, i.item_index, i.item_level, i.amount);
+            ListValue chars = OwnerList("CharList");
+            foreach (Recv_MC_BuyAProductRes.Struct_accquired_char_list c in packet.accquired_char_list)
+            {
+                CharacterValue v = chars.Get<CharacterValue>(chars.Count);
+                v.CharID_ = c.char_id;
+                v.CharIndex_ = c.char_index;
+                v.MaxSkillSlot_ = c.max_skill_slot;
+                v.WeaponID_ = c.slot_item_id[(int)eItemType.Weapon];
+            }
+            ListValue tickets = OwnerList("BoxTicket");
+            uint ticket = BBDataTable.DataTablePublisher.Instance.GetProductTicketItemIndex(packet.product_index);
+            for (int i = 0; i < tickets.Count && packet.use_ticket > 0; ++i)
+            {
+                ItemValue t = tickets.Get(i) as ItemValue;
+                if (t.ItemIndex != ticket) continue;
+                t.Amount_ -= System.Math.Min(t.Amount, packet.use_ticket);
+                if (t.Amount == 0) tickets.Remove(i);
+                tickets.Sort();
+                break;
+            }
+            RefreshOwnerItems();
         });
     }
 
@@ -41,9 +61,19 @@ public partial class BBNetHandler
         return Reply(Recv_MC_IssueAPurchaseRes.Type, packet.result, () => Each<UIShopPublisher>(p => p.Set(packet)));
     }
 
+    /// <summary>
+    /// The owner gains the gold, rubies and items the mail gave.
+    /// </summary>
     public override Result On_MC_ResolveAMailRes(Recv_MC_ResolveAMailRes packet)
     {
-        return Reply(Recv_MC_ResolveAMailRes.Type, packet.result, () => Each<UIShopPublisher>(p => p.Set(packet)));
+        return Reply(Recv_MC_ResolveAMailRes.Type, packet.result, () =>
+        {
+            Each<InventoryPagePublisher>(p => p.Set(packet));
+            AddToAccount(packet.accquired_gold, packet.accquired_ruby);
+            foreach (Recv_MC_ResolveAMailRes.Struct_accquired_item_list i in packet.accquired_item_list) GainItem(i.item_id, i.item_index, i.item_level, i.amount);
+            RefreshOwnerItems();
+            Each<UIShopPublisher>(p => p.Set(packet));
+        });
     }
 
     public override Result On_MC_ListPrivateProductRes(Recv_MC_ListPrivateProductRes packet)

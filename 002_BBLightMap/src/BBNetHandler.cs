@@ -397,52 +397,103 @@ public partial class BBNetHandler : AMSToCLHandler
 
     /// <summary>
     /// InventoryPagePublisher fills the item lists (its WeaponList is the owner's weapon list). The
-    /// first page (start_item_id 0) starts the owner's skill list again; a listed weapon that a
-    /// character holds is marked equipped and gives that character's weapon its index.
+    /// first page (start_item_id 0) starts the owner's skill and box ticket lists again.
     /// </summary>
     public override Result On_MC_ListInventoryRes(Recv_MC_ListInventoryRes packet)
     {
         return Reply(Recv_MC_ListInventoryRes.Type, packet.result, () =>
         {
             Each<InventoryPagePublisher>(p => p.Set(packet));
-            ListValue weapons = OwnerList("Weapon");
-            ListValue skills = OwnerList("Skill");
-            ListValue chars = OwnerList("CharList");
-            if (packet.start_item_id == 0) skills.Clear();
-            foreach (Recv_MC_ListInventoryRes.Struct_list i in packet.list)
+            if (packet.start_item_id == 0)
             {
-                if ((eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(i.item_index) != eItemType.Skill) continue;
-                SkillValue s = skills.Get<SkillValue>(skills.Count);
-                s.SkillID_ = i.item_id;
-                s.SkillIndex_ = i.item_index;
-                s.Level_ = i.item_level;
-                s.Amount_ = i.amount;
+                OwnerList("Skill").Clear();
+                OwnerList("BoxTicket").Clear();
             }
-            for (int w = 0; w < weapons.Count; ++w)
-            {
-                ItemValue v = weapons.Get(w) as ItemValue;
-                for (int j = 0; j < chars.Count; ++j)
-                {
-                    CharacterValue c = chars.Get(j) as CharacterValue;
-                    if (c.WeaponID != v.ItemID) continue;
-                    v.IsEquip_ = true;
-                    c.WeaponIndex_ = v.ItemIndex;
-                }
-            }
-            weapons.OnRefresh(true);
-            skills.OnRefresh(true);
-            RefreshRepChar();
+            foreach (Recv_MC_ListInventoryRes.Struct_list i in packet.list) GainItem(i.item_id, i.item_index, i.item_level, i.amount);
+            RefreshOwnerItems();
         });
+    }
+
+    /// <summary>
+    /// A skill card joins the owner's skills, a ticket (an item a product names as its ticket) the
+    /// owner's box tickets.
+    /// </summary>
+    static void GainItem(ulong id, uint index, uint level, uint amount)
+    {
+        eItemType type = (eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(index);
+        if (type == eItemType.Skill)
+        {
+            ListValue skills = OwnerList("Skill");
+            SkillValue s = skills.Get<SkillValue>(skills.Count);
+            s.SkillID_ = id;
+            s.SkillIndex_ = index;
+            s.Level_ = level;
+            s.Amount_ = amount;
+        }
+        else if (BBDataTable.DataTablePublisher.Instance.IsProductTicketItem(index))
+        {
+            ListValue tickets = OwnerList("BoxTicket");
+            ItemValue t = tickets.Get<ItemValue>(tickets.Count);
+            t.ItemID_ = id;
+            t.ItemIndex_ = index;
+            t.ItemType_ = type;
+            t.Amount_ = amount;
+        }
+    }
+
+    /// <summary>
+    /// A listed weapon that a character holds is marked equipped and gives that character's weapon
+    /// its index; then the owner's weapons, characters, skills and box tickets are shown again.
+    /// </summary>
+    static void RefreshOwnerItems()
+    {
+        ListValue weapons = OwnerList("Weapon");
+        ListValue chars = OwnerList("CharList");
+        for (int w = 0; w < weapons.Count; ++w)
+        {
+            ItemValue v = weapons.Get(w) as ItemValue;
+            for (int j = 0; j < chars.Count; ++j)
+            {
+                CharacterValue c = chars.Get(j) as CharacterValue;
+                if (c.WeaponID != v.ItemID) continue;
+                v.IsEquip_ = true;
+                c.WeaponIndex_ = v.ItemIndex;
+            }
+        }
+        weapons.OnRefresh(true);
+        chars.OnRefresh(true);
+        OwnerList("Skill").OnRefresh(true);
+        OwnerList("BoxTicket").OnRefresh(true);
+        RefreshRepChar();
+    }
+
+    /// <summary>
+    /// The owner's gold and rubies change by what a reply gave less what it cost.
+    /// </summary>
+    static void AddToAccount(long gold, long ruby)
+    {
+        AccountValue account = Owner("Account") as AccountValue;
+        account.Gold_ = (uint)(account.Gold_ + gold);
+        account.Ruby_ = (uint)(account.Ruby_ + ruby);
+        account.OnRefresh(true);
     }
 
     public override Result On_MC_SellAItemRes(Recv_MC_SellAItemRes packet)
     {
-        return Reply(Recv_MC_SellAItemRes.Type, packet.result, () => Each<InventoryPagePublisher>(p => p.Set(packet)));
+        return Reply(Recv_MC_SellAItemRes.Type, packet.result, () =>
+        {
+            Each<InventoryPagePublisher>(p => p.Set(packet));
+            AddToAccount(packet.accquired_gold, 0);
+        });
     }
 
     public override Result On_MC_EnchantAItemRes(Recv_MC_EnchantAItemRes packet)
     {
-        return Reply(Recv_MC_EnchantAItemRes.Type, packet.result, () => Each<InventoryPagePublisher>(p => p.Set(packet)));
+        return Reply(Recv_MC_EnchantAItemRes.Type, packet.result, () =>
+        {
+            Each<InventoryPagePublisher>(p => p.Set(packet));
+            AddToAccount(-packet.cost_gold, -packet.cost_ruby);
+        });
     }
 
     public override Result On_MC_EvolveAItemRes(Recv_MC_EvolveAItemRes packet)
@@ -457,12 +508,20 @@ public partial class BBNetHandler : AMSToCLHandler
 
     public override Result On_MC_DestroySocketedRuneRes(Recv_MC_DestroySocketedRuneRes packet)
     {
-        return Reply(Recv_MC_DestroySocketedRuneRes.Type, packet.result, () => Each<InventoryPagePublisher>(p => p.Set(packet)));
+        return Reply(Recv_MC_DestroySocketedRuneRes.Type, packet.result, () =>
+        {
+            Each<InventoryPagePublisher>(p => p.Set(packet));
+            AddToAccount(-packet.cost_gold, -packet.cost_ruby);
+        });
     }
 
     public override Result On_MC_ExtendInventoryRes(Recv_MC_ExtendInventoryRes packet)
     {
-        return Reply(Recv_MC_ExtendInventoryRes.Type, packet.result, () => Each<InventoryPagePublisher>(p => p.Set(packet)));
+        return Reply(Recv_MC_ExtendInventoryRes.Type, packet.result, () =>
+        {
+            Each<InventoryPagePublisher>(p => p.Set(packet));
+            AddToAccount(0, -packet.cost_ruby);
+        });
     }
 
     public override Result On_MC_ForgeAItemRes(Recv_MC_ForgeAItemRes packet)

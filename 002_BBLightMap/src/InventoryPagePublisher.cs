@@ -50,35 +50,38 @@ public class InventoryPagePublisher : MonoBehaviour
             MaterialItemList.Clear();
         }
         foreach (Recv_MC_ListInventoryRes.Struct_list item in packet.list)
+            AddItem(item.item_id, item.item_index, item.amount, item.item_level, item.item_exp, item.socketed_item_index);
+        RefreshItems();
+    }
+
+    void AddItem(ulong id, uint index, uint amount, uint level, uint exp, uint[] sockets)
+    {
+        ItemValue v = WholeItemList.Get<ItemValue>(WholeItemList.Count);
+        v.ItemID_ = id;
+        v.ItemIndex_ = index;
+        v.ItemType_ = (eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(index);
+        v.Amount_ = amount;
+        v.Level_ = level;
+        v.Exp_ = exp;
+        v.Grade_ = (eItemGrade)BBDataTable.DataTablePublisher.Instance.GetItemGrade(index);
+        v.Sockets_ = sockets;
+        if (v.ItemType == eItemType.Weapon)
         {
-            eItemType type = (eItemType)BBDataTable.DataTablePublisher.Instance.GetItemSlot(item.item_index);
-            SetItem(WholeItemList.Get<ItemValue>(WholeItemList.Count), item, type);
-            if (type == eItemType.Weapon)
-            {
-                SetItem(WeaponList.Get<ItemValue>(WeaponList.Count), item, type);
-            }
-            else if (type == eItemType.Other)
-            {
-                ListValue list = BBDataTable.DataTablePublisher.Instance.GetItemEquippableCharacterIndex(item.item_index) != 0 ? SkinList : MaterialItemList;
-                SetItem(list.Get<ItemValue>(list.Count), item, type);
-            }
+            WeaponList.Get<ItemValue>(WeaponList.Count).CopyValue(v);
         }
+        else if (v.ItemType == eItemType.Other)
+        {
+            ListValue list = BBDataTable.DataTablePublisher.Instance.GetItemEquippableCharacterIndex(index) != 0 ? SkinList : MaterialItemList;
+            list.Get<ItemValue>(list.Count).CopyValue(v);
+        }
+    }
+
+    void RefreshItems()
+    {
         WholeItemList.OnRefresh(true);
         WeaponList.OnRefresh(true);
         SkinList.OnRefresh(true);
         MaterialItemList.OnRefresh(true);
-    }
-
-    static void SetItem(ItemValue v, Recv_MC_ListInventoryRes.Struct_list item, eItemType type)
-    {
-        v.ItemID_ = item.item_id;
-        v.ItemIndex_ = item.item_index;
-        v.ItemType_ = type;
-        v.Amount_ = item.amount;
-        v.Level_ = item.item_level;
-        v.Exp_ = item.item_exp;
-        v.Grade_ = (eItemGrade)BBDataTable.DataTablePublisher.Instance.GetItemGrade(item.item_index);
-        v.Sockets_ = item.socketed_item_index;
     }
 
     /// <summary>
@@ -150,8 +153,24 @@ public class InventoryPagePublisher : MonoBehaviour
         InventoryVal.OnRefresh(true);
     }
 
+    /// <summary>
+    /// The items a purchase gave join the lists as the inventory's items do (skill cards are the handler's).
+    /// </summary>
     public void Set(Recv_MC_BuyAProductRes packet)
     {
+        foreach (Recv_MC_BuyAProductRes.Struct_accquired_item_list item in packet.accquired_item_list)
+            AddItem(item.item_id, item.item_index, item.amount, item.item_level, item.item_exp, new uint[5]);
+        RefreshItems();
+    }
+
+    /// <summary>
+    /// The items a mail gave join the lists as a purchase's do.
+    /// </summary>
+    public void Set(Recv_MC_ResolveAMailRes packet)
+    {
+        foreach (Recv_MC_ResolveAMailRes.Struct_accquired_item_list item in packet.accquired_item_list)
+            AddItem(item.item_id, item.item_index, item.amount, item.item_level, item.item_exp, new uint[5]);
+        RefreshItems();
     }
 
     /// <summary>

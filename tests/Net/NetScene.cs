@@ -28,7 +28,7 @@ namespace Tests.Net
             Store = new GameObject("Store").AddComponent<StoreManager>();
             Account = Rig.Add<AccountValue>("Store/_General/Owner/Account");
             Rig.Add<CharacterValue>("Store/_General/Owner/RepChar");
-            foreach (string list in new[] { "CharList", "Weapon", "Skill" }) Rig.Add<ListValue>("Store/_General/Owner/" + list);
+            foreach (string list in new[] { "CharList", "Weapon", "Skill", "BoxTicket" }) Rig.Add<ListValue>("Store/_General/Owner/" + list);
             General = new GameObject("General").AddComponent<GeneralPagePublisher>();
             General.ErrorCodeVal = General.gameObject.AddComponent<ErrorCodeValue>();
             General.ServerWaitVal = General.gameObject.AddComponent<ServerWaitValue>();

@@ -14,7 +14,7 @@ namespace Tests.Screens
     /// </summary>
     public class InventoryTests
     {
-        const string World = "MC_LOGIN_RES.max_inventory_count = 100\n"
+        const string World = "MC_LOGIN_RES.max_inventory_count = 100\nMC_LOGIN_RES.gold = 1000\nMC_LOGIN_RES.ruby = 50\n"
             + "MC_LIST_CHARACTER_RES.list[0].char_id = 1001\nMC_LIST_CHARACTER_RES.list[0].char_index = 1\nMC_LIST_CHARACTER_RES.list[0].slot_item_id[0] = 7001\n"
             + "MC_LIST_INVENTORY_RES.list[0].item_id = 7001\nMC_LIST_INVENTORY_RES.list[0].item_index = 50101\n"
             + "MC_LIST_INVENTORY_RES.list[1].item_id = 7003\nMC_LIST_INVENTORY_RES.list[1].item_index = 30001\n"
@@ -75,7 +75,7 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void J27_picked_stones_are_spent_by_an_enhance_that_shows_the_item_the_server_raised()
+        public void J27_picked_stones_are_spent_by_an_enhance_that_shows_the_item_the_server_raised_and_costs_its_gold()
         {
             using (var scene = new StartScene(World))
             {
@@ -92,8 +92,10 @@ namespace Tests.Screens
                 // The server sends the raised item with the list first, as the publisher expects; a refused enhance shows nothing.
                 Push(scene, "push MC_ENCHANT_AITEM_RES\nMC_ENCHANT_AITEM_RES.result = 7\n");
                 Assert.False(inv.EnhanceResultVal.Result);
-                Push(scene, "MC_LIST_INVENTORY_RES.list[0].item_level = 2\npush MC_LIST_INVENTORY_RES\npush MC_ENCHANT_AITEM_RES\nMC_ENCHANT_AITEM_RES.enchanted_item_id = 7001\n");
+                Push(scene, "MC_LIST_INVENTORY_RES.list[0].item_level = 2\npush MC_LIST_INVENTORY_RES\npush MC_ENCHANT_AITEM_RES\nMC_ENCHANT_AITEM_RES.enchanted_item_id = 7001\n"
+                    + "MC_ENCHANT_AITEM_RES.cost_gold = 300\n");
                 Assert.True(inv.EnhanceResultVal.Result);
+                Assert.Equal(700u, StartScene.Store<IAccountValue>("_General.Owner.Account").Gold);
                 Assert.Equal(new uint[] { 50101, 2 }, new[] { inv.EnhanceItemVal.ItemIndex, inv.EnhanceItemVal.Level });
                 Assert.Equal(0, inv.ConsumeItemList.Count);
                 Assert.Equal(0, inv.MaterialItemList.Count);
@@ -103,7 +105,7 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void J27_a_rune_socketed_and_removed_shows_on_the_selected_item_a_sold_stone_leaves_and_an_evolve_shows_the_new_item()
+        public void J27_a_rune_socketed_and_removed_shows_on_the_selected_item_its_removal_costs_a_sold_stone_pays_and_an_evolve_shows_the_new_item()
         {
             using (var scene = new StartScene(World))
             {
@@ -113,11 +115,14 @@ namespace Tests.Screens
                 Push(scene, "MC_LIST_INVENTORY_RES.list[4].socketed_item_index[1] = 40001\npush MC_LIST_INVENTORY_RES\npush MC_SOCKET_ARUNE_RES\n"
                     + "MC_SOCKET_ARUNE_RES.target_item_id = 7006\nMC_SOCKET_ARUNE_RES.socket_slot = 1\n");
                 Assert.Equal(40001u, inv.SelectItemVal.Sockets[1]);
-                Push(scene, "push MC_DESTROY_SOCKETED_RUNE_RES\nMC_DESTROY_SOCKETED_RUNE_RES.target_item_id = 7006\nMC_DESTROY_SOCKETED_RUNE_RES.socket_slot = 1\n");
+                Push(scene, "push MC_DESTROY_SOCKETED_RUNE_RES\nMC_DESTROY_SOCKETED_RUNE_RES.target_item_id = 7006\nMC_DESTROY_SOCKETED_RUNE_RES.socket_slot = 1\n"
+                    + "MC_DESTROY_SOCKETED_RUNE_RES.cost_gold = 100\nMC_DESTROY_SOCKETED_RUNE_RES.cost_ruby = 10\n");
                 Assert.Equal(0u, inv.SelectItemVal.Sockets[1]);
 
-                Push(scene, "push MC_SELL_AITEM_RES\nMC_SELL_AITEM_RES.item_id = 7007\n");
+                Push(scene, "push MC_SELL_AITEM_RES\nMC_SELL_AITEM_RES.item_id = 7007\nMC_SELL_AITEM_RES.accquired_gold = 150\n");
                 Assert.Equal(new ulong[] { 7005 }, Ids(inv.MaterialItemList));
+                IAccountValue account = StartScene.Store<IAccountValue>("_General.Owner.Account");
+                Assert.Equal(new uint[] { 1050, 40 }, new[] { account.Gold, account.Ruby });
 
                 Push(scene, "MC_LIST_INVENTORY_RES.list[0].item_index = 50102\npush MC_LIST_INVENTORY_RES\npush MC_EVOLVE_AITEM_RES\n"
                     + "MC_EVOLVE_AITEM_RES.accquired_item_list[0].item_id = 7001\n");
@@ -128,14 +133,15 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void J28_the_login_gives_the_inventory_cap_and_an_extension_the_new_one()
+        public void J28_the_login_gives_the_inventory_cap_and_an_extension_the_new_one_for_its_rubies()
         {
             using (var scene = new StartScene(World))
             {
                 Assert.True(scene.LogIn("hero"));
                 Assert.Equal(100u, Inv.InventoryVal.MaxCount);
-                Push(scene, "push MC_EXTEND_INVENTORY_RES\nMC_EXTEND_INVENTORY_RES.new_max_inventory_count = 110\n");
+                Push(scene, "push MC_EXTEND_INVENTORY_RES\nMC_EXTEND_INVENTORY_RES.new_max_inventory_count = 110\nMC_EXTEND_INVENTORY_RES.cost_ruby = 20\n");
                 Assert.Equal(110u, Inv.InventoryVal.MaxCount);
+                Assert.Equal(30u, StartScene.Store<IAccountValue>("_General.Owner.Account").Ruby);
             }
         }
     }

@@ -61,7 +61,7 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void J21_a_confirmed_purchase_pays_the_cost_and_reports_the_result()
+        public void J21_a_confirmed_purchase_pays_the_cost_reports_the_result_and_gives_the_owner_what_it_bought()
         {
             using (var scene = new StartScene(World))
             {
@@ -72,6 +72,18 @@ namespace Tests.Screens
                 Assert.True(Store<IBuyResultValue>("Pages.Shop.BuyResult").ShopResult);
                 Assert.False(Store<ICharacterBuyButtonValue>("Pages.Shop.CharacterBuyButton").canBuy);
                 Assert.False(StartScene.Shown("UI/BuyPopup"));
+
+                // The Ninja comes with its dagger in hand.
+                File.AppendAllText(scene.Server.World, "MC_BUY_APRODUCT_RES.accquired_char_list[0].char_id = 1003\nMC_BUY_APRODUCT_RES.accquired_char_list[0].char_index = 2\n"
+                    + "MC_BUY_APRODUCT_RES.accquired_char_list[0].slot_item_id[0] = 7010\n"
+                    + "MC_BUY_APRODUCT_RES.accquired_item_list[0].item_id = 7010\nMC_BUY_APRODUCT_RES.accquired_item_list[0].item_index = 50201\n");
+                Program.Run("set Store/_General/Owner/Account AccountValue Ruby_ 500");
+                Buy("Pages.Shop.Character", 0);
+                Assert.Equal(new ulong[] { 1003, 2, 50201 }, new ulong[] { StartScene.Character(2).CharID, StartScene.Character(2).CharIndex, StartScene.Character(2).WeaponIndex });
+                var weapons = StoreManager.instance.GetList("_General.Owner.Weapon");
+                Assert.Equal(7010ul, (weapons.Get(weapons.Count - 1) as IItemValue).ItemID);
+                Assert.True((weapons.Get(weapons.Count - 1) as IItemValue).IsEquip);
+                Assert.Equal(300u, Store<IAccountValue>("_General.Owner.Account").Ruby);
                 Assert.Empty(Host.Exceptions);
             }
         }
@@ -94,9 +106,10 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void A_gacha_shows_its_rewards_with_repeated_skills_counted_and_a_held_ticket_pays_for_it()
+        public void A_gacha_shows_its_rewards_with_repeated_skills_counted_gives_the_skill_cards_and_a_held_ticket_pays_for_it()
         {
-            using (var scene = new StartScene(World + "MC_BUY_APRODUCT_RES.accquired_gold = 100\n"
+            using (var scene = new StartScene(World + "MC_LIST_INVENTORY_RES.list[5].item_id = 7009\nMC_LIST_INVENTORY_RES.list[5].item_index = 9001\n"
+                + "MC_LIST_INVENTORY_RES.list[5].amount = 1\nMC_BUY_APRODUCT_RES.accquired_gold = 100\n"
                 + "MC_BUY_APRODUCT_RES.accquired_item_list[0].item_index = 30001\nMC_BUY_APRODUCT_RES.accquired_item_list[1].item_index = 30002\n"
                 + "MC_BUY_APRODUCT_RES.accquired_item_list[2].item_index = 30001\n"))
             {
@@ -112,10 +125,12 @@ namespace Tests.Screens
                 Assert.Equal(20001u, Store<IBoxOpenValue>("Pages.Shop.BoxOpen").BoxProdutIndex);
                 Assert.False(Store<IBuyResultValue>("Pages.Shop.BuyResult").ShopResult);
                 Assert.Equal(new uint[] { 3100, 20 }, new[] { Store<IAccountValue>("_General.Owner.Account").Gold, Store<IAccountValue>("_General.Owner.Account").Ruby });
+                var skills = StoreManager.instance.GetList("_General.Owner.Skill");
+                Assert.Equal(new uint[] { 30001, 30001, 30002, 30001 }, Enumerable.Range(0, skills.Count).Select(i => (skills.Get(i) as ISkillValue).SkillIndex));
 
-                (StoreManager.instance.GetList("_General.Owner.BoxTicket") as ListValue).Get<ItemValue>(0).ItemIndex_ = 9001;
                 Buy("Pages.Shop.CashGacha", 0);
-                Assert.True(NetScene.Until(() => scene.Received("CM_BUY_APRODUCT_REQ", "cost_ruby=0", "use_ticket=1")));
+                Assert.True(scene.Received("CM_BUY_APRODUCT_REQ", "cost_ruby=0", "use_ticket=1"));
+                Assert.Equal(0, StoreManager.instance.GetList("_General.Owner.BoxTicket").Count);
             }
         }
 
@@ -161,10 +176,11 @@ namespace Tests.Screens
         }
 
         [Fact]
-        public void J23_a_cash_product_only_has_its_purchase_issued_and_a_mailed_ticket_refreshes_the_cash_gacha_list()
+        public void J23_a_cash_product_only_has_its_purchase_issued_and_a_mail_gives_its_gold_rubies_and_ticket_and_refreshes_the_cash_gacha_list()
         {
             using (var scene = new StartScene(World + "MC_ISSUE_APURCHASE_RES.tid = T-77\nMC_ISSUE_APURCHASE_RES.bill_product_id = ruby_100\n"
-                + "after CM_ISSUE_APURCHASE_REQ push MC_RESOLVE_AMAIL_RES\nMC_RESOLVE_AMAIL_RES.accquired_item_list[0].item_index = 9001\n"))
+                + "after CM_ISSUE_APURCHASE_REQ push MC_RESOLVE_AMAIL_RES\nMC_RESOLVE_AMAIL_RES.accquired_item_list[0].item_index = 9001\n"
+                + "MC_RESOLVE_AMAIL_RES.accquired_gold = 50\nMC_RESOLVE_AMAIL_RES.accquired_ruby = 100\n"))
             {
                 Assert.True(scene.LogIn("hero"));
                 var shown = new GameObject("CashGachaShown").AddComponent<Refreshes>();
@@ -177,7 +193,8 @@ namespace Tests.Screens
                 Assert.Equal(new object[] { 51001u, "T-77", "ruby_100" }, new object[] { ticket.ProductID, ticket.TID, ticket.Bill_Product_ID });
                 Assert.Equal(2, shown.Count);
                 Assert.Equal(0, scene.Requests("CM_BUY_APRODUCT_REQ"));
-                Assert.Equal(50u, Store<IAccountValue>("_General.Owner.Account").Ruby);
+                Assert.Equal(new uint[] { 3050, 150 }, new[] { Store<IAccountValue>("_General.Owner.Account").Gold, Store<IAccountValue>("_General.Owner.Account").Ruby });
+                Assert.Equal(9001u, (StoreManager.instance.GetList("_General.Owner.BoxTicket").Get(0) as IItemValue).ItemIndex);
             }
         }
 
@@ -239,9 +256,6 @@ namespace Tests.Screens
             using (var scene = new StartScene(World))
             {
                 Assert.True(scene.LogIn("hero"));
-                var open = StartScene.At("UI/BoxOpen").GetComponent<UIBoxOpenController>();
-                var scale = StartScene.At("UI/BoxOpen/Box").GetComponent<TweenScale>();
-                scale.onFinished.Add(new EventDelegate(open, "TweeenFinishFunc"));
                 Program.Run("active UI/BoxOpen true");
                 Program.Run("call UI/BoxOpen UIBoxOpenController RotateImage");
                 Assert.False(StartScene.Shown("UI/BoxOpen/Info"));

@@ -123,6 +123,21 @@ namespace BBDataTable
 		public uint GetProductCoolTimeIncreaseInMinute(uint productIndex)	{ return UInt("Product", productIndex.ToString(), "CoolTimeIncreaseInMinute"); }
 		public int GetProductCoolTimeChargeCount(uint productIndex)		{ return (int)UInt("Product", productIndex.ToString(), "CoolTimeChargeCount"); }
 
+		/// <summary>
+		/// Whether a product (a gacha box) names the item as its ticket.
+		/// </summary>
+		public bool IsProductTicketItem(uint itemIndex)
+		{
+			foreach(CColumn col in Manager.GetTable("Product").GetColumnList())
+			{
+				if(itemIndex != 0 && col.GetCell("TicketItemIndex") == itemIndex.ToString())
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
 		// Tourney type
 		public List<int> GetAllTourneyTypeIndexList()
 		{
