@@ -51,9 +51,7 @@ public partial class BBNetHandler
             GiftBoxValue box = boxes.Get<GiftBoxValue>(packet.box_slot);
             SetBox(box, packet.box_slot, packet.box_type, packet.time_to_unlock);
             box.OnRefresh(true);
-            AccountValue account = Owner("Account") as AccountValue;
-            account.Ruby_ -= packet.cost_ruby;
-            account.OnRefresh(true);
+            AddToAccount(0, -packet.cost_ruby);
         });
     }
 
