@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -70,6 +71,11 @@ namespace Tests.Protocol
             for (int i = 0; i < 200 && !disconnected; i++) { socket.Update(); Thread.Sleep(10); }
             Assert.True(disconnected);
             Assert.False(socket.Connected);
+            for (int i = 0; i < 5; i++) { socket.Update(); Thread.Sleep(10); }
+
+            var quiet = new ElsaTec.Socket("127.0.0.1", port);
+            Assert.True(quiet.Start());
+            Assert.True(quiet.Connected);
             listener.Stop();
         }
 
@@ -148,6 +154,23 @@ namespace Tests.Protocol
             Assert.Equal(7, ElsaTec.Util.GetCurrentAP(10, now.AddSeconds(900), now));
             Assert.Equal(8, ElsaTec.Util.GetCurrentAP(10, now.AddSeconds(899), now));
             Assert.Equal(10, ElsaTec.Util.GetCurrentAP(10, now, now));
+            Assert.Equal(10, ElsaTec.Util.GetCurrentAP(10, now.AddSeconds(-900), now));
+        }
+
+        [Fact]
+        public void Strings_are_read_byte_by_byte_to_the_end_of_the_data()
+        {
+            // "한" is 5C D5 in UTF-16LE: D5 alone at the end is no whole character of the reader's UTF-8.
+            Assert.Equal("한", Util.ReadFixedUnicodeCString(1, new BinaryReader(new MemoryStream(new byte[] { 0x5C, 0xD5 }))));
+
+            // A reader over a stream that cannot seek, as a network stream.
+            byte[] data = { 0x5C, 0xD5, 0, 0, 0xC7, 0xD1 };
+            var packed = new MemoryStream();
+            using (var z = new DeflateStream(packed, CompressionMode.Compress, true)) z.Write(data, 0, data.Length);
+            packed.Position = 0;
+            var reader = new BinaryReader(new DeflateStream(packed, CompressionMode.Decompress));
+            Assert.Equal("한", velrilia.Util.ReadUnicodeCString(reader));
+            Assert.Equal("한", velrilia.Util.ReadFixedCString(2, reader));
         }
     }
 

@@ -16,9 +16,8 @@ namespace ElsaTec {
             // FILETIME ticks are 100 ns, so dividing by 10,000,000 turns the tick difference into
             // whole seconds.
             long time = ((time_to_max - time_now) / 10000000);
-            // The cast applies to time before the division, so a difference beyond int range wraps
-            // before dividing by 300; a time_to_max_ap already past gives a result above max_ap.
-            int currAP = max_ap - (int)time / 300;
+            // A time_to_max_ap already past gives max_ap, not more.
+            int currAP = max_ap - (int)(Math.Max(0, time) / 300);
 
             return currAP;
         }
@@ -189,10 +188,8 @@ namespace ElsaTec {
 			ns_ = tcp_.GetStream();
 			socket_read_ = new SocketRead(ns_.Read);
 			
-			// connected_ becomes true only when a connected callback has been set; without one,
-			// Connected stays false after a good connect.
+			connected_ = true;
 			if (callbackConnected != null) {
-				connected_ = true;
 				callbackConnected();
 			}	
 			// 주의: BeginRead이후에는 Stream에 TCP/IP 송수신이 불가능 하다.
@@ -309,6 +306,7 @@ namespace ElsaTec {
 					callbackDisconnected();			
 				}
 				connected_ = false;
+				read_ar_ = null;
 				return;
 			}
 

@@ -58,15 +58,15 @@ namespace cl_ms
             List<byte> s = new List<byte>();
             while (true)
             {
-                if (-1 == reader.PeekChar()) return "[ERR] STREAM_ERROR";
-                byte low = reader.ReadByte();
+                int low = reader.BaseStream.ReadByte();
+                if (-1 == low) return "[ERR] STREAM_ERROR";
             
-            if (-1 == reader.PeekChar()) return "[ERR] STREAM_ERROR";
-                    byte high = reader.ReadByte();
+                int high = reader.BaseStream.ReadByte();
+                if (-1 == high) return "[ERR] STREAM_ERROR";
             
                 if (low == 0 && high == 0) break;
-                s.Add(low);
-                s.Add(high);
+                s.Add((byte)low);
+                s.Add((byte)high);
             }
             return System.Text.Encoding.Unicode.GetString(s.ToArray());
         }
@@ -78,10 +78,11 @@ namespace cl_ms
         public static string ReadFixedCString(int fixed_size, BinaryReader reader)
         {
             List<byte> s = new List<byte>();
+            int b;
             for (int i = 0; i < fixed_size; i++)
             {
-                if (-1 == reader.PeekChar()) return "[ERR] STREAM_ERROR";
-                s.Add(reader.ReadByte());
+                if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
+                s.Add((byte)b);
             }
             return MBCS.GetString(s.ToArray());
         }
@@ -89,10 +90,11 @@ namespace cl_ms
         public static string ReadFixedCStringAsASCII(int fixed_size, BinaryReader reader)
         {
             List<byte> s = new List<byte>();
+            int b;
             for (int i = 0; i < fixed_size; i++)
             {
-                if (-1 == reader.PeekChar()) return "[ERR] STREAM_ERROR";
-                s.Add(reader.ReadByte());
+                if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
+                s.Add((byte)b);
             }
             return System.Text.Encoding.ASCII.GetString(s.ToArray());
         }
@@ -103,12 +105,13 @@ namespace cl_ms
         public static string ReadFixedUnicodeCString(int fixed_size, BinaryReader reader)
         {
             List<byte> s = new List<byte>();
+            int b;
             for (int i = 0; i < fixed_size; i++)
             {
-                if (-1 == reader.PeekChar()) return "[ERR] STREAM_ERROR";
-                s.Add(reader.ReadByte());
-                if (-1 == reader.PeekChar()) return "[ERR] STREAM_ERROR";
-                s.Add(reader.ReadByte());
+                if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
+                s.Add((byte)b);
+                if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
+                s.Add((byte)b);
             }
             return System.Text.Encoding.Unicode.GetString(s.ToArray());
         }

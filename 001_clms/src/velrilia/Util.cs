@@ -66,21 +66,18 @@ namespace velrilia
 
             while (true)
             {
-                // PeekChar decodes with the reader's encoding and can return -1 or throw on bytes
-                // that are not a full character, not only at stream end.
-                if (-1 == reader.PeekChar())
+                // Reads bytes, not characters: only the end of the stream gives -1.
+                int first = reader.BaseStream.ReadByte();
+                if (-1 == first)
                 {
                     return ("[ERR] STREAM_ERROR");
                 }
 
-                byte first = reader.ReadByte();
-
-                if (-1 == reader.PeekChar())
+                int second = reader.BaseStream.ReadByte();
+                if (-1 == second)
                 {
                     return ("[ERR] STREAM_ERROR");
                 }
-
-                byte second = reader.ReadByte();
 
                 // Only an aligned 0x0000 pair ends the string; a zero byte inside a UTF-16
                 // character does not.
@@ -89,8 +86,8 @@ namespace velrilia
                     break;
                 }
 
-                buffer.Add(first);
-                buffer.Add(second);
+                buffer.Add((byte)first);
+                buffer.Add((byte)second);
             }
             return System.Text.Encoding.Unicode.GetString(buffer.ToArray());
         }
@@ -105,14 +102,13 @@ namespace velrilia
 
             for (int i = 0; i < fixed_size; ++i)
             {
-                if (-1 == reader.PeekChar())
+                int b = reader.BaseStream.ReadByte();
+                if (-1 == b)
                 {
                     return ("[ERR] STREAM_ERROR");
                 }
-
-                byte b = reader.ReadByte();
                 
-                buffer.Add(b);
+                buffer.Add((byte)b);
             }
             return MBCS.GetString(buffer.ToArray());
         }
@@ -123,14 +119,13 @@ namespace velrilia
 
             for (int i = 0; i < fixed_size; ++i)
             {
-                if (-1 == reader.PeekChar())
+                int b = reader.BaseStream.ReadByte();
+                if (-1 == b)
                 {
                     return ("[ERR] STREAM_ERROR");
                 }
 
-                byte b = reader.ReadByte();
-
-                buffer.Add(b);
+                buffer.Add((byte)b);
             }
             return System.Text.Encoding.ASCII.GetString(buffer.ToArray());
         }
@@ -144,21 +139,19 @@ namespace velrilia
 
             for (int i = 0; i < fixed_size; ++i)
             {
-                if (-1 == reader.PeekChar())
+                int first = reader.BaseStream.ReadByte();
+                if (-1 == first)
                 {
                     return ("[ERR] STREAM_ERROR");
                 }
+                buffer.Add((byte)first);
 
-                byte first = reader.ReadByte();
-                buffer.Add(first);
-
-                if (-1 == reader.PeekChar())
+                int second = reader.BaseStream.ReadByte();
+                if (-1 == second)
                 {
                     return ("[ERR] STREAM_ERROR");
                 }
-
-                byte second = reader.ReadByte();
-                buffer.Add(second);
+                buffer.Add((byte)second);
             }
             return System.Text.Encoding.Unicode.GetString(buffer.ToArray());
         }
