@@ -268,7 +268,7 @@ namespace ElsaTec {
 		
 		
 		/// <summary>
-		/// Completes one read, reports the bytes to the receive callback, then clears read_ar_ and
+		/// Completes one read and clears read_ar_, reports the bytes to the receive callback, then
 		/// starts the next read.
 		/// </summary>
 		private void ReadCallback_(IAsyncResult ar)
@@ -291,6 +291,9 @@ namespace ElsaTec {
 				Console.WriteLine("IOException: {0}", e.Message);
 				ret = 0;
 			}
+			// The result is spent: the next Update starts a new read, even when the stream ended or a
+			// callback below throws.
+			read_ar_ = null;
 			
 			// read_bytes_ is reset to 0 in StartRead_, so this is just the byte count of this one
 			// read.
@@ -306,7 +309,6 @@ namespace ElsaTec {
 					callbackDisconnected();			
 				}
 				connected_ = false;
-				read_ar_ = null;
 				return;
 			}
 
