@@ -39,8 +39,8 @@ public class AttackInput : MonoBehaviour
         {
             _isAttack = true;
         }
-        // Dividing out timeScale counts real seconds: deltaTime 0.008 at timeScale 0.5 adds 0.016.
-        _time += Time.deltaTime / Time.timeScale;
+        // Counts real seconds, also while timeScale is 0: deltaTime 0.008 at timeScale 0.5 adds 0.016.
+        _time += Time.unscaledDeltaTime;
     }
 
     private void Combo10()

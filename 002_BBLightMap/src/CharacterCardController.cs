@@ -12,6 +12,7 @@ public class CharacterCardController : MonoBehaviour {
     {
            UIGrid grid = GetComponent<UIGrid>();
            // idx values refer to this list, in GetChildList order.
+           objs.Clear();
            objs.AddRange(grid.GetChildList());
        IOwnSelectCharacterScrollValue ownIdx = StoreManager.instance.GetSingle("Pages.Character.SelectCharacterScroll") as IOwnSelectCharacterScrollValue;
        ImmediateOnCenter(ownIdx.OwnSelectCharacterIndex);

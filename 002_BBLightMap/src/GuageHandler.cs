@@ -195,11 +195,11 @@ public class GuageHandler : MonoBehaviour {
 
 		if(Input.GetKeyDown(KeyCode.Space))
 		{
-			PerfectEff.SetActive(true);
+			if(PerfectEff != null)	PerfectEff.SetActive(true);
 		}
 		else if(Input.GetKeyUp(KeyCode.Space))
 		{
-			PerfectEff.SetActive(false);
+			if(PerfectEff != null)	PerfectEff.SetActive(false);
 		}
 
 		if(balanceScale.gameObject.activeSelf)

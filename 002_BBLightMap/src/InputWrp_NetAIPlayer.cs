@@ -226,6 +226,7 @@ public class InputWrp_NetAIPlayer : SimpleNetworkedMonoBehavior, IPlayerInput, I
         l_mask =
         r_mask = 0;
         opt_ = 0;
+        received_opt_ = 0;
     }
 
     protected override void UnityUpdate()

@@ -63,11 +63,19 @@ public class NextSpinCommandSubs : AVirtualSubscriber
 			{
 				return;
 			}
+			if (this.lastActivatedGuide_ != null && this.lastActivatedGuide_ != this.commandGuideList[num])
+			{
+				this.lastActivatedGuide_.SetActive(false);
+			}
 			this.lastActivatedGuide_ = this.commandGuideList[num];
 			this.lastActivatedGuide_.SetActive(true);
 		}
 		else if (this.spinChargeGuide != null)
 		{
+			if (this.lastActivatedGuide_ != null && this.lastActivatedGuide_ != this.spinChargeGuide)
+			{
+				this.lastActivatedGuide_.SetActive(false);
+			}
 			this.lastActivatedGuide_ = this.spinChargeGuide;
 			this.lastActivatedGuide_.SetActive(true);
 		}

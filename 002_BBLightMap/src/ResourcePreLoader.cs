@@ -38,7 +38,8 @@ public class ResourcePreLoader : MonoSingleton_Scene<ResourcePreLoader> {
 		{
 			var obj = (GameObject)(Resources.Load(pf));
 			var go = RegisterGo(obj, pf);
-			go.SetActive(false);
+			if(go != null)
+				go.SetActive(false);
 		}
 		foreach(string dir in path)
 		{

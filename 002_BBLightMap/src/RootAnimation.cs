@@ -44,7 +44,7 @@ public class RootAnimation : MonoBehaviour
     {
         foreach (ARootMotionReceiver rcv in rootReceivers)
         {
-            if (rcv.gameObject != null)
+            if (rcv != null)
             {
                 rcv.OnAnimatorMove_(_animator, base.transform.forward);
             }

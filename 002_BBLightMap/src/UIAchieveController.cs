@@ -58,9 +58,9 @@ public class UIAchieveController : MonoBehaviour {
 		if(achieveInfo != null)
 		{
 			M3_InteralPacketProvider.instance.OnSelectAchieve(achieveInfo);
+			SetSelectAchieveInfoPos(achieveInfo);
 		}
 		
-		SetSelectAchieveInfoPos(achieveInfo);
 	}
 	
 	/// <summary>
@@ -164,10 +164,10 @@ public class UIAchieveController : MonoBehaviour {
 		achieveInfo = subs[0].iValue as IAchievementValue;
 		
 		// The window advances five entries from the first slot. It is not applied if it would
-		// start beyond the list count.
+		// start at or beyond the end of the list.
 		int setSlot = achieveInfo.SlotNum + 5;
 		
-		if(setSlot > achieveSortList.Count)
+		if(setSlot >= achieveSortList.Count)
 		{
 			return;
 		}

@@ -222,6 +222,7 @@ public class UICharacterCreateController : MonoBehaviour
             else
             {
                 Disconnect();
+                M3_InteralPacketProvider.instance.OnServerWait(false);
             }
         });
     }

@@ -39,6 +39,8 @@ public class UIGridHandlerVer2 : AUIGridHandler {
 		if(comms_ == null)	return;
 
 		CancelInvoke();
+		// Stops the previous stroke's timeout, so it cannot clear this stroke's units.
+		StopAllCoroutines();
 		seq_ = 0;
 		checking_ = true;
 		// Drops any OnConsumed callback left from the previous stroke before the new one starts.

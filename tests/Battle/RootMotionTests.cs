@@ -46,6 +46,10 @@ namespace Tests.Battle
             int n = mover.moves.Count;
             Host.Step(0.02f);
             Assert.Equal(n + 1, mover.moves.Count);
+            // A destroyed receiver gets no more moves.
+            UnityEngine.Object.Destroy(mover);
+            Host.Step(0.02f);
+            Assert.Equal(n + 1, mover.moves.Count);
             Assert.Empty(Host.Exceptions);
         }
 

@@ -19,7 +19,7 @@ namespace Tests.Infra
         {
             var go = new GameObject("Preloader");
             go.transform.localPosition = new Vector3(5f, 0f, 0f);
-            var pre = Rig.Add<ResourcePreLoader>(go, "prefabs", new List<string> { "UI/Lobby_Root" }, "path", new List<string> { "UI/Layouts" });
+            var pre = Rig.Add<ResourcePreLoader>(go, "prefabs", new List<string> { "UI/Nowhere", "UI/Lobby_Root" }, "path", new List<string> { "UI/Layouts" });
             Host.Step(0.02f);
             pre.Setup();
             Assert.Equal(2, pre.transform.childCount);

@@ -53,6 +53,9 @@ namespace Tests.InputHud
             Assert.True(g1.activeSelf && !g0.activeSelf);
             Assert.Equal(1, spy.guide);
             Assert.True(tweens.IsForwardPlaying);
+            ctrl.NextSpinCommand_ = CommandType.SpinComm_0;
+            ctrl.OnRefresh();
+            Assert.True(g0.activeSelf && !g1.activeSelf);
 
             ctrl.CurrCommand_ = CommandType.B_B;
             ctrl.IsCanceled_ = true;

@@ -83,6 +83,16 @@ namespace Tests.InputHud
             Host.Run(1f, Rig.Dt);
             Assert.Equal(-1, input.Option);
             Assert.Equal(Color.white, sprites[1].color);
+
+            // A stroke started before the last match timed out is not cleared by that timeout.
+            Stroke(new Vector2(0, 1), new Vector2(1, -1), new Vector2(-1, -1));
+            Rig.Call(Stick, "OnPress", true);
+            Rig.Call(Stick, "OnDrag", new Vector2(0, 1)); Rig.Frames(1);
+            Host.Run(1f, Rig.Dt);
+            Rig.Call(Stick, "OnDrag", new Vector2(-1, -1)); Rig.Frames(1);
+            Rig.Call(Stick, "OnDrag", new Vector2(1, -1)); Rig.Frames(1);
+            Rig.Call(Stick, "OnPress", false); Rig.Frames(1);
+            Assert.Equal(1, input.Option);
         }
 
         [Fact]

@@ -124,6 +124,11 @@ namespace Tests.Screens
                 Assert.Equal(3u, StartScene.Store<IDisplayCharacterValue>("Pages.Character.DisplayCharacter").CharIdx);
                 Run("call UI/CharacterSelectPage UICharacterSelectController SelectCharacter @UI/CharacterSelectPage/Cards/Grid/Ninja");
                 Assert.Equal(new Vector3(200, 0, 0), StartScene.At("UI/CharacterSelectPage/Cards/SelectEffect").transform.localPosition);
+                // Opened again with a card fewer, the page centres on the cards it holds now.
+                Run("active UI/CharacterSelectPage false");
+                Run("active UI/CharacterSelectPage/Cards/Grid/Knight false");
+                Run("active UI/CharacterSelectPage true");
+                Assert.Equal(-400f, StartScene.At("UI/CharacterSelectPage/Cards").GetComponent<SpringPanel>().target.x);
                 Assert.Empty(Host.Exceptions);
             }
         }

@@ -107,6 +107,7 @@ namespace Tests.Screens
                 ScrollTo(-400);
                 Assert.Equal(new uint[] { 107, 108, 109, 110, 111, 112 }, Enumerable.Range(0, 6).Select(Badge));
                 Assert.False(StartScene.Shown("UI/AchievePage/Scroll/Grid/6"));
+                StartScene.At("UI/AchievePage").GetComponent<UIAchieveController>().OnClickAchieveInfoBtn(Slot(6));   // an empty slot
                 Assert.Equal(Vector2.zero, StartScene.At("UI/AchievePage/Scroll").GetComponent<UIPanel>().clipOffset);
 
                 ScrollTo(-400);

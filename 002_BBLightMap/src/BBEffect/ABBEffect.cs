@@ -94,11 +94,11 @@ namespace BBEffect
         private Vector3 GetGroundUp(Vector3 pos, out Vector3 normal)
         {
             RaycastHit hit;
-            LayerMask mask = LayerMask.NameToLayer("Ground");
+            LayerMask mask = 1 << LayerMask.NameToLayer("Ground");
 
-            // Casts straight down from the root position with no layer mask. On a miss the
-            // original position is kept and normal is zero.
-            if(Physics.Raycast(pos, Vector3.down, out hit))
+            // Casts straight down from the root position against the Ground layer only. On a miss
+            // the original position is kept and normal is zero.
+            if(Physics.Raycast(pos, Vector3.down, out hit, Mathf.Infinity, mask))
             {
                 normal = hit.normal;
                 return hit.point;

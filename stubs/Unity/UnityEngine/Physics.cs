@@ -17,6 +17,11 @@ namespace UnityEngine
             hitInfo = new RaycastHit();
             return false;
         }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            return Raycast(origin, direction, out hitInfo);
+        }
     }
 
     public struct LayerMask
@@ -24,6 +29,7 @@ namespace UnityEngine
         static readonly string[] builtIn = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         int value;
         public static implicit operator LayerMask(int intVal) { return new LayerMask { value = intVal }; }
+        public static implicit operator int(LayerMask mask) { return mask.value; }
         /// <summary>The index of a layer name; -1 for a name not defined.</summary>
         public static int NameToLayer(string layerName)
         {
