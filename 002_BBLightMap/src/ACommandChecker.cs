@@ -34,8 +34,8 @@ public abstract class ACommandChecker : MonoBehaviour, HitEventInterface {
     /// 599 and 651 do not.
     /// </summary>
     public static bool IsSpinCommandType( CommandType t ) {
-        const int LOWER_BOUND_INDEX = 600;
-        const int UPPER_BOUND_INDEX = 650;
+        const int LOWER_BOUND_INDEX = (int)CommandType.SpinComm_0;
+        const int UPPER_BOUND_INDEX = (int)CommandType.SpinCommCharged;
 
         int TypeIndex = (int)t;
         if ( TypeIndex > UPPER_BOUND_INDEX ) return false;

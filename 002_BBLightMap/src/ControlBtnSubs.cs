@@ -42,7 +42,7 @@ public class ControlBtnSubs : AVirtualSubscriber
 				{
 					// Guide id is the command value minus 600, so 603 gives 3. The charged spin
 					// gets no guide.
-					int command_id = (int)this._value.NextSpinCommand - 600;
+					int command_id = (int)this._value.NextSpinCommand - (int)CommandType.SpinComm_0;
 					if (this.commMapper != null)
 					{
 						this.commMapper.OnStartGuide(command_id);
