@@ -31,34 +31,34 @@ public class DataTableManager : MonoBehaviour {
 	/// </summary>
 	public void LoadDataTable()
 	{
-		Object[]		dt = Resources.LoadAll("Data/configs");
-		foreach( Object d in dt )
+		Object[]		assets = Resources.LoadAll("Data/configs");
+		foreach( Object asset in assets )
 		{
-			TextAsset	ta	= d as TextAsset;
-			_tableDic.Add(ta.name.Replace("(Clone)", string.Empty), new CTable(ta.text));
+			TextAsset	textAsset	= asset as TextAsset;
+			_tableDic.Add(textAsset.name.Replace("(Clone)", string.Empty), new CTable(textAsset.text));
 		}
 
-		dt = Resources.LoadAll("Data/csv");
-		foreach( Object d in dt )
+		assets = Resources.LoadAll("Data/csv");
+		foreach( Object asset in assets )
 		{
-			TextAsset	ta	= d as TextAsset;
-			_tableDic.Add(ta.name.Replace("(Clone)", string.Empty), new CTable(ta.text));
+			TextAsset	textAsset	= asset as TextAsset;
+			_tableDic.Add(textAsset.name.Replace("(Clone)", string.Empty), new CTable(textAsset.text));
 		}
 		
-		dt = Resources.LoadAll("Data/csv2");
-		foreach( Object d in dt )
+		assets = Resources.LoadAll("Data/csv2");
+		foreach( Object asset in assets )
 		{
-			TextAsset	ta	= d as TextAsset;
-			_twoKeyTableDic.Add(ta.name.Replace("(Clone)", string.Empty), new CTwoKeyTable(ta.text));
+			TextAsset	textAsset	= asset as TextAsset;
+			_twoKeyTableDic.Add(textAsset.name.Replace("(Clone)", string.Empty), new CTwoKeyTable(textAsset.text));
 		}
 
 		TextAsset ta_gamemode = Resources.Load("GameMode/GameMode") as TextAsset;
 		_tableDic.Add(ta_gamemode.name.Replace("(Clone)", string.Empty), new CTable(ta_gamemode.text));
 
 		// Configure per-character AI reaction tuning
-		CTable tab = GetTable("AiTune_Table");
+		CTable aiTune = GetTable("AiTune_Table");
 		// AiTune_Table must exist, because GetTable throws rather than returning null.
-		CColumn[] cols = tab.GetColumnList();
+		CColumn[] cols = aiTune.GetColumnList();
 		for (int i=0; i<cols.Length; i++)
 		{
 			float val=0;
@@ -67,19 +67,19 @@ public class DataTableManager : MonoBehaviour {
 			// tuning value as it was.
 			if (int.TryParse(cols[i].GetCell("charid", false), out charID))
 			{
-				CONSTS.ClsAiTuneSet itm = CONSTS.GetAiTuneWriter(charID);
-				if (float.TryParse (cols[i].GetCell("MinSiteRatio", false), out val)) itm.Default_MinSiteRatio = val;
-				if (float.TryParse (cols[i].GetCell("MaxSiteRatio", false), out val)) itm.Default_MaxSiteRatio = val;
-				if (float.TryParse (cols[i].GetCell("MinSmartRatio", false), out val)) itm.Default_MinSmartRatio = val;
-				if (float.TryParse (cols[i].GetCell("MaxSmartRatio", false), out val)) itm.Default_MaxSmartRatio = val;
-				if (float.TryParse (cols[i].GetCell("MaxFocusRatio", false), out val)) itm.Default_MaxFocusRatio = val;
-				if (float.TryParse (cols[i].GetCell("StartAggressiveRatio", false), out val)) itm.Default_StartAggressiveRatio = val;
-				if (float.TryParse (cols[i].GetCell("MinAggressiveRatio", false), out val)) itm.Default_MinAggressiveRatio = val;
-				if (float.TryParse (cols[i].GetCell("MaxAggressiveRatio", false), out val)) itm.Default_MaxAggressiveRatio = val;
-				if (float.TryParse (cols[i].GetCell("MinBaseReactionTime", false), out val)) itm.Default_MinBaseReactionTime = val;
-				if (float.TryParse (cols[i].GetCell("MaxBaseReactionTime", false), out val)) itm.Default_MaxBaseReactionTime = val;
-				if (float.TryParse (cols[i].GetCell("MinReactionTimeRange", false), out val)) itm.Default_MinReactionTimeRange = val;
-				if (float.TryParse (cols[i].GetCell("MaxReactionTimeRange", false), out val)) itm.Default_MaxReactionTimeRange = val;
+				CONSTS.ClsAiTuneSet tune = CONSTS.GetAiTuneWriter(charID);
+				if (float.TryParse (cols[i].GetCell("MinSiteRatio", false), out val)) tune.Default_MinSiteRatio = val;
+				if (float.TryParse (cols[i].GetCell("MaxSiteRatio", false), out val)) tune.Default_MaxSiteRatio = val;
+				if (float.TryParse (cols[i].GetCell("MinSmartRatio", false), out val)) tune.Default_MinSmartRatio = val;
+				if (float.TryParse (cols[i].GetCell("MaxSmartRatio", false), out val)) tune.Default_MaxSmartRatio = val;
+				if (float.TryParse (cols[i].GetCell("MaxFocusRatio", false), out val)) tune.Default_MaxFocusRatio = val;
+				if (float.TryParse (cols[i].GetCell("StartAggressiveRatio", false), out val)) tune.Default_StartAggressiveRatio = val;
+				if (float.TryParse (cols[i].GetCell("MinAggressiveRatio", false), out val)) tune.Default_MinAggressiveRatio = val;
+				if (float.TryParse (cols[i].GetCell("MaxAggressiveRatio", false), out val)) tune.Default_MaxAggressiveRatio = val;
+				if (float.TryParse (cols[i].GetCell("MinBaseReactionTime", false), out val)) tune.Default_MinBaseReactionTime = val;
+				if (float.TryParse (cols[i].GetCell("MaxBaseReactionTime", false), out val)) tune.Default_MaxBaseReactionTime = val;
+				if (float.TryParse (cols[i].GetCell("MinReactionTimeRange", false), out val)) tune.Default_MinReactionTimeRange = val;
+				if (float.TryParse (cols[i].GetCell("MaxReactionTimeRange", false), out val)) tune.Default_MaxReactionTimeRange = val;
 			}
 		}
 		
