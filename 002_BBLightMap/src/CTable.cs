@@ -52,26 +52,26 @@ public class CTable
 	private List<CColumn>					_columnList		=	new List<CColumn>();
 	
 	
-	public CTable( string str	)
+	public CTable( string csv	)
 	{
-		str = str.Replace("\r\n", "\n");
-		string[] s 		= str.Split('\n');
+		csv = csv.Replace("\r\n", "\n");
+		string[] lines 		= csv.Split('\n');
 		
-		if( s.Length < 3 )
+		if( lines.Length < 3 )
 		{
 			return;
 		}
 		
-		string[] fields = s[ 1 ].Split(',');
-		for( int i = 2; i < s.Length ; i++ )
+		string[] fields = lines[ 1 ].Split(',');
+		for( int i = 2; i < lines.Length ; i++ )
 		{
 			// The first blank line ends the table, including the one left by a trailing newline.
-			if( s[ i ] == string.Empty )
+			if( lines[ i ] == string.Empty )
 			{
 				break;
 			}
 			
-			string[]	cells 		= s[ i ].Split(',');
+			string[]	cells 		= lines[ i ].Split(',');
 			
 			// When a key repeats, the first row wins.
 			if( _columnDic.ContainsKey(cells[ 0 ]) )
@@ -79,9 +79,9 @@ public class CTable
 				continue;
 			}
 			
-			CColumn c	= new CColumn( fields, cells );			
-			_columnDic.Add(cells[ 0 ], c);
-			_columnList.Add(c);
+			CColumn column	= new CColumn( fields, cells );			
+			_columnDic.Add(cells[ 0 ], column);
+			_columnList.Add(column);
 		}
 	}
 	
@@ -133,37 +133,37 @@ public class CTwoKeyTable
 	private Dictionary<string, Dictionary<string, CColumn>>		_columnDic		=	new Dictionary<string, Dictionary<string, CColumn>>();
 	
 	
-	public CTwoKeyTable( string str	)
+	public CTwoKeyTable( string csv	)
 	{
-		str = str.Replace("\r\n", "\n");
-		string[] s 		= str.Split('\n');
+		csv = csv.Replace("\r\n", "\n");
+		string[] lines 		= csv.Split('\n');
 		
-		if( s.Length < 3 )
+		if( lines.Length < 3 )
 		{
 			return;
 		}
 		
-		string[] fields 	= s[ 1 ].Split(',');
+		string[] fields 	= lines[ 1 ].Split(',');
 		string first_key	= string.Empty;
-		Dictionary<string, CColumn>	d = null;
-		for( int i = 2; i < s.Length ; i++ )
+		Dictionary<string, CColumn>	rows = null;
+		for( int i = 2; i < lines.Length ; i++ )
 		{
-			if( s[ i ] == string.Empty )
+			if( lines[ i ] == string.Empty )
 			{
 				break;
 			}
 			
-			string[]	cells 		= s[ i ].Split(',');
+			string[]	cells 		= lines[ i ].Split(',');
 			
 			if( first_key != cells[ 0 ] )
 			{
-				d = new Dictionary<string, CColumn>();
-				d.Add(cells[1], new CColumn( fields, cells ));
-				_columnDic.Add(cells[ 0 ], d);
+				rows = new Dictionary<string, CColumn>();
+				rows.Add(cells[1], new CColumn( fields, cells ));
+				_columnDic.Add(cells[ 0 ], rows);
 			}
 			else
 			{
-				d.Add(cells[1], new CColumn( fields, cells ));
+				rows.Add(cells[1], new CColumn( fields, cells ));
 			}
 			first_key	= cells[ 0 ];
 		}
