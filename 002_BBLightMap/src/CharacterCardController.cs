@@ -6,14 +6,14 @@ using System.Collections.Generic;
 /// </summary>
 public class CharacterCardController : MonoBehaviour {
 
-    List<Transform> objs = new List<Transform>();
+    List<Transform> cards = new List<Transform>();
 
 	void OnEnable()
     {
            UIGrid grid = GetComponent<UIGrid>();
            // idx values refer to this list, in GetChildList order.
-           objs.Clear();
-           objs.AddRange(grid.GetChildList());
+           cards.Clear();
+           cards.AddRange(grid.GetChildList());
        IOwnSelectCharacterScrollValue ownIdx = StoreManager.instance.GetSingle("Pages.Character.SelectCharacterScroll") as IOwnSelectCharacterScrollValue;
        ImmediateOnCenter(ownIdx.OwnSelectCharacterIndex);
        M3_InteralPacketProvider.instance.OnSelectCharacterRefresh();
@@ -21,7 +21,7 @@ public class CharacterCardController : MonoBehaviour {
 
     void OnDestroy()
     {
-        objs.Clear();
+        cards.Clear();
     }
 
     public void OnCenter(int idx)
@@ -33,7 +33,7 @@ public class CharacterCardController : MonoBehaviour {
             return;
         }
 
-        OnCenter_(objs[idx]);
+        OnCenter_(cards[idx]);
     }
 
     void OnCenter_(Transform tr)
@@ -54,16 +54,16 @@ public class CharacterCardController : MonoBehaviour {
         else if (panel != null && panel.clipping != UIDrawCall.Clipping.None)
         {
             // Figure out the difference between the chosen child and the panel's center in local coordinates
-            UIScrollView sv = panel.GetComponent<UIScrollView>();
+            UIScrollView scrollView = panel.GetComponent<UIScrollView>();
 
             // The negated local position of the child is the panel offset that brings it to the
             // centre. An axis the view cannot scroll keeps the panel's current value.
-            Vector3 cp = -panel.cachedTransform.InverseTransformPoint(tr.position);
-            if (sv.canMoveHorizontally == false) cp.x = panel.cachedTransform.localPosition.x;
-            if (sv.canMoveVertically == false) cp.y = panel.cachedTransform.localPosition.y;
+            Vector3 offset = -panel.cachedTransform.InverseTransformPoint(tr.position);
+            if (scrollView.canMoveHorizontally == false) offset.x = panel.cachedTransform.localPosition.x;
+            if (scrollView.canMoveVertically == false) offset.y = panel.cachedTransform.localPosition.y;
             // A strength of 15 animates the move. The immediate version uses 10000, so the spring
             // arrives almost at once.
-            SpringPanel.Begin(panel.cachedGameObject, cp, 15f);
+            SpringPanel.Begin(panel.cachedGameObject, offset, 15f);
             
         }
         
@@ -76,7 +76,7 @@ public class CharacterCardController : MonoBehaviour {
             return;
         }
 
-        ImmediateOnCenter_(objs[idx]);
+        ImmediateOnCenter_(cards[idx]);
     }
 
     void ImmediateOnCenter_(Transform tr)
@@ -86,12 +86,12 @@ public class CharacterCardController : MonoBehaviour {
         if (panel != null && panel.clipping != UIDrawCall.Clipping.None)
         {
             // Figure out the difference between the chosen child and the panel's center in local coordinates
-            UIScrollView sv = panel.GetComponent<UIScrollView>();
+            UIScrollView scrollView = panel.GetComponent<UIScrollView>();
 
-            Vector3 cp = -panel.cachedTransform.InverseTransformPoint(tr.position);
-            if (sv.canMoveHorizontally == false) cp.x = panel.cachedTransform.localPosition.x;
-            if (sv.canMoveVertically == false) cp.y = panel.cachedTransform.localPosition.y;
-            SpringPanel.Begin(panel.cachedGameObject, cp, 10000f);
+            Vector3 offset = -panel.cachedTransform.InverseTransformPoint(tr.position);
+            if (scrollView.canMoveHorizontally == false) offset.x = panel.cachedTransform.localPosition.x;
+            if (scrollView.canMoveVertically == false) offset.y = panel.cachedTransform.localPosition.y;
+            SpringPanel.Begin(panel.cachedGameObject, offset, 10000f);
 
         }
     }
