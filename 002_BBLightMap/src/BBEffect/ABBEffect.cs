@@ -64,10 +64,10 @@ namespace BBEffect
                 // The effect is parented but placed at the ground point below the root, with world
                 // rotation reset.
                 case TransformTag.RootGroundLocal:
-                    Vector3 normal;
-                    Vector3 posIn = GetGroundUp(root.position, out normal);
+                    Vector3 groundLocalNormal;
+                    Vector3 groundLocalPos = GetGroundUp(root.position, out groundLocalNormal);
                     trans.parent = root;
-                    trans.position = posIn;
+                    trans.position = groundLocalPos;
                     trans.rotation = Quaternion.identity;
                     if(useParentScale) { trans.localScale = Vector3.one; }
                     break;
@@ -81,9 +81,9 @@ namespace BBEffect
                     break;
 
                 case TransformTag.RootGroundWorld:
-                    Vector3 normal2;
-                    Vector3 posIn2 = GetGroundUp(root.position, out normal2);
-                    trans.position = posIn2;
+                    Vector3 groundWorldNormal;
+                    Vector3 groundWorldPos = GetGroundUp(root.position, out groundWorldNormal);
+                    trans.position = groundWorldPos;
                     trans.rotation = root.rotation;
                     if(useParentScale) { trans.localScale = root.localScale; }
 
