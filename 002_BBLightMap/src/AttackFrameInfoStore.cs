@@ -35,15 +35,15 @@ public class AttackFrameInfoStore : MonoBehaviour {
     public void Set( CTable typeTable, CTable modTable ) {
         // Integer division rounds the modifier toward zero to a multiple of 3. For example, 10 and
         // 11 become 9, and -4 becomes -3.
-        float rfaFrame = ( (int.Parse( modTable.GetColumn( "FA" ).GetCell( "Ready", false ) ) / 3) * 3 );
-        float rmaFrame = ( (int.Parse( modTable.GetColumn( "MA" ).GetCell( "Ready", false ) ) / 3) * 3 );
-        float rsaFrame = ( (int.Parse( modTable.GetColumn( "SA" ).GetCell( "Ready", false ) ) / 3) * 3 );
+        float faReady = ( (int.Parse( modTable.GetColumn( "FA" ).GetCell( "Ready", false ) ) / 3) * 3 );
+        float maReady = ( (int.Parse( modTable.GetColumn( "MA" ).GetCell( "Ready", false ) ) / 3) * 3 );
+        float saReady = ( (int.Parse( modTable.GetColumn( "SA" ).GetCell( "Ready", false ) ) / 3) * 3 );
 
         float faRecover = ( (int.Parse( modTable.GetColumn( "FA" ).GetCell( "Recover", false ) ) / 3) * 3 );
         float maRecover = ( (int.Parse( modTable.GetColumn( "MA" ).GetCell( "Recover", false ) ) / 3) * 3 );
         float saRecover = ( (int.Parse( modTable.GetColumn( "SA" ).GetCell( "Recover", false ) ) / 3) * 3 );
 
-        FA.SetReadyFrame( float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Ready", false ) ), rfaFrame );
+        FA.SetReadyFrame( float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Ready", false ) ), faReady );
         FA.SetIntroFrame( float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Intro", false ) ) );
         FA.SetOutroFrame( float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Outro", false ) ) );
         FA.SetRecoverFrame( float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Recover", false ) ), faRecover );
@@ -51,14 +51,14 @@ public class AttackFrameInfoStore : MonoBehaviour {
         FA.moveNattackRange = float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Range", false ) );
         FA.attackRange = float.Parse( typeTable.GetColumn( "FA" ).GetCell( "Range", false ) );
 
-        MA.SetReadyFrame( float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Ready", false ) ), rmaFrame );
+        MA.SetReadyFrame( float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Ready", false ) ), maReady );
         MA.SetIntroFrame( float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Intro", false ) ) );
         MA.SetOutroFrame( float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Outro", false ) ) );
         MA.SetRecoverFrame( float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Recover", false ) ), maRecover );
         MA.moveNattackRange = float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Range", false ) );
         MA.attackRange = float.Parse( typeTable.GetColumn( "MA" ).GetCell( "Range", false ) );
 
-        SA.SetReadyFrame( float.Parse( typeTable.GetColumn( "SA" ).GetCell( "Ready", false ) ), rsaFrame );
+        SA.SetReadyFrame( float.Parse( typeTable.GetColumn( "SA" ).GetCell( "Ready", false ) ), saReady );
         SA.SetIntroFrame( float.Parse( typeTable.GetColumn( "SA" ).GetCell( "Intro", false ) ) );
         SA.SetOutroFrame( float.Parse( typeTable.GetColumn( "SA" ).GetCell( "Outro", false ) ) );
         SA.SetRecoverFrame( float.Parse( typeTable.GetColumn( "SA" ).GetCell( "Recover", false ) ), saRecover );
