@@ -89,16 +89,16 @@ namespace BBDataTable
 		/// </summary>
 		public List<string> GetFreeProductCharacterIndex()
 		{
-			List<string> list = new List<string>();
+			List<string> indexes = new List<string>();
 			foreach(CColumn col in Manager.GetTable("Character").GetColumnList())
 			{
 				uint product = 0;
 				if(uint.TryParse(col.GetCell("StartProduct"), out product) && product != 0)
 				{
-					list.Add(col.GetCell(0));
+					indexes.Add(col.GetCell(0));
 				}
 			}
-			return list;
+			return indexes;
 		}
 
 		// Item (item_info_base)
@@ -141,16 +141,16 @@ namespace BBDataTable
 		// Tourney type
 		public List<int> GetAllTourneyTypeIndexList()
 		{
-			List<int> list = new List<int>();
+			List<int> types = new List<int>();
 			foreach(CColumn col in Manager.GetTable("TourneyType").GetColumnList())
 			{
 				int type = 0;
 				if(int.TryParse(col.GetCell(0), out type))
 				{
-					list.Add(type);
+					types.Add(type);
 				}
 			}
-			return list;
+			return types;
 		}
 		public uint GetTourneyTypeInfoCostGold(uint type)			{ return UInt("TourneyType", type.ToString(), "CostGold"); }
 		public uint GetTourneyTypeInfoCostRuby(uint type)			{ return UInt("TourneyType", type.ToString(), "CostRuby"); }
