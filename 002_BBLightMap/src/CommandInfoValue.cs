@@ -42,14 +42,14 @@ public class CommandInfoValue : ASingleValue, ICommandInfoValue, ISingleValue, I
 		}
 	}
 
-	public void OnCommComplete(string s)
+	public void OnCommComplete(string commandName)
 	{
 		// A null or empty name leaves the closed flag as it is.
-		if (!string.IsNullOrEmpty(s))
+		if (!string.IsNullOrEmpty(commandName))
 		{
 			this.is_closed = 0;
 		}
-		this.commandComplete_ = s;
+		this.commandComplete_ = commandName;
 		base.OnRefresh(false);
 	}
 
