@@ -54,17 +54,17 @@ public partial class BBNetHandler
     {
         return Reply(Recv_MC_GetBadgeRes.Type, packet.result, () =>
         {
-            ListValue list = Achievements();
-            if (packet.start_badge_index == 0) list.Clear();
+            ListValue achievements = Achievements();
+            if (packet.start_badge_index == 0) achievements.Clear();
             foreach (Recv_MC_GetBadgeRes.Struct_list b in packet.list)
             {
-                AchievementValue v = list.Get<AchievementValue>(list.Count);
+                AchievementValue v = achievements.Get<AchievementValue>(achievements.Count);
                 v.AchievementID_ = b.badge_index;
                 v.Clear_ = b.badge_cleared != 0;
                 v.Progress_ = b.badge_progress;
-                v.SlotNum_ = list.Count;
+                v.SlotNum_ = achievements.Count;
             }
-            list.OnRefresh(true);
+            achievements.OnRefresh(true);
         });
     }
 
@@ -117,16 +117,16 @@ public partial class BBNetHandler
     /// </summary>
     public override Result On_MC_BadgeAccquiredNtf(Recv_MC_BadgeAccquiredNtf packet)
     {
-        ListValue list = Achievements();
+        ListValue achievements = Achievements();
         AchievementValue badge = null;
-        for (int i = 0; i < list.Count; ++i)
-            if ((list.Get(i) as IAchievementValue).AchievementID == packet.badge_id) badge = list.Get(i) as AchievementValue;
+        for (int i = 0; i < achievements.Count; ++i)
+            if ((achievements.Get(i) as IAchievementValue).AchievementID == packet.badge_id) badge = achievements.Get(i) as AchievementValue;
         bool added = badge == null;
         if (added)
         {
-            badge = list.Get<AchievementValue>(list.Count);
+            badge = achievements.Get<AchievementValue>(achievements.Count);
             badge.AchievementID_ = packet.badge_id;
-            badge.SlotNum_ = list.Count;
+            badge.SlotNum_ = achievements.Count;
         }
         badge.Name_ = packet.badge_name;
         badge.Desc_ = packet.badge_desc;
@@ -135,7 +135,7 @@ public partial class BBNetHandler
         badge.Exp_ = packet.accquired_exp;
         badge.Clear_ = true;
         badge.NewAchieve_ = true;
-        if (added) list.OnRefresh(true);
+        if (added) achievements.OnRefresh(true);
         else badge.OnRefresh(true);
         return Result.RESULT_TRUE;
     }
