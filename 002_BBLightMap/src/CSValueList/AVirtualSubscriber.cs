@@ -47,13 +47,13 @@ public abstract class AVirtualSubscriber : MonoBehaviour
         {
             value.AddListener(gameObject);
             bound_ = value;
-            _OnSwitch((ISingleValue)value);
+            _OnSwitch(value);
         }
         else if (list != null)
         {
             list.AddListener(gameObject);
             bound_ = list;
-            _OnSwitch((IListValue)list);
+            _OnSwitch(list);
         }
         else return;
         _OnRefresh();
