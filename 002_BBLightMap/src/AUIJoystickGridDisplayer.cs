@@ -192,7 +192,7 @@ public class GridVer1Displayer : AUIJoystickGridDisplayer
 		{
 			// seq is the zero-based hit order, and the scale grows by 1/6 per hit: seq 0 gives
 			// 0.5, seq 3 gives 1.0, seq 6 gives 1.5.
-			scaleRoot.localScale = Vector3.one * ((float)seq/6f + 0.5f);
+			scaleRoot.localScale = Vector3.one * (seq/6f + 0.5f);
 		}
 
 		if(check_sprite_ != null)
