@@ -46,14 +46,14 @@ namespace BBLightMap
         {
             for (int i = 0; i < root.childCount; ++i)
             {
-                var tr = root.GetChild(i);
-                var lmc = tr.GetComponent<ALightmapCon>();
-                if (lmc != null) 
+                var child = root.GetChild(i);
+                var con = child.GetComponent<ALightmapCon>();
+                if (con != null) 
                 {
-                    list.Add(lmc);
-                    lmc.OnInitialize();
+                    list.Add(con);
+                    con.OnInitialize();
                 }
-                _Recursively(list, tr);
+                _Recursively(list, child);
             }
         }
 
