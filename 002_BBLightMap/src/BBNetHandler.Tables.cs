@@ -21,7 +21,7 @@ public partial class BBNetHandler
             Each<InventoryPagePublisher>(p => p.Set(packet));
             Each<UIShopPublisher>(p => p.Set(packet));
             AddToAccount(packet.accquired_gold - (long)packet.cost_gold, packet.accquired_ruby - (long)packet.cost_ruby);
-            foreach (Recv_MC_BuyAProductRes.Struct_accquired_item_list i in packet.accquired_item_list) GainItem(i.item_id, i.item_index, i.item_level, i.amount);
+            foreach (Recv_MC_BuyAProductRes.Struct_accquired_item_list item in packet.accquired_item_list) GainItem(item.item_id, item.item_index, item.item_level, item.amount);
             ListValue chars = OwnerList("CharList");
             foreach (Recv_MC_BuyAProductRes.Struct_accquired_char_list c in packet.accquired_char_list)
             {
@@ -70,7 +70,7 @@ public partial class BBNetHandler
         {
             Each<InventoryPagePublisher>(p => p.Set(packet));
             AddToAccount(packet.accquired_gold, packet.accquired_ruby);
-            foreach (Recv_MC_ResolveAMailRes.Struct_accquired_item_list i in packet.accquired_item_list) GainItem(i.item_id, i.item_index, i.item_level, i.amount);
+            foreach (Recv_MC_ResolveAMailRes.Struct_accquired_item_list item in packet.accquired_item_list) GainItem(item.item_id, item.item_index, item.item_level, item.amount);
             RefreshOwnerItems();
             Each<UIShopPublisher>(p => p.Set(packet));
         });

@@ -409,7 +409,7 @@ public partial class BBNetHandler : AMSToCLHandler
                 OwnerList("Skill").Clear();
                 OwnerList("BoxTicket").Clear();
             }
-            foreach (Recv_MC_ListInventoryRes.Struct_list i in packet.list) GainItem(i.item_id, i.item_index, i.item_level, i.amount);
+            foreach (Recv_MC_ListInventoryRes.Struct_list item in packet.list) GainItem(item.item_id, item.item_index, item.item_level, item.amount);
             RefreshOwnerItems();
         });
     }
