@@ -190,7 +190,7 @@ public class MonsterMachineMgr : MonoBehaviour {
     //通常のタグイン後（負け）
     private void OnLastTagIn(){
         // Overrides whatever TagType SetTagInfo chose with 0 before the tag-in starts.
-        SetParameter(tagControlState, "TagType", (int)0);
+        SetParameter(tagControlState, "TagType", 0);
         tagEventState.SetState("Tag In");
     }
 
@@ -374,12 +374,12 @@ public class MonsterMachineMgr : MonoBehaviour {
         }
     }
 
-    private void SetTargetObject(GameObject obj){
+    private void SetTargetObject(GameObject target){
         foreach (StateMachineBehaviour machine in allStateMachine){
-            SetParameter(machine, "Target", obj);
+            SetParameter(machine, "Target", target);
         }
 
-        Target = obj;
+        Target = target;
     }
 
     //攻撃範囲
@@ -406,12 +406,12 @@ public class MonsterMachineMgr : MonoBehaviour {
     /// <summary>
     /// An unassigned optional machine is skipped, so the Set* helpers can pass null states.
     /// </summary>
-    private void SetParameter(StateMachineBehaviour machine, string str, object value){
+    private void SetParameter(StateMachineBehaviour machine, string parameterName, object value){
         if (machine == null){
             return;
         }
 
-        machine.SetParameter(str,value);
+        machine.SetParameter(parameterName,value);
     }
 
     // パターン選択
@@ -457,15 +457,15 @@ public class MonsterMachineMgr : MonoBehaviour {
     private int LottoPattern(){
         // The integer Random.Range excludes its upper bound, so the roll runs from 0 to
         // patternWeight - 1.
-        int total = UnityEngine.Random.Range(0, patternWeight);
-        int current = 0;
+        int random = UnityEngine.Random.Range(0, patternWeight);
+        int total = 0;
 
         // Cumulative walk over the weights. For example, weights 20, 50 and 30 give: rolls 0 to 19
         // pick 1, 20 to 69 pick 2, 70 to 99 pick 3.
         for (int i = 0; i < weightList.Count; i++){
-            current += weightList[i];
+            total += weightList[i];
 
-            if (total < current){
+            if (random < total){
 
                 controlState.SetParameter("PatternType", i+1);
                 return i + 1;
@@ -478,9 +478,9 @@ public class MonsterMachineMgr : MonoBehaviour {
     }
     
     // 全部にイベント送信
-    public void SendEvent(string str, object value){
+    public void SendEvent(string eventName, object value){
         foreach (StateMachineBehaviour machine in allStateMachine){
-            machine.SendEvent(str, value);
+            machine.SendEvent(eventName, value);
         }
     }
 
