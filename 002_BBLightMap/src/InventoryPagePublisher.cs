@@ -95,8 +95,8 @@ public class InventoryPagePublisher : MonoBehaviour
         // and selections all stay as they were.
         for (int i = 0; i < SkinList.Count; i++)
         {
-            IItemValue v2 = SkinList.Get<ItemValue>(i);
-            if (v2.ItemID == packet.item_id)
+            IItemValue skin = SkinList.Get<ItemValue>(i);
+            if (skin.ItemID == packet.item_id)
             {
                 return;
             }
@@ -119,10 +119,10 @@ public class InventoryPagePublisher : MonoBehaviour
                         {
                             for (int j = 0; j < WeaponList.Count; j++)
                             {
-                                ItemValue val2 = WeaponList.Get<ItemValue>(j);
-                                if (v.ItemID == val2.ItemID)
+                                ItemValue weapon = WeaponList.Get<ItemValue>(j);
+                                if (v.ItemID == weapon.ItemID)
                                 {
-                                    val2.IsEquip_ = false;
+                                    weapon.IsEquip_ = false;
                                     WeaponList.OnRefresh(true);
                                     break;
                                 }
