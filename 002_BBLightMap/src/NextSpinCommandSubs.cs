@@ -51,23 +51,23 @@ public class NextSpinCommandSubs : AVirtualSubscriber
 			return;
 		}
 		// Guide index is the command value minus 600, so 602 selects commandGuideList[2].
-		int num = (int)this._value.NextSpinCommand - 600;
+		int guideIndex = (int)this._value.NextSpinCommand - (int)CommandType.SpinComm_0;
 		if (this._value.NextSpinCommand != CommandType.SpinCommCharged)
 		{
 			// An out-of-range index or an empty slot leaves the previous guide unchanged.
-			if (this.commandGuideList.Length <= num)
+			if (this.commandGuideList.Length <= guideIndex)
 			{
 				return;
 			}
-			if (this.commandGuideList[num] == null)
+			if (this.commandGuideList[guideIndex] == null)
 			{
 				return;
 			}
-			if (this.lastActivatedGuide_ != null && this.lastActivatedGuide_ != this.commandGuideList[num])
+			if (this.lastActivatedGuide_ != null && this.lastActivatedGuide_ != this.commandGuideList[guideIndex])
 			{
 				this.lastActivatedGuide_.SetActive(false);
 			}
-			this.lastActivatedGuide_ = this.commandGuideList[num];
+			this.lastActivatedGuide_ = this.commandGuideList[guideIndex];
 			this.lastActivatedGuide_.SetActive(true);
 		}
 		else if (this.spinChargeGuide != null)
