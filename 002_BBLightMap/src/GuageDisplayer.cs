@@ -28,26 +28,26 @@ public class GuageDisplayer : MonoBehaviour {
 	}
 
 	// NGUI 에서 왼쪽, 오른쪽 기준은 대칭
-	public bool IsSuccess(float r, out bool isPerfect)
+	public bool IsSuccess(float ratio, out bool isPerfect)
 	{
 		isPerfect = false;
 
 		// center_angle/90 maps the angle to a 0–1 ratio, and both windows are centered on it. With
 		// 60° and goodRatio 0.3, good runs from about 0.517 to 0.817.
-		float good_left = (center_angle/90f - goodRatio_/2f);
-		float good_right = (center_angle/90f + goodRatio_/2f);
+		float goodMin = (center_angle/90f - goodRatio_/2f);
+		float goodMax = (center_angle/90f + goodRatio_/2f);
 
-		float perfect_left = (center_angle/90f - perfectRatio_/2f);
-		float perfect_right = (center_angle/90f + perfectRatio_/2f);
+		float perfectMin = (center_angle/90f - perfectRatio_/2f);
+		float perfectMax = (center_angle/90f + perfectRatio_/2f);
 
 		// Perfect is tested first, so a value inside both windows reports perfect.
-		if(perfect_left <= r && perfect_right >= r)
+		if(perfectMin <= ratio && perfectMax >= ratio)
 		{
 			isPerfect = true;
 			return true;
 		}
 
-		if(good_left <= r && good_right >= r)
+		if(goodMin <= ratio && goodMax >= ratio)
 		{
 			return true;
 		}
