@@ -148,8 +148,8 @@ public class GuageHandler : MonoBehaviour {
 		{
 			// Without a displayer, only a ratio of 1.0 counts, because of truncation: 0.995
 			// becomes 99 and charges 0.
-			short val = (short)((fillAmountRatio)*100f);
-			result = (val == 100);
+			short percent = (short)((fillAmountRatio)*100f);
+			result = (percent == 100);
 			MonoSingleton_Scene<InputManager>.instance.OnNormalGuageCharged(result == true ? (short)100 : (short)0);
 		}
 

@@ -27,14 +27,14 @@ public class MonsterMainControl : MonoBehaviour {
 	
     //基本的な数値をセット
     private void SetBaseInfo(MonsterBaseInfo info){
-        CharacterController controll = gameObject.transform.root.gameObject.GetComponent<CharacterController>();
+        CharacterController controller = gameObject.transform.root.gameObject.GetComponent<CharacterController>();
 
         // The controller radius is capped at 0.8: a table radius of 1.2 becomes 0.8, while 0.5 is
         // kept.
         if (info.Radius < 0.8f) {
-            controll.radius = info.Radius;
+            controller.radius = info.Radius;
         } else {
-            controll.radius = 0.8f;
+            controller.radius = 0.8f;
         }
         foreach (StateMachineBehaviour machine in allStateMachine){
             // Every machine on this object receives the same BaseRange.
