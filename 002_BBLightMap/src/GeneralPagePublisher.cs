@@ -10,8 +10,8 @@ public class GeneralPagePublisher : MonoBehaviour
     public ClientMsgValue ClientMsgVal;
     public ExitGameValue ExitGameVal;
 
-    private ushort packetT;
-    private cl_ms.Error errorEnum;
+    private ushort loggedPacketType;
+    private cl_ms.Error loggedError;
 
     /// <summary>
     /// The pair is kept in fields that the coroutine reads only after it resumes, so a second call
@@ -19,8 +19,8 @@ public class GeneralPagePublisher : MonoBehaviour
     /// </summary>
     public void SetErrorCode(ushort packetType, cl_ms.Error error)
     {
-        packetT = packetType;
-        errorEnum = error;
+        loggedPacketType = packetType;
+        loggedError = error;
         StartCoroutine(SendErrorLog());
     }
 
@@ -36,9 +36,9 @@ public class GeneralPagePublisher : MonoBehaviour
         // For packet type 12 and Error.SUCCESS the event name is
         // "ErrorPacketType_12_Error_SUCCESS".
         StringPooler.Init("ErrorPacketType_");
-        StringPooler.Append((int)packetT);
+        StringPooler.Append((int)loggedPacketType);
         StringPooler.Append("_Error_");
-        StringPooler.Append("" + errorEnum);
+        StringPooler.Append("" + loggedError);
 
         FacebookManager.instance.SetLogAppEvents(StringPooler.ToPoolString());
     }
@@ -59,9 +59,9 @@ public class GeneralPagePublisher : MonoBehaviour
         ErrorCodeVal.ErrorCode_ = cl_ms.Error.SUCCESS;        
     }
 
-    public void SetExitPopup(bool flag)
+    public void SetExitPopup(bool isExit)
     {
-        ExitGameVal.RealyExit_ = flag;
+        ExitGameVal.RealyExit_ = isExit;
         ExitGameVal.OnRefresh(true);
     }
 
