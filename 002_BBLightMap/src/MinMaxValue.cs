@@ -30,27 +30,27 @@ public struct MinMaxValue
 	/// </summary>
 	public void SetCurved(string min_dat, string max_dat, float evaluated_ratio)
 	{
-		var temp_min = min_dat.Split(new char[] { '/', '~' });
-		var temp_max = max_dat.Split(new char[] { '/', '~' });
+		var min_parts = min_dat.Split(new char[] { '/', '~' });
+		var max_parts = max_dat.Split(new char[] { '/', '~' });
 		if(evaluated_ratio < 0)
 		{
-			min = float.Parse(temp_min[0]) * Mathf.Clamp(1f + evaluated_ratio, 0f, 1f);
-			max = float.Parse(temp_min[1]) * Mathf.Clamp(1f + evaluated_ratio, 0f, 1f);
+			min = float.Parse(min_parts[0]) * Mathf.Clamp(1f + evaluated_ratio, 0f, 1f);
+			max = float.Parse(min_parts[1]) * Mathf.Clamp(1f + evaluated_ratio, 0f, 1f);
 		}
 		else 
 		{
-			min = float.Parse(temp_min[0]) + (float.Parse(temp_max[0]) - float.Parse(temp_min[0]))*evaluated_ratio;	
-			max = float.Parse(temp_min[1]) + (float.Parse(temp_max[1]) - float.Parse(temp_min[1]))*evaluated_ratio;
+			min = float.Parse(min_parts[0]) + (float.Parse(max_parts[0]) - float.Parse(min_parts[0]))*evaluated_ratio;	
+			max = float.Parse(min_parts[1]) + (float.Parse(max_parts[1]) - float.Parse(min_parts[1]))*evaluated_ratio;
 		}
 	}
 	// setting method
 	public void Set(string dat, float coef = 1.0f)
 	{
 		// Throws if dat has fewer than two parts or a part is not a number.
-		var temp = dat.Split(new char[] { '/', '~' });
+		var parts = dat.Split(new char[] { '/', '~' });
 		
-		min = float.Parse(temp[0]) * coef;
-		max = float.Parse(temp[1]) * coef;
+		min = float.Parse(parts[0]) * coef;
+		max = float.Parse(parts[1]) * coef;
 	}
 	public void Set(string min, string max, float coef = 1.0f)
 	{
