@@ -5,9 +5,9 @@ public class MonsterProvider : ACharacterMsgProvider {
     [SerializeField]
     private GameObject soundEffect;
 
-    private void SetTargetObject(GameObject obj){
+    private void SetTargetObject(GameObject target){
         foreach (StateMachineBehaviour machine in stateMachines){
-            machine.SetParameter("Target", obj);
+            machine.SetParameter("Target", target);
         }
     }
 

@@ -24,8 +24,8 @@ public class PVPPlayerReceiver : AStateReceiver {
         _receiveObj.SendMessage("OnEnd", SendMessageOptions.DontRequireReceiver);
     }
 
-    public void SetReceiveObj(GameObject obj) {
-        _receiveObj = obj;
+    public void SetReceiveObj(GameObject receiveObj) {
+        _receiveObj = receiveObj;
     }
 
     /// <summary>
