@@ -182,8 +182,8 @@ public class InventoryPagePublisher : MonoBehaviour
 
         for (int i = 0; i < MaterialItemList.Count; i++)
         {
-            IItemValue val = MaterialItemList.Select(i) as IItemValue;
-            if (val.ItemID == packet.item_id)
+            IItemValue material = MaterialItemList.Select(i) as IItemValue;
+            if (material.ItemID == packet.item_id)
             {
                 MaterialItemList.Remove(i);
                 MaterialItemList.Sort();
@@ -217,13 +217,13 @@ public class InventoryPagePublisher : MonoBehaviour
         // EnhanceItemVal keeps its previous values.
         for (int i = 0; i < WholeItemList.Count; i++)
         {
-            IItemValue val = WholeItemList.Select(i) as IItemValue;
-            if (val.ItemID == packet.enchanted_item_id)
+            IItemValue enchanted = WholeItemList.Select(i) as IItemValue;
+            if (enchanted.ItemID == packet.enchanted_item_id)
             {
-                EnhanceItemVal.ItemIndex_ = val.ItemIndex;
-                EnhanceItemVal.Level_ = val.Level;
-                EnhanceItemVal.Grade_ = val.Grade;
-                EnhanceItemVal.Power_ = val.Power;
+                EnhanceItemVal.ItemIndex_ = enchanted.ItemIndex;
+                EnhanceItemVal.Level_ = enchanted.Level;
+                EnhanceItemVal.Grade_ = enchanted.Grade;
+                EnhanceItemVal.Power_ = enchanted.Power;
                 break;
             }
         }
@@ -248,15 +248,15 @@ public class InventoryPagePublisher : MonoBehaviour
 
         for (int i = 0; i < WholeItemList.Count; i++)
         {
-            IItemValue val = WholeItemList.Select(i) as IItemValue;
+            IItemValue evolved = WholeItemList.Select(i) as IItemValue;
             // Only the first entry of accquired_item_list is used, so the reply must carry at
             // least one.
-            if (val.ItemID == packet.accquired_item_list[0].item_id)
+            if (evolved.ItemID == packet.accquired_item_list[0].item_id)
             {
-                EvolveItemVal.ItemIndex_ = val.ItemIndex;
-                EvolveItemVal.Level_ = val.Level;
-                EvolveItemVal.Grade_ = val.Grade;
-                EvolveItemVal.Power_ = val.Power;
+                EvolveItemVal.ItemIndex_ = evolved.ItemIndex;
+                EvolveItemVal.Level_ = evolved.Level;
+                EvolveItemVal.Grade_ = evolved.Grade;
+                EvolveItemVal.Power_ = evolved.Power;
                 break;
             }
         }
@@ -561,8 +561,8 @@ public class InventoryPagePublisher : MonoBehaviour
     {
         for (int i = 0; i < MaterialItemList.Count; i++)
         {
-            IItemValue val = MaterialItemList.Select(i) as IItemValue;
-            if (val.ItemID == itemVal.ItemID)
+            IItemValue material = MaterialItemList.Select(i) as IItemValue;
+            if (material.ItemID == itemVal.ItemID)
             {
                 MaterialItemList.Remove(i);
                 MaterialItemList.Sort();
@@ -601,8 +601,8 @@ public class InventoryPagePublisher : MonoBehaviour
         // when nothing matched.
         for (int i = 0; i < ConsumeItemList.Count; i++)
         {
-            IItemValue val = ConsumeItemList.Select(i) as IItemValue;
-            if (itemVal.ItemID == val.ItemID)
+            IItemValue consumable = ConsumeItemList.Select(i) as IItemValue;
+            if (itemVal.ItemID == consumable.ItemID)
             {
                 ConsumeItemList.Remove(i);
                 ConsumeItemList.Sort();
