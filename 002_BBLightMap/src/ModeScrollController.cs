@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public class ModeScrollController : MonoBehaviour {
-	List<Transform> objs = new List<Transform>();
+	List<Transform> gridChildren = new List<Transform>();
 	
 	[SerializeField]
 	float extraOffset = 200f;
@@ -14,7 +14,7 @@ public class ModeScrollController : MonoBehaviour {
 	void Awake()
 	{
 		UIGrid grid = GetComponent<UIGrid>();
-		objs.AddRange(grid.GetChildList());
+		gridChildren.AddRange(grid.GetChildList());
 		IAccountValue accountValue = StoreManager.instance.GetSingle("_General.Owner.Account") as IAccountValue;
 		
 		M3_InteralPacketProvider.instance.OnSelectModeIndex((int)accountValue.Tier);
@@ -30,7 +30,7 @@ public class ModeScrollController : MonoBehaviour {
 	
 	void OnDestroy()
 	{
-		objs.Clear();
+		gridChildren.Clear();
 	}
 	
 	public void OnCenter(int idx)
@@ -41,7 +41,7 @@ public class ModeScrollController : MonoBehaviour {
             return;
         }
 
-		OnCenter_(objs[idx]);
+		OnCenter_(gridChildren[idx]);
 	}
 	
 	void OnCenter_(Transform tr)
@@ -82,7 +82,7 @@ public class ModeScrollController : MonoBehaviour {
             return;
         }
 
-		ImmediateOnCenter_(objs[idx]);
+		ImmediateOnCenter_(gridChildren[idx]);
 	}
 	
 	void ImmediateOnCenter_(Transform tr)
