@@ -13,38 +13,38 @@ public class MonsterSoundController : MonoBehaviour {
         }
     }
 
-    private void PlayFXSound(Object obj){
-        if (obj == null){
+    private void PlayFXSound(Object clipObj){
+        if (clipObj == null){
             return;
         }
 
         // The cast throws if the object is not an AudioClip.
-        AudioClip clip = (AudioClip)obj;
+        AudioClip clip = (AudioClip)clipObj;
         audioSource[0].clip = clip;
         audioSource[0].Play();
     }
 
-    private void PlayFX2Sound(Object obj){
+    private void PlayFX2Sound(Object clipObj){
         // Slot 2 is optional, and FX2 sounds are dropped without it.
         if (audioSource.Length < 3 || audioSource[2] == null){
             return;
         }
 
-        if (obj == null){
+        if (clipObj == null){
             return;
         }
 
-        AudioClip clip = (AudioClip)obj;
+        AudioClip clip = (AudioClip)clipObj;
         audioSource[2].clip = clip;
         audioSource[2].Play();
     }
 
-    private void PlayVoiceSound(Object obj){
-        if (obj == null){
+    private void PlayVoiceSound(Object clipObj){
+        if (clipObj == null){
             return;
         }
 
-        AudioClip clip = (AudioClip)obj;
+        AudioClip clip = (AudioClip)clipObj;
         audioSource[1].clip = clip;
         audioSource[1].Play();
     }
