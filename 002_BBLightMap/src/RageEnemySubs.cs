@@ -125,30 +125,30 @@ public class RageEnemySubs : AVirtualSubscriber
 
 	private void SetPhase(float rageRatio)
 	{
-		int num = 0;
+		int phase = 0;
 		if (rageRatio == 1f)
 		{
-			num = 4;
+			phase = 4;
 		}
 		else if (rageRatio >= 0.9f)
 		{
-			num = 3;
+			phase = 3;
 		}
 		else if (rageRatio >= 0.5f)
 		{
-			num = 2;
+			phase = 2;
 		}
 		else if (rageRatio <= 0.2f)
 		{
-			num = 1;
+			phase = 1;
 		}
 		else
 		{
-			num = 0;
+			phase = 0;
 		}
-		if (num != this.curr_phase)
+		if (phase != this.curr_phase)
 		{
-			this.curr_phase = num;
+			this.curr_phase = phase;
 			if (this.curr_phase == 1)
 			{
 				Debug.Log(base.gameObject.name + " RateRatio : " + rageRatio);

@@ -148,31 +148,31 @@ public class RageOwnerSubs : AVirtualSubscriber
 
 	private void SetPhase(float rageRatio)
 	{
-		int num = 0;
+		int phase = 0;
 		// Thresholds: 1 is berserk, 0.9 is phase 3, 0.5 is phase 2.
 		if (rageRatio == 1f)
 		{
-			num = 4;
+			phase = 4;
 		}
 		else if (rageRatio >= 0.9f)
 		{
-			num = 3;
+			phase = 3;
 		}
 		else if (rageRatio >= 0.5f)
 		{
-			num = 2;
+			phase = 2;
 		}
 		else if (rageRatio > 0f)
 		{
-			num = 1;
+			phase = 1;
 		}
 		else
 		{
-			num = 0;
+			phase = 0;
 		}
-		if (num != this.curr_phase)
+		if (phase != this.curr_phase)
 		{
-			this.curr_phase = num;
+			this.curr_phase = phase;
 			if (this.curr_phase == 1)
 			{
 				if (MonoSingleton_Scene<MsgImoticonManager>.instance != null)
