@@ -60,8 +60,8 @@ public class UICharacterCreateController : MonoBehaviour
         // copies are made.
         for (int i = 0; i < freeIDList.Count - 1; ++i)
         {
-            GameObject obj = Instantiate(CardOriginObj) as GameObject;
-            Transform tr = obj.transform;
+            GameObject card = Instantiate(CardOriginObj) as GameObject;
+            Transform tr = card.transform;
             tr.parent = subTrans;
             tr.localScale = Vector3.one;
         }
@@ -117,13 +117,13 @@ public class UICharacterCreateController : MonoBehaviour
     /// </summary>
     public void OnClickSetNickNameBtn()
     {
-        string str = _NickName.value;
+        string nickName = _NickName.value;
 
-        int len = System.Text.Encoding.Default.GetBytes(str).Length;
+        int len = System.Text.Encoding.Default.GetBytes(nickName).Length;
 
-        if (len == str.Length)
+        if (len == nickName.Length)
         {
-            if (str.Length < 2 || str.Length > 14)
+            if (nickName.Length < 2 || nickName.Length > 14)
             {
                 _NickNameErrorObj.SetActive(true);
                 return;
@@ -131,7 +131,7 @@ public class UICharacterCreateController : MonoBehaviour
         }
         else
         {
-            if (str.Length < 2 || str.Length > 7)
+            if (nickName.Length < 2 || nickName.Length > 7)
             {
                 _NickNameErrorObj.SetActive(true);
                 return;
@@ -269,11 +269,11 @@ public class UICharacterCreateController : MonoBehaviour
 
     /// <summary>
     /// For the first character with no weapon (WeaponID 0) whose start weapon is in the inventory,
-    /// sends an equip request. result records whether one was sent.
+    /// sends an equip request. equipSent records whether one was sent.
     /// </summary>
     void SetCharacterItem()
     {
-        bool result = false;
+        bool equipSent = false;
         IListValue listValue = StoreManager.instance.GetList("_General.Owner.CharList");
         for (int i = 0; i < listValue.Count; ++i)
         {
@@ -290,11 +290,11 @@ public class UICharacterCreateController : MonoBehaviour
                     IItemValue iValue = invenList.Get(j) as IItemValue;
                     if (iValue.ItemIndex == itemIndex)
                     {
-                        result = true;
+                        equipSent = true;
                         BBNet.handler.ReqUseItem(iValue.ItemID, cValue.CharID, 
-                        (reuslt) =>
+                        (result) =>
                         {
-                            if (reuslt)
+                            if (result)
                             {
                                 // Each successful equip runs the whole scan again. The chain moves
                                 // on only when a scan sends no request.
@@ -311,13 +311,13 @@ public class UICharacterCreateController : MonoBehaviour
                     }
                 }
             }
-            if (result)
+            if (equipSent)
             {
                 break;
             }
         }
         // Runs only when no equip was needed or possible.
-        if (result == false)
+        if (equipSent == false)
         {
             GetProductList();
         }

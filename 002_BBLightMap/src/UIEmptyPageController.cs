@@ -16,13 +16,13 @@ public class UIEmptyPageController : MonoBehaviour
     /// </summary>
     public void OnClickSetNickNameBtn()
     {
-        string str = _NickName.value;
+        string nickName = _NickName.value;
 
-        int len = System.Text.Encoding.Default.GetBytes(str).Length;
+        int len = System.Text.Encoding.Default.GetBytes(nickName).Length;
 
-        if (len == str.Length)
+        if (len == nickName.Length)
         {
-            if (str.Length < 2 || str.Length > 14)
+            if (nickName.Length < 2 || nickName.Length > 14)
             {
                 _NickNameErrorObj.SetActive(true);
                 return;
@@ -30,7 +30,7 @@ public class UIEmptyPageController : MonoBehaviour
         }
         else
         {
-            if (str.Length < 2 || str.Length > 7)
+            if (nickName.Length < 2 || nickName.Length > 7)
             {
                 _NickNameErrorObj.SetActive(true);
                 return;
