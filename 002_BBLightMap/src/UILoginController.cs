@@ -112,11 +112,11 @@ public class UILoginController : MonoBehaviour
                 IListValue items = StoreManager.instance.GetList("_General.Owner.Weapon");
                 for (int j = 0; j < items.Count; ++j)
                 {
-                    IItemValue i_ = items.Select(j) as IItemValue;
-                    if (i_.ItemIndex == itemIndex)
+                    IItemValue weapon = items.Select(j) as IItemValue;
+                    if (weapon.ItemIndex == itemIndex)
                     {
                         set = true;
-                        BBNet.handler.ReqUseItem(i_.ItemID, charInfo.CharID, (bool result) =>
+                        BBNet.handler.ReqUseItem(weapon.ItemID, charInfo.CharID, (bool result) =>
                         {
                             if (result)
                             {
