@@ -79,7 +79,7 @@ public class UIShopPublisher : MonoBehaviour
 		for( int i = 0; i < packet.list.Length; i++ )
 		{
 			eShop shopType = (eShop)DataTablePublisher.Instance.GetProductShopIndex( packet.list[i].product_index );
-			switch( (eShop)shopType )
+			switch( shopType )
 			{
 
 				case eShop.Gacha:
