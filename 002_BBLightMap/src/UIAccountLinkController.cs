@@ -28,21 +28,21 @@ public class UIAccountLinkController : MonoBehaviour {
 		// A LoginType of 0 or no saved value hides both link marks and signs out of both
 		// providers. Otherwise only the linked provider's mark is shown, and the other provider is
 		// signed out.
-		eLoginType buf = (eLoginType)PlayerPrefs.GetInt("LoginType");
-		if((int)buf == 0)
+		eLoginType loginType = (eLoginType)PlayerPrefs.GetInt("LoginType");
+		if(loginType == eLoginType.None)
 		{
 			GoogleLinkObj.SetActive(false);
 			FacebookLinkObj.SetActive(false);
 			FaceBookLogout();
 			GoogleLogout();
 		}
-		else if(buf == eLoginType.Google)
+		else if(loginType == eLoginType.Google)
 		{
 			GoogleLinkObj.SetActive(true);
 			FacebookLinkObj.SetActive(false);
 			FaceBookLogout();
 		}
-		else if(buf == eLoginType.Facebook)
+		else if(loginType == eLoginType.Facebook)
 		{
 			GoogleLinkObj.SetActive(false);
 			FacebookLinkObj.SetActive(true);
