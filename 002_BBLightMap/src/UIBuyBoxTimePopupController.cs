@@ -26,12 +26,12 @@ public class UIBuyBoxTimePopupController : MonoBehaviour
     {
         PopupDeactive();
         IGiftBoxValue boxValue = StoreManager.instance.GetSingle("Pages.GiftBox.SelectBox") as IGiftBoxValue;
-        int time = 0;
+        int costRuby = 0;
 
         // A locked box costs the preset price.
         if (boxValue.IsLock)
         {
-            time = _price;
+            costRuby = _price;
         }
         else
         {
@@ -42,13 +42,13 @@ public class UIBuyBoxTimePopupController : MonoBehaviour
             if (boxValue.UnlockTime.Ticks > System.DateTime.Now.Ticks)
             {
                 difference = boxValue.UnlockTime - System.DateTime.Now;
-                time = (int)difference.TotalHours * 6;
-                time += difference.Minutes / 10;
-                time += 1;
+                costRuby = (int)difference.TotalHours * 6;
+                costRuby += difference.Minutes / 10;
+                costRuby += 1;
             }
         }
         var AccVal = StoreManager.instance.GetSingle("_General.Owner.Account") as IAccountValue;
-        if (AccVal.Ruby < time)
+        if (AccVal.Ruby < costRuby)
         {
             M3_InteralPacketProvider.instance.OnClientMsg(eClientMsg.LackRuby);
         }
@@ -57,7 +57,7 @@ public class UIBuyBoxTimePopupController : MonoBehaviour
             // The wait overlay stays up until the unlock reply arrives.
             M3_InteralPacketProvider.instance.OnServerWait(true);
 
-            BBNet.handler.ReqUnlockBox(boxValue.BoxSlot, 1, (uint)time, 0, (b) =>
+            BBNet.handler.ReqUnlockBox(boxValue.BoxSlot, 1, (uint)costRuby, 0, (b) =>
             {
                 M3_InteralPacketProvider.instance.OnServerWait(false);
                 if (b)

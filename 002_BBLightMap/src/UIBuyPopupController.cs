@@ -79,11 +79,11 @@ public class UIBuyPopupController : MonoBehaviour
 		
 		// The cost formula is the same as in UIBuyBoxTimePopupController. For 1h05m left the cost
 		// is 6 + 0 + 1 = 7.
-		int time = 0;
+		int costRuby = 0;
 
 		if (boxValue.IsLock)
 		{
-			time = _price;
+			costRuby = _price;
 		}
 		else
 		{
@@ -92,13 +92,13 @@ public class UIBuyPopupController : MonoBehaviour
 			if (boxValue.UnlockTime.Ticks > System.DateTime.Now.Ticks)
 			{
 				difference = boxValue.UnlockTime - System.DateTime.Now;
-				time = (int)difference.TotalHours * 6;
-				time += difference.Minutes / 10;
-                time += 1;
+				costRuby = (int)difference.TotalHours * 6;
+				costRuby += difference.Minutes / 10;
+                costRuby += 1;
 			}
 		}
         var AccVal = StoreManager.instance.GetSingle("_General.Owner.Account") as IAccountValue;
-		if (AccVal.Ruby < time)
+		if (AccVal.Ruby < costRuby)
 		{
             M3_InteralPacketProvider.instance.OnClientMsg(eClientMsg.LackRuby);
 		}
@@ -106,7 +106,7 @@ public class UIBuyPopupController : MonoBehaviour
 		{
             M3_InteralPacketProvider.instance.OnServerWait(true);
 
-			BBNet.handler.ReqUnlockBox(boxValue.BoxSlot, 1, (uint)time, 0, (b) =>
+			BBNet.handler.ReqUnlockBox(boxValue.BoxSlot, 1, (uint)costRuby, 0, (b) =>
 				{
                     M3_InteralPacketProvider.instance.OnServerWait(false);
                     if(b)
