@@ -16,15 +16,15 @@ public class ShapeWeaponManager : MonoBehaviour {
 
         IProductValue product = StoreManager.instance.GetSingle("Pages.Shop.SelectProduct") as IProductValue;
         string weaponCode = BBDataTable.DataTablePublisher.Instance.GetProductCode(product.ProductIndex);
-        GameObject prefab = ResourceMgr.instance.LoadToughenWeapon(weaponCode);
+        GameObject weapon = ResourceMgr.instance.LoadToughenWeapon(weaponCode);
 
-        // A null prefab leaves nothing shown; otherwise the local transform is reset so the weapon
+        // A null weapon leaves nothing shown; otherwise the local transform is reset so the weapon
         // sits at this object's origin.
-        if (prefab != null) {
-            prefab.transform.parent = transform;
-            prefab.transform.localPosition = Vector3.zero;
-            prefab.transform.localRotation = Quaternion.identity;
-            prefab.transform.localScale = Vector3.one;
+        if (weapon != null) {
+            weapon.transform.parent = transform;
+            weapon.transform.localPosition = Vector3.zero;
+            weapon.transform.localRotation = Quaternion.identity;
+            weapon.transform.localScale = Vector3.one;
         }
     }
 

@@ -16,15 +16,15 @@ public class ToughenWeaponLoader : MonoBehaviour
         IProductValue product = StoreManager.instance.GetSingle("Pages.Shop.SelectProduct") as IProductValue;
         string weaponCode = BBDataTable.DataTablePublisher.Instance.GetProductCode(product.ProductIndex);
 
-        GameObject obj = ResourceMgr.instance.LoadToughenWeapon(weaponCode);
-        if (obj != null)
+        GameObject weapon = ResourceMgr.instance.LoadToughenWeapon(weaponCode);
+        if (weapon != null)
         {
             // The weapon is parented with an identity local transform, so it takes this object's
             // position, rotation and scale.
-            obj.transform.parent = transform;
-            obj.transform.localPosition = new Vector3(0, 0, 0);
-            obj.transform.localRotation = Quaternion.identity;
-            obj.transform.localScale = new Vector3(1, 1, 1);
+            weapon.transform.parent = transform;
+            weapon.transform.localPosition = new Vector3(0, 0, 0);
+            weapon.transform.localRotation = Quaternion.identity;
+            weapon.transform.localScale = new Vector3(1, 1, 1);
         }
     }
 
