@@ -7,7 +7,7 @@ public class TouchInput : MonoBehaviour {
     private int randomEffect;
 
     public static TouchInput instance;
-    private int testint;
+    private int dragCount;
 
     private void Awake() {
         instance = this;
@@ -52,14 +52,14 @@ public class TouchInput : MonoBehaviour {
         // Drag events moving over 30 horizontally are counted; the 11th spawns an effect and
         // resets the count.
         if (delta.x > 30) {
-            testint++;
+            dragCount++;
         }
 
         if (delta.x < -30) {
-            testint++;
+            dragCount++;
         }
 
-        if (testint > 10) {
+        if (dragCount > 10) {
             randomEffect = 0;
             if (UnityEngine.Random.Range(0, 100) < 10) {
                 randomEffect = 1;
@@ -72,7 +72,7 @@ public class TouchInput : MonoBehaviour {
             
             if (UnityEngine.Random.Range(0, 100) < 10) {
             }
-            testint = 0;
+            dragCount = 0;
         }
     }
 }
