@@ -39,11 +39,11 @@ public class UIGridAutoIndexer : MonoBehaviour
     {
         for (int i = 0; i < transform.childCount; i++)
         {
-            var obj = transform.GetChild(i);
-            VirtualName vui = obj.GetComponent<VirtualName>();
+            var child = transform.GetChild(i);
+            VirtualName vui = child.GetComponent<VirtualName>();
 
             // E.g. the child at grid index 2 gets Name "2".
-            vui.Name = string.Empty + grid_.GetIndex(obj);
+            vui.Name = string.Empty + grid_.GetIndex(child);
         }
     }
 }
