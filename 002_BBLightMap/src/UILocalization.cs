@@ -6,33 +6,33 @@ public class UILocalization : MonoBehaviour
 
 	void Awake()
 	{
-		TextAsset text = Resources.Load("Localization/Languagepack") as TextAsset;
-		string line = text.text;
+		TextAsset pack = Resources.Load("Localization/Languagepack") as TextAsset;
+		string content = pack.text;
 		// Windows line endings are normalised first, so Split('\n') leaves no stray '\r' at the
 		// end of each line.
-		line = line.Replace("\r\n", "\n");
+		content = content.Replace("\r\n", "\n");
 
-		string[] lang = line.Split('\n');
+		string[] lines = content.Split('\n');
 
-		string ret_lang = string.Empty;
+		string csv = string.Empty;
 		// Starts at 1, so the pack's first line is dropped. Every kept line gets a trailing
 		// newline before the text goes to Localization.
-		for(int i=1; i<lang.Length; ++i)
+		for(int i=1; i<lines.Length; ++i)
 		{
-			ret_lang += lang[i] + "\n";
+			csv += lines[i] + "\n";
 		}
 		
-		byte[] bytes = System.Text.Encoding.UTF8.GetBytes(ret_lang);
+		byte[] bytes = System.Text.Encoding.UTF8.GetBytes(csv);
 
 		Localization.LoadCSV(bytes, false);
 		
 		// A saved language choice overrides the device language. A missing key returns an empty
 		// string, which falls through to the system language.
-		string defines = PlayerPrefs.GetString("Language");
+		string savedLanguage = PlayerPrefs.GetString("Language");
 		
-		if(defines!=string.Empty)
+		if(savedLanguage!=string.Empty)
 		{
-			Localization.language = defines;		
+			Localization.language = savedLanguage;		
 		}
 		else
 		{ 
