@@ -31,15 +31,15 @@ public class UITourneyPublisher : MonoBehaviour{
 		{
 			// Asks for the entry at the current Count, so each type is placed after the ones
 			// already listed.
-			TourneyTypeInfoValue tempInfo = tourneyTypeInfoListVal.Get<TourneyTypeInfoValue>(tourneyTypeInfoListVal.Count); 
+			TourneyTypeInfoValue typeInfo = tourneyTypeInfoListVal.Get<TourneyTypeInfoValue>(tourneyTypeInfoListVal.Count); 
 			
-			uint tempType = (uint)tourneyTypes[i];
-			tempInfo.TypeNum_ = (eTourneyType)tempType;
-			tempInfo.CostGold_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoCostGold(tempType);
-			tempInfo.CostRuby_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoCostRuby(tempType);
-			tempInfo.MaxWin_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoMaxWin(tempType);
-			tempInfo.MaxLose_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoMaxLose(tempType);
-			tempInfo.BoxPrefixCode_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoItemBoxPrefix(tempType);
+			uint tourneyType = (uint)tourneyTypes[i];
+			typeInfo.TypeNum_ = (eTourneyType)tourneyType;
+			typeInfo.CostGold_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoCostGold(tourneyType);
+			typeInfo.CostRuby_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoCostRuby(tourneyType);
+			typeInfo.MaxWin_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoMaxWin(tourneyType);
+			typeInfo.MaxLose_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoMaxLose(tourneyType);
+			typeInfo.BoxPrefixCode_ = BBDataTable.DataTablePublisher.Instance.GetTourneyTypeInfoItemBoxPrefix(tourneyType);
 		}
 	}
 	
