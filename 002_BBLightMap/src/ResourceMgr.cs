@@ -261,8 +261,7 @@ public class ResourceMgr : MonoBehaviour
 		
 		cName += strReal;
 		cName = "ModelPrefabs/" + cName;
-		var result = MonoSingleton_Scene<ResourcePreLoader>.instance.AccquireGo(cName, true);
-		return result;
+		return MonoSingleton_Scene<ResourcePreLoader>.instance.AccquireGo(cName, true);
 	}
 
 	/// <summary>
@@ -341,11 +340,11 @@ public class ResourceMgr : MonoBehaviour
 			if(assetDic.ContainsKey(bName))
 			{
 				GameObject   go = assetDic[bName].mainAsset as GameObject;
-				Transform path = go.transform.Find(pName);
+				Transform child = go.transform.Find(pName);
 				if(instantiated)
-					return (GameObject.Instantiate(path.gameObject) as GameObject);
+					return (GameObject.Instantiate(child.gameObject) as GameObject);
 				else
-					return path.gameObject;
+					return child.gameObject;
 			}
 		}
 		else
@@ -384,8 +383,8 @@ public class ResourceMgr : MonoBehaviour
 		if(assetDic.ContainsKey(bName))
 		{
 			GameObject go = assetDic[bName].mainAsset as GameObject;
-			Transform path = go.transform.Find(pName);
-			return (GameObject.Instantiate(path.gameObject) as GameObject);
+			Transform child = go.transform.Find(pName);
+			return (GameObject.Instantiate(child.gameObject) as GameObject);
 		}
 		
 		return null;
@@ -416,11 +415,11 @@ public class ResourceMgr : MonoBehaviour
 			if(assetDic.ContainsKey(bName))
 			{
 				GameObject   go = assetDic[bName].mainAsset as GameObject;
-				Transform path = go.transform.Find(pName);
+				Transform child = go.transform.Find(pName);
 				if(instantiated)
-					return (GameObject.Instantiate(path.gameObject) as GameObject);
+					return (GameObject.Instantiate(child.gameObject) as GameObject);
 				else
-					return path.gameObject;
+					return child.gameObject;
 			}
 		}
 		else
