@@ -57,21 +57,21 @@ public class ResourcePreLoader : MonoSingleton_Scene<ResourcePreLoader> {
 	/// The instance is named after its pool key. ReleaseGo looks up the list by go.name, so an
 	/// acquired object must keep its name.
 	/// </summary>
-	GameObject RegisterGo(GameObject prefab, string n)
+	GameObject RegisterGo(GameObject prefab, string key)
 	{
 		if(prefab != null)
 		{
 			Debug.Log("Preload : " + prefab.name);
 			var go = GameObject.Instantiate(prefab) as GameObject;
-			go.name = n;
+			go.name = key;
 			go.transform.parent = transform;
             go.transform.localPosition = Vector3.zero;
             go.transform.localRotation = Quaternion.identity; 
 
 
-			if(!pool.ContainsKey(n))
-				pool.Add(n, new List<GameObject>());
-			pool[n].Add(go);
+			if(!pool.ContainsKey(key))
+				pool.Add(key, new List<GameObject>());
+			pool[key].Add(go);
 			return go;
 		}
 		return null;
@@ -81,34 +81,34 @@ public class ResourcePreLoader : MonoSingleton_Scene<ResourcePreLoader> {
 	/// Setup runs on the first acquire. When the pool is empty, includeRegister loads and registers
 	/// a new instance, so the pool grows on demand; without it the call returns null.
 	/// </summary>
-	public GameObject AccquireGo(string n, bool includeRegister = false)
+	public GameObject AccquireGo(string key, bool includeRegister = false)
 	{
 		if(!setup_done)
 			Setup();
 
-        Debug.Log("ResourcePreLoader AccquireGo : " + n);
+        Debug.Log("ResourcePreLoader AccquireGo : " + key);
 		GameObject returning;
-		if(!pool.ContainsKey(n) || pool[n].Count == 0)
+		if(!pool.ContainsKey(key) || pool[key].Count == 0)
 		{
 			if(!includeRegister)
 			{
-				Debug.LogWarning("ResourcePreLoader AccquireGo has no prefab: " + n);
+				Debug.LogWarning("ResourcePreLoader AccquireGo has no prefab: " + key);
 				return null;
 			}
-			var prefab = (GameObject)(Resources.Load(n));
-			if(prefab == null) Debug.LogError("[ResourcePreLoader] AccquireGo prefab is Null : " + n);
-			returning = RegisterGo(prefab, n);
+			var prefab = (GameObject)(Resources.Load(key));
+			if(prefab == null) Debug.LogError("[ResourcePreLoader] AccquireGo prefab is Null : " + key);
+			returning = RegisterGo(prefab, key);
 			if(returning == null)
 				return null;
 		}
 		else
 		{
-			 returning = pool[n][0];
+			 returning = pool[key][0];
 		}
 
 		// The object leaves the pool and is tracked in accquired_, so ReleaseGo accepts only
 		// objects handed out here.
-		pool[n].Remove(returning);
+		pool[key].Remove(returning);
 		returning.transform.parent = null;
 
 		APreLoaderRearranger rearrange = returning.GetComponent<APreLoaderRearranger>();
