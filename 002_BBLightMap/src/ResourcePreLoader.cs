@@ -36,8 +36,8 @@ public class ResourcePreLoader : MonoSingleton_Scene<ResourcePreLoader> {
 	{
 		foreach(string pf in prefabs)
 		{
-			var obj = (GameObject)(Resources.Load(pf));
-			var go = RegisterGo(obj, pf);
+			var prefab = (GameObject)(Resources.Load(pf));
+			var go = RegisterGo(prefab, pf);
 			if(go != null)
 				go.SetActive(false);
 		}
