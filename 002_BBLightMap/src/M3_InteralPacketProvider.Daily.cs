@@ -4,7 +4,7 @@
 /// </summary>
 public partial class M3_InteralPacketProvider
 {
-	const int DailyRewardDays = 28;
+	public const int DailyRewardDays = 28;
 
 	/// <summary>
 	/// One entry a calendar day; the days up to the claimed count are checked.

@@ -18,7 +18,7 @@ public class UIDailyCheckPageController : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        if ( rootObj.transform.childCount < 28  )
+        if ( rootObj.transform.childCount < M3_InteralPacketProvider.DailyRewardDays  )
         {
             M3_InteralPacketProvider.instance.OnRefreshDailyRewardList();
         }
