@@ -61,15 +61,15 @@ public class ModeScrollController : MonoBehaviour {
 		else if (panel != null && panel.clipping != UIDrawCall.Clipping.None)
 		{
 			// Figure out the difference between the chosen child and the panel's center in local coordinates
-			UIScrollView sv = panel.GetComponent<UIScrollView>();
+			UIScrollView scrollView = panel.GetComponent<UIScrollView>();
 			
-			Vector3 cp = -panel.cachedTransform.InverseTransformPoint(tr.position);
-			if (sv.canMoveHorizontally == false) cp.x = panel.cachedTransform.localPosition.x;
-			if (sv.canMoveVertically == false) cp.y = panel.cachedTransform.localPosition.y;
+			Vector3 offset = -panel.cachedTransform.InverseTransformPoint(tr.position);
+			if (scrollView.canMoveHorizontally == false) offset.x = panel.cachedTransform.localPosition.x;
+			if (scrollView.canMoveVertically == false) offset.y = panel.cachedTransform.localPosition.y;
 			// Shifts the target along x by extraOffset. With the default of 200, a child 300 units
-			// right of the panel origin gives cp.x = -300 - 200 = -500.
-			cp.x -= extraOffset;
-			SpringPanel.Begin(panel.cachedGameObject, cp, 15f);
+			// right of the panel origin gives offset.x = -300 - 200 = -500.
+			offset.x -= extraOffset;
+			SpringPanel.Begin(panel.cachedGameObject, offset, 15f);
 			
 		}
 		
@@ -92,15 +92,15 @@ public class ModeScrollController : MonoBehaviour {
 		if (panel != null && panel.clipping != UIDrawCall.Clipping.None)
 		{
 			// Figure out the difference between the chosen child and the panel's center in local coordinates
-			UIScrollView sv = panel.GetComponent<UIScrollView>();
+			UIScrollView scrollView = panel.GetComponent<UIScrollView>();
 			
-			Vector3 cp = -panel.cachedTransform.InverseTransformPoint(tr.position);
-			if (sv.canMoveHorizontally == false) cp.x = panel.cachedTransform.localPosition.x;
-			if (sv.canMoveVertically == false) cp.y = panel.cachedTransform.localPosition.y;
-			cp.x -= extraOffset;
+			Vector3 offset = -panel.cachedTransform.InverseTransformPoint(tr.position);
+			if (scrollView.canMoveHorizontally == false) offset.x = panel.cachedTransform.localPosition.x;
+			if (scrollView.canMoveVertically == false) offset.y = panel.cachedTransform.localPosition.y;
+			offset.x -= extraOffset;
 			// A strength of 10000 makes the spring land almost immediately, which is used when the
 			// page is enabled.
-			SpringPanel.Begin(panel.cachedGameObject, cp, 10000f);
+			SpringPanel.Begin(panel.cachedGameObject, offset, 10000f);
 			
 		}
 	}
