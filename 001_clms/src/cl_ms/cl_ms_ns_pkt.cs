@@ -773,9 +773,9 @@ namespace cl_ms {
             // Checked before the loop: a shorter array would throw inside the loop, and a longer
             // one would have its extra entries silently dropped.
             System.Diagnostics.Trace.Assert(monster_life_at_mission_end.Length == 10);
-            for (int i393 = 0; i393 < 10; i393++)
+            for (int i = 0; i < 10; i++)
             {
-                bw_data.Write(monster_life_at_mission_end[i393]);
+                bw_data.Write(monster_life_at_mission_end[i]);
             }
             // Null becomes an empty array stored back on the field.
             if (battle_log == null) battle_log = new byte[0];
@@ -1109,11 +1109,11 @@ namespace cl_ms {
             // The offset is 0 because the name is the first and only optional field.
             bw_data.Write((ulong)opt_bitflag);
             // Util.MBCS defines the byte encoding. The receiver must decode with the same one.
-            byte[] tmp5654 = Util.MBCS.GetBytes(receiver_acct_name);
-            bw_opt.Write(tmp5654);
+            byte[] receiver_acct_name_bytes = Util.MBCS.GetBytes(receiver_acct_name);
+            bw_opt.Write(receiver_acct_name_bytes);
             bw_opt.Write((byte)0);
             // The extra 1 counts the terminator. Skipping it would shift every later offset.
-            opt_bitflag += tmp5654.Length + 1;
+            opt_bitflag += receiver_acct_name_bytes.Length + 1;
             if (opt_bitflag > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
@@ -1194,18 +1194,18 @@ namespace cl_ms {
             // The offset is written before opt_bitflag advances, so it points at the start of this
             // string's bytes.
             bw_data.Write((ulong)opt_bitflag);
-            byte[] tmp8669 = Util.MBCS.GetBytes(tid);
-            bw_opt.Write(tmp8669);
+            byte[] tid_bytes = Util.MBCS.GetBytes(tid);
+            bw_opt.Write(tid_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += tmp8669.Length + 1;
+            opt_bitflag += tid_bytes.Length + 1;
             if (bill_product_id == null) bill_product_id = "";
             System.Diagnostics.Trace.Assert(bill_product_id.Length <= bill_product_id__constrain_max_size);
             // Offset of bill_product_id: the tid byte count plus one.
             bw_data.Write((ulong)opt_bitflag);
-            byte[] tmp8689 = Util.MBCS.GetBytes(bill_product_id);
-            bw_opt.Write(tmp8689);
+            byte[] bill_product_id_bytes = Util.MBCS.GetBytes(bill_product_id);
+            bw_opt.Write(bill_product_id_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += tmp8689.Length + 1;
+            opt_bitflag += bill_product_id_bytes.Length + 1;
             // This is not an offset. It is an inline 8-byte value, and moving it would misalign
             // the fields the receiver reads after it.
             bw_data.Write(opt0_purchase_date);
@@ -1214,28 +1214,28 @@ namespace cl_ms {
             // The running offset continues past bill_product_id. Reordering any of these blocks
             // changes every later offset.
             bw_data.Write((ulong)opt_bitflag);
-            byte[] tmp8722 = Util.MBCS.GetBytes(opt1_txid);
-            bw_opt.Write(tmp8722);
+            byte[] opt1_txid_bytes = Util.MBCS.GetBytes(opt1_txid);
+            bw_opt.Write(opt1_txid_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += tmp8722.Length + 1;
+            opt_bitflag += opt1_txid_bytes.Length + 1;
             // Null becomes "" on the instance.
             if (opt1_signdata == null) opt1_signdata = "";
             System.Diagnostics.Trace.Assert(opt1_signdata.Length <= opt1_signdata__constrain_max_size);
             bw_data.Write((ulong)opt_bitflag);
-            byte[] tmp8749 = Util.MBCS.GetBytes(opt1_signdata);
-            bw_opt.Write(tmp8749);
+            byte[] opt1_signdata_bytes = Util.MBCS.GetBytes(opt1_signdata);
+            bw_opt.Write(opt1_signdata_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += tmp8749.Length + 1;
+            opt_bitflag += opt1_signdata_bytes.Length + 1;
             // Null becomes "" on the instance.
             if (opt2_purchase_token == null) opt2_purchase_token = "";
             System.Diagnostics.Trace.Assert(opt2_purchase_token.Length <= opt2_purchase_token__constrain_max_size);
             bw_data.Write((ulong)opt_bitflag);
-            byte[] tmp8781 = Util.MBCS.GetBytes(opt2_purchase_token);
-            bw_opt.Write(tmp8781);
+            byte[] opt2_purchase_token_bytes = Util.MBCS.GetBytes(opt2_purchase_token);
+            bw_opt.Write(opt2_purchase_token_bytes);
             bw_opt.Write((byte)0);
             // opt_bitflag is now at least 5, one terminator per string, so the optional area is
             // always appended.
-            opt_bitflag += tmp8781.Length + 1;
+            opt_bitflag += opt2_purchase_token_bytes.Length + 1;
             if (opt_bitflag > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
@@ -1291,10 +1291,10 @@ namespace cl_ms {
             if (iid_token == null) iid_token = "";
             System.Diagnostics.Trace.Assert(iid_token.Length <= iid_token__constrain_max_size);
             bw_data.Write((ulong)opt_bitflag);
-            byte[] tmp10275 = Util.MBCS.GetBytes(iid_token);
-            bw_opt.Write(tmp10275);
+            byte[] iid_token_bytes = Util.MBCS.GetBytes(iid_token);
+            bw_opt.Write(iid_token_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += tmp10275.Length + 1;
+            opt_bitflag += iid_token_bytes.Length + 1;
             if (opt_bitflag > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
