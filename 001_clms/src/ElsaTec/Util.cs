@@ -172,16 +172,16 @@ namespace ElsaTec {
 				LastError = e.Message;
                 return false;
 			}
-			catch (SocketException e2)
+			catch (SocketException e)
 			{
-				Console.WriteLine("SocketException: {0}", e2.Message);
-				LastError = e2.Message;
+				Console.WriteLine("SocketException: {0}", e.Message);
+				LastError = e.Message;
                 return false;
 			}
-			catch (Exception e3)
+			catch (Exception e)
 			{
-				Console.WriteLine("Exception: {0}", e3.Message);
-				LastError = e3.Message;
+				Console.WriteLine("Exception: {0}", e.Message);
+				LastError = e.Message;
                 return false;
 			}
 			
