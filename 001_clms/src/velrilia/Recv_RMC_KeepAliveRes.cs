@@ -21,7 +21,7 @@ namespace velrilia
 			return "RMC_KEEP_ALIVE_RES";
 		}
 
-        public static ushort Type = (ushort) 4500; //0x1194
+        public static ushort Type = 4500; //0x1194
 
 		public virtual ushort _Type
 		{

@@ -23,7 +23,7 @@ namespace velrilia
 			return "RMC_NOTIFY_ROOM_RESULT_RES";
 		}
 
-        public static ushort Type = (ushort) 4503; //0x1197
+        public static ushort Type = 4503; //0x1197
 
 		public virtual ushort _Type
 		{

@@ -31,7 +31,7 @@ namespace velrilia
 			return "RMC_REGISTER_ROOM_RES";
 		}
 
-        public static ushort Type = (ushort) 4501; //0x1195
+        public static ushort Type = 4501; //0x1195
 
 		public virtual ushort _Type
 		{

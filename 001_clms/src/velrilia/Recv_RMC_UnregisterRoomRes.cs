@@ -20,7 +20,7 @@ namespace velrilia
 			return "RMC_UNREGISTER_ROOM_RES";
 		}
 
-        public static ushort Type = (ushort) 4502; //0x1196
+        public static ushort Type = 4502; //0x1196
 
 		public virtual ushort _Type
 		{

@@ -22,7 +22,7 @@ namespace velrilia
 		}
 
 
-        public static ushort Type = (ushort) 4000; //0x0FA0
+        public static ushort Type = 4000; //0x0FA0
 
 		public virtual ushort _Type
 		{
@@ -68,7 +68,7 @@ namespace velrilia
 			//체력 약 20년... unl64를 써볼까 했으나 클라마다 다른값이 올 수 있으므로 uint64를 쓴다.
 			//sizeof(CF_UInt64)					client_time;
 
-			bodyWriter.Write((Int64) this.client_time.ToFileTime());
+			bodyWriter.Write(this.client_time.ToFileTime());
 
 
 			

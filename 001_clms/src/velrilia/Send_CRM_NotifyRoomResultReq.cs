@@ -30,7 +30,7 @@ namespace velrilia
 		}
 
 
-        public static ushort Type = (ushort) 4003; //0x0FA3
+        public static ushort Type = 4003; //0x0FA3
 
 		public virtual ushort _Type
 		{

@@ -19,7 +19,7 @@ namespace velrilia
 		}
 
 
-        public static ushort Type = (ushort) 4005; //0x0FA5
+        public static ushort Type = 4005; //0x0FA5
 
 		public virtual ushort _Type
 		{

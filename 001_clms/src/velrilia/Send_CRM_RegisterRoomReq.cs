@@ -35,7 +35,7 @@ namespace velrilia
 		}
 
 
-        public static ushort Type = (ushort) 4001; //0x0FA1
+        public static ushort Type = 4001; //0x0FA1
 
 		public virtual ushort _Type
 		{

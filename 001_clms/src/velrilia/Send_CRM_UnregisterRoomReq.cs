@@ -25,7 +25,7 @@ namespace velrilia
 		}
 
 
-        public static ushort Type = (ushort) 4002; //0x0FA2
+        public static ushort Type = 4002; //0x0FA2
 
 		public virtual ushort _Type
 		{
