@@ -42,33 +42,33 @@ public class ARMToCLHandler : IRMToCLHandler
 	{
 		switch(type)
 		{
-			case 4500: {
+			case (ushort)Recv.RMC_KEEP_ALIVE_RES: {
 			var packet = new Recv_RMC_KeepAliveRes();
             // On a parse error the result field is forced to 99, so a handler can tell a failed
             // read from a normal reply.
             try { packet.Read( data, size ); }
-            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = 99; }
+            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = (uint)Error.ERR_PARSING_ERROR; }
 			return this_.On_RMC_KeepAliveRes(packet);
 			}
-			case 4501: {
+			case (ushort)Recv.RMC_REGISTER_ROOM_RES: {
 			var packet = new Recv_RMC_RegisterRoomRes();
             try { packet.Read( data, size ); }
-            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = 99; }
+            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = (uint)Error.ERR_PARSING_ERROR; }
 			return this_.On_RMC_RegisterRoomRes(packet);
 			}
-			case 4502: {
+			case (ushort)Recv.RMC_UNREGISTER_ROOM_RES: {
 			var packet = new Recv_RMC_UnregisterRoomRes();
             try { packet.Read( data, size ); }
-            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = 99; }
+            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = (uint)Error.ERR_PARSING_ERROR; }
 			return this_.On_RMC_UnregisterRoomRes(packet);
 			}
-			case 4503: {
+			case (ushort)Recv.RMC_NOTIFY_ROOM_RESULT_RES: {
 			var packet = new Recv_RMC_NotifyRoomResultRes();
             try { packet.Read( data, size ); }
-            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = 99; }
+            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = (uint)Error.ERR_PARSING_ERROR; }
 			return this_.On_RMC_NotifyRoomResultRes(packet);
 			}
-			case 4506: {
+			case (ushort)Recv.RMC_ALLOC_ROOM_NTF: {
 			var packet = new Recv_RMC_AllocRoomNtf();
             // This message has no result field, so a failed read is only logged. The handler may
             // get zeroed fields or a null user list.
@@ -76,10 +76,10 @@ public class ARMToCLHandler : IRMToCLHandler
             catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); }
 			return this_.On_RMC_AllocRoomNtf(packet);
 			}
-			case 4507: {
+			case (ushort)Recv.RMC_READY_ROOM_RES: {
 			var packet = new Recv_RMC_ReadyRoomRes();
             try { packet.Read( data, size ); }
-            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = 99; }
+            catch (Exception e) { Console.WriteLine("---- parsing error ----"); Console.WriteLine(e.Message); Console.WriteLine(e.StackTrace); Console.WriteLine("---- ------------- ----"); packet.result = (uint)Error.ERR_PARSING_ERROR; }
 			return this_.On_RMC_ReadyRoomRes(packet);
 			}
 		}
