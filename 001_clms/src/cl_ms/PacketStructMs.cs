@@ -217,7 +217,7 @@ public class Send_CM_BuyAProductReq : ISend
 			receiver_acct_name = "";
 		}
 		// This checks the character count against 100, not the length of the encoded bytes.
-		Trace.Assert(receiver_acct_name.Length <= 100);
+		Trace.Assert(receiver_acct_name.Length <= receiver_acct_name__constrain_max_size);
 		// The offset is written before the string is added, so it points at where the string
 		// starts in the variable area. It is 0 here because this is the only variable field.
 		stream_writer.Write((ulong)var_data_offset);
@@ -452,7 +452,7 @@ public class Send_CM_ResolveAMissionReq : ISend
 		  battle_log = new byte[0];
 		}
 		// The 512-byte cap keeps the length well inside the 2-byte field written next.
-		Trace.Assert(battle_log.Length <= 512);
+		Trace.Assert(battle_log.Length <= battle_log__constrain_max_size);
 		// The length goes out as a 2-byte value followed by an 8-byte offset. The server needs
 		// both to find the log in the variable area.
 		stream_writer.Write((ushort)battle_log.Length);
@@ -736,7 +736,7 @@ public class Send_CM_ResolveAArenaReq : ISend
 		{
 		  battle_log = new byte[0];
 		}
-		Trace.Assert(battle_log.Length <= 512);
+		Trace.Assert(battle_log.Length <= battle_log__constrain_max_size);
 		stream_writer.Write((ushort)battle_log.Length);
 		// The offset is 0 because the log is the first and only variable field. It is taken before
 		// var_data_offset advances.

@@ -30,7 +30,7 @@ public virtual byte[] GetBytes()
 		// A null string is sent as empty, which gives a 9-byte body.
 		if (new_nickname == null) new_nickname = "";// string is type 'null'
 		// The limit counts characters, not encoded bytes.
-		Trace.Assert(new_nickname.Length <= 100);
+		Trace.Assert(new_nickname.Length <= new_nickname__constrain_max_size);
 		writer.Write((ulong)size_tailing_data);
 		byte[] new_nickname_bytes = Util.MBCS.GetBytes(new_nickname);
 		tailing_data_writer.Write(new_nickname_bytes);

@@ -34,14 +34,14 @@ public virtual byte[] GetBytes()
 		// A null string is sent as a lone terminator byte.
 		if (acct_name == null) acct_name = "";// string is type 'null'
 		// The limit counts characters, not encoded bytes.
-		Trace.Assert(acct_name.Length <= 100);
+		Trace.Assert(acct_name.Length <= acct_name__constrain_max_size);
 		writer.Write((ulong)size_tailing_data);
 		byte[] acct_name_bytes = Util.MBCS.GetBytes(acct_name);
 		tailing_data_writer.Write(acct_name_bytes);
 		tailing_data_writer.Write((byte)0);
 		size_tailing_data += acct_name_bytes.Length + 1;
 		if (acct_passwd == null) acct_passwd = "";// string is type 'null'
-		Trace.Assert(acct_passwd.Length <= 250);
+		Trace.Assert(acct_passwd.Length <= acct_passwd__constrain_max_size);
 		// The offset equals the encoded name length plus one for its terminator.
 		writer.Write((ulong)size_tailing_data);
 		byte[] acct_passwd_bytes = Util.MBCS.GetBytes(acct_passwd);

@@ -38,7 +38,7 @@ public virtual byte[] GetBytes()
 		// A null string is sent as empty, that is as a lone terminator byte.
 		if (acct_name == null) acct_name = "";// string is type 'null'
 		// The limit counts characters, not encoded bytes.
-		Trace.Assert(acct_name.Length <= 100);
+		Trace.Assert(acct_name.Length <= acct_name__constrain_max_size);
 		// Offsets are relative to the start of the tailing data, so the name always sits at 0.
 		writer.Write((ulong)size_tailing_data);
 		byte[] acct_name_bytes = Util.MBCS.GetBytes(acct_name);
@@ -46,7 +46,7 @@ public virtual byte[] GetBytes()
 		tailing_data_writer.Write((byte)0);
 		size_tailing_data += acct_name_bytes.Length + 1;
 		if (acct_passwd == null) acct_passwd = "";// string is type 'null'
-		Trace.Assert(acct_passwd.Length <= 250);
+		Trace.Assert(acct_passwd.Length <= acct_passwd__constrain_max_size);
 		// The password starts right after the name and its terminator. A 5-byte name gives offset
 		// 6.
 		writer.Write((ulong)size_tailing_data);

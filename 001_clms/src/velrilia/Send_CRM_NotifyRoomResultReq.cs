@@ -94,7 +94,7 @@ namespace velrilia
 			if (user_list == null) user_list = new Struct_user_list[0]; //array에 null들어오면 0size 빈 array를 생성해서 넣어준다.
 
 			//check upper limit					
-			Trace.Assert(user_list.Length <= 32);
+			Trace.Assert(user_list.Length <= user_list__constrain_max_size);
 
 
 			// Body after the three uints: 2-byte count, 8-byte offset 0, then 16-byte user

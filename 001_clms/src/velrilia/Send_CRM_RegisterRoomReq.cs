@@ -91,7 +91,7 @@ namespace velrilia
 			if (room_list == null) room_list = new Struct_room_list[0]; //array에 null들어오면 0size 빈 array를 생성해서 넣어준다.
 
 			//check upper limit					
-			Trace.Assert(room_list.Length <= 64);
+			Trace.Assert(room_list.Length <= room_list__constrain_max_size);
 
 
 			// A count above 64 only trips Trace.Assert; the cast to UInt16 itself wraps at 65536.
@@ -143,7 +143,7 @@ namespace velrilia
 
 
 				//check upper limit					
-				Trace.Assert(room_list[i].ip.Length <= 50);
+				Trace.Assert(room_list[i].ip.Length <= Struct_room_list.ip__constrain_max_size);
 
 
 

@@ -70,7 +70,7 @@ namespace velrilia
 			if (room_list == null) room_list = new Struct_room_list[0]; //array에 null들어오면 0size 빈 array를 생성해서 넣어준다.
 
 			//check upper limit					
-			Trace.Assert(room_list.Length <= 64);
+			Trace.Assert(room_list.Length <= room_list__constrain_max_size);
 
 
 			// Body layout: 2-byte count, 8-byte offset 0, then one 4-byte room id per entry.
