@@ -16,16 +16,16 @@ namespace cl_ms
         {
             // The size starts at 4 for the header itself, so a 24-byte body gives 28. The field is
             // a ushort, which limits a frame to 65535 bytes.
-            ushort sizeHeader = 4;
+            ushort sizeWhole = 4;
             if (body != null)
             {
-                sizeHeader += ((ushort)body.Length);
+                sizeWhole += ((ushort)body.Length);
             }
 
             MemoryStream ms = new MemoryStream();
             BinaryWriter writer = new BinaryWriter(ms);
-            writer.Write((UInt16)sizeHeader);
-            writer.Write((UInt16)typeBody);
+            writer.Write(sizeWhole);
+            writer.Write(typeBody);
             if (body != null)
             {
                 writer.Write(body);
