@@ -31,7 +31,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -92,7 +92,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -131,7 +131,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -168,7 +168,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -201,7 +201,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -237,7 +237,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -273,7 +273,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -311,7 +311,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -346,7 +346,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -381,7 +381,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -416,7 +416,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()
@@ -515,7 +515,7 @@ namespace cl_ms {
 
         public virtual UInt16 GetPacketId()
         {
-            return (UInt16)_Type;
+            return _Type;
         }
 		
 		public virtual byte[] GetBytes()

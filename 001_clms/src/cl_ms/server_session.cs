@@ -37,11 +37,11 @@ namespace cl_ms {
             result = fixedFieldReader.ReadUInt32();
             required_version = fixedFieldReader.ReadUInt64();// requested version
             required_build_version = fixedFieldReader.ReadUInt64();// requested build version
-			long UNITY_REVIEW_redirection_url_variableBodyFieldOffset = (long)fixedFieldReader.ReadUInt64();
+			long redirection_url_variableBodyFieldOffset = (long)fixedFieldReader.ReadUInt64();
 			// The lambda captures the variable variableBodyFieldOffsetOriginPos, not its current
 			// value 0. It therefore sees the value assigned afterwards.
 			runLater.Add(() => {
-			fixedFieldStream.Position = variableBodyFieldOffsetOriginPos + UNITY_REVIEW_redirection_url_variableBodyFieldOffset;
+			fixedFieldStream.Position = variableBodyFieldOffsetOriginPos + redirection_url_variableBodyFieldOffset;
 			redirection_url = Util.ReadCString(fixedFieldReader);
 			});
 
