@@ -33,11 +33,11 @@ namespace cl_ms
             // The field is preset to FromFileTime(0) so it still holds a value when the read below
             // throws. That happens if the stream ends early or the value is outside the range
             // DateTime accepts.
-            created_time = System.DateTime.FromFileTime((long)(0)); // Read DateTime
+            created_time = System.DateTime.FromFileTime(0); // Read DateTime
             // The exception is swallowed, so a short or bad timestamp leaves the preset value. If
             // the stream ran out, though, the next ReadUInt32 still throws.
             try { created_time = System.DateTime.FromFileTime(reader.ReadInt64()); } catch (System.Exception) { }
-            last_played_time = System.DateTime.FromFileTime((long)(0)); // Read DateTime
+            last_played_time = System.DateTime.FromFileTime(0); // Read DateTime
             try { last_played_time = System.DateTime.FromFileTime(reader.ReadInt64()); } catch (System.Exception) { }
             curr_win = reader.ReadUInt32(); // Read UInt32
             curr_lose = reader.ReadUInt32(); // Read UInt32
@@ -133,9 +133,9 @@ namespace cl_ms
             // The count is 16 bits, so a list holds at most 65535 entries regardless of
             // list__constrain_max_size. Zero gives an empty array, and the deferred loop then
             // reads nothing.
-            var __cnt = (ushort)reader.ReadUInt16();
+            var list_count = reader.ReadUInt16();
             long list_offset = (long)reader.ReadUInt64();
-            list = new Struct_list[__cnt];
+            list = new Struct_list[list_count];
             // This lambda reads begin_offset as a captured variable, so it sees the value set
             // after all fixed fields are read, not the 0 it holds now.
             reads.Add(()=>
@@ -311,9 +311,9 @@ namespace cl_ms
             box_slot = reader.ReadInt32(); // Read Int32
             box_type = reader.ReadUInt32(); // Read UInt32
             box_arena_tier = reader.ReadUInt32(); // Read UInt32
-            var __cnt = (ushort)reader.ReadUInt16();
+            var accquired_item_list_count = reader.ReadUInt16();
             long accquired_item_list_offset = (long)reader.ReadUInt64();
-            accquired_item_list = new Struct_accquired_item_list[__cnt];
+            accquired_item_list = new Struct_accquired_item_list[accquired_item_list_count];
             reads.Add(()=>
             {
                 // Item entries are 32 bytes each: two 8-byte ids and four 4-byte values. Entry n
@@ -476,9 +476,9 @@ namespace cl_ms
             room_port = reader.ReadUInt32(); // Read UInt32
             room_key = reader.ReadUInt32(); // Read UInt32
             local_room_id = reader.ReadUInt32(); // Read UInt32
-            var __cnt = (ushort)reader.ReadUInt16();
+            var user_list_count = reader.ReadUInt16();
             long user_list_offset = (long)reader.ReadUInt64();
-            user_list = new Struct_user_list[__cnt];
+            user_list = new Struct_user_list[user_list_count];
             reads.Add(()=>
             {
                 // With begin_offset 30 and user_list_offset 0, the first user starts at byte 30
@@ -591,9 +591,9 @@ namespace cl_ms
             
             long begin_offset = 0;
             win_team = reader.ReadUInt32(); // Read UInt32
-            var __cnt = (ushort)reader.ReadUInt16();
+            var user_list_count = reader.ReadUInt16();
             long user_list_offset = (long)reader.ReadUInt64();
-            user_list = new Struct_user_list[__cnt];
+            user_list = new Struct_user_list[user_list_count];
             // This list's entries are read only after the rest of the fixed part below is
             // consumed, even though its count and offset appear here.
             reads.Add(()=>
@@ -627,11 +627,11 @@ namespace cl_ms
             box_slot = reader.ReadInt32(); // Read Int32
             box_type = reader.ReadUInt32(); // Read UInt32
             box_arena_tier = reader.ReadUInt32(); // Read UInt32
-            // This is a second, separate count, and it is kept apart from __cnt, which belongs to
-            // user_list.
-            var __cnt_1 = (ushort)reader.ReadUInt16();
+            // This is a second, separate count, and it is kept apart from user_list_count, which
+            // belongs to user_list.
+            var accquired_item_list_count = reader.ReadUInt16();
             long accquired_item_list_offset = (long)reader.ReadUInt64();
-            accquired_item_list = new Struct_accquired_item_list[__cnt_1];
+            accquired_item_list = new Struct_accquired_item_list[accquired_item_list_count];
             reads.Add(()=>
             {
                 stream.Position = begin_offset + accquired_item_list_offset;
@@ -690,7 +690,7 @@ namespace cl_ms
             long begin_offset = 0;
             result = reader.ReadUInt32(); // Read UInt32
             mission_index = reader.ReadUInt32(); // Read UInt32
-            time_to_max_ap = System.DateTime.FromFileTime((long)(0)); // Read DateTime
+            time_to_max_ap = System.DateTime.FromFileTime(0); // Read DateTime
             // If the timestamp cannot be read or converted, time_to_max_ap keeps the
             // FromFileTime(0) preset.
             try { time_to_max_ap = System.DateTime.FromFileTime(reader.ReadInt64()); } catch (System.Exception) { }
