@@ -48,7 +48,7 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(char_id);
             bw_data.Write(opponent_life_at_arena_end);
             // A null log is replaced by an empty array on the instance itself, so the field is
@@ -58,15 +58,15 @@ namespace cl_ms {
             // written in full, and its cast length wraps past 65535.
             System.Diagnostics.Trace.Assert(battle_log.Length <= battle_log__constrain_max_size);
             bw_data.Write((ushort)battle_log.Length);
-            // opt_bitflag is still 0 here, so the log always starts at offset 0 of the optional
+            // opt_offset is still 0 here, so the log always starts at offset 0 of the optional
             // area.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             bw_opt.Write(battle_log);
-            // After this, opt_bitflag holds the optional area's total size. With an empty log it
+            // After this, opt_offset holds the optional area's total size. With an empty log it
             // stays 0 and nothing is appended, so the packet is 22 bytes.
-            opt_bitflag += battle_log.Length;
+            opt_offset += battle_log.Length;
             // The optional area is appended only when it holds bytes.
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -121,11 +121,11 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(skill_item_id);
             bw_data.Write(target_char_id);
             bw_data.Write(target_char_skill_slot);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -177,13 +177,13 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(dst_item_id);
             bw_data.Write(force);
             bw_data.Write(cost_gold);
             bw_data.Write(cost_ruby);
             bw_data.Write(cost_cards);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -234,12 +234,12 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(match_id);
             bw_data.Write(force);
             bw_data.Write(cost_gold);
             bw_data.Write(cost_ruby);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -290,17 +290,17 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(opponent_life_at_arena_end);
             // Null becomes an empty array stored back on the field.
             if (battle_log == null) battle_log = new byte[0];
             System.Diagnostics.Trace.Assert(battle_log.Length <= battle_log__constrain_max_size);
             bw_data.Write((ushort)battle_log.Length);
             // The log offset is always 0 because the log is the only optional field.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             bw_opt.Write(battle_log);
-            opt_bitflag += battle_log.Length;
-            if (opt_bitflag > 0)
+            opt_offset += battle_log.Length;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -347,8 +347,8 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
-            if (opt_bitflag > 0)
+            int opt_offset = 0;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -399,12 +399,12 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(tourney_type);
             bw_data.Write(force);
             bw_data.Write(cost_gold);
             bw_data.Write(cost_ruby);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -451,8 +451,8 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
-            if (opt_bitflag > 0)
+            int opt_offset = 0;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -503,16 +503,16 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(opponent_life_at_arena_end);
             // Null becomes an empty array stored back on the field.
             if (battle_log == null) battle_log = new byte[0];
             System.Diagnostics.Trace.Assert(battle_log.Length <= battle_log__constrain_max_size);
             bw_data.Write((ushort)battle_log.Length);
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             bw_opt.Write(battle_log);
-            opt_bitflag += battle_log.Length;
-            if (opt_bitflag > 0)
+            opt_offset += battle_log.Length;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -557,9 +557,9 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(force);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -609,11 +609,11 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(room_type);
             bw_data.Write(game_type);
             bw_data.Write(map_id);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -657,8 +657,8 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
-            if (opt_bitflag > 0)
+            int opt_offset = 0;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -707,10 +707,10 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(char_id);
             bw_data.Write(mission_index);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -767,7 +767,7 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(char_id);
             bw_data.Write(mission_index);
             // Checked before the loop: a shorter array would throw inside the loop, and a longer
@@ -782,10 +782,10 @@ namespace cl_ms {
             System.Diagnostics.Trace.Assert(battle_log.Length <= battle_log__constrain_max_size);
             bw_data.Write((ushort)battle_log.Length);
             // The offset is always 0, since the log is the only optional field.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             bw_opt.Write(battle_log);
-            opt_bitflag += battle_log.Length;
-            if (opt_bitflag > 0)
+            opt_offset += battle_log.Length;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -829,8 +829,8 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
-            if (opt_bitflag > 0)
+            int opt_offset = 0;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -882,12 +882,12 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(box_slot);
             bw_data.Write(force);
             bw_data.Write(cost_ruby);
             bw_data.Write(cost_gold);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -935,9 +935,9 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(box_slot);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -985,9 +985,9 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(start_mail_id);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1036,10 +1036,10 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(mail_id);
             bw_data.Write(delete_mail);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1098,7 +1098,7 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(iap_type);
             bw_data.Write(product_index);
             bw_data.Write(force);
@@ -1107,14 +1107,14 @@ namespace cl_ms {
             if (receiver_acct_name == null) receiver_acct_name = "";
             System.Diagnostics.Trace.Assert(receiver_acct_name.Length <= receiver_acct_name__constrain_max_size);
             // The offset is 0 because the name is the first and only optional field.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             // Util.MBCS defines the byte encoding. The receiver must decode with the same one.
             byte[] receiver_acct_name_bytes = Util.MBCS.GetBytes(receiver_acct_name);
             bw_opt.Write(receiver_acct_name_bytes);
             bw_opt.Write((byte)0);
             // The extra 1 counts the terminator. Skipping it would shift every later offset.
-            opt_bitflag += receiver_acct_name_bytes.Length + 1;
-            if (opt_bitflag > 0)
+            opt_offset += receiver_acct_name_bytes.Length + 1;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1185,27 +1185,27 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(iap_type);
             // Null becomes "", written back to the field. It still takes one terminator byte and
             // shifts the later offsets by 1.
             if (tid == null) tid = "";
             System.Diagnostics.Trace.Assert(tid.Length <= tid__constrain_max_size);
-            // The offset is written before opt_bitflag advances, so it points at the start of this
+            // The offset is written before opt_offset advances, so it points at the start of this
             // string's bytes.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             byte[] tid_bytes = Util.MBCS.GetBytes(tid);
             bw_opt.Write(tid_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += tid_bytes.Length + 1;
+            opt_offset += tid_bytes.Length + 1;
             if (bill_product_id == null) bill_product_id = "";
             System.Diagnostics.Trace.Assert(bill_product_id.Length <= bill_product_id__constrain_max_size);
             // Offset of bill_product_id: the tid byte count plus one.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             byte[] bill_product_id_bytes = Util.MBCS.GetBytes(bill_product_id);
             bw_opt.Write(bill_product_id_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += bill_product_id_bytes.Length + 1;
+            opt_offset += bill_product_id_bytes.Length + 1;
             // This is not an offset. It is an inline 8-byte value, and moving it would misalign
             // the fields the receiver reads after it.
             bw_data.Write(opt0_purchase_date);
@@ -1213,30 +1213,30 @@ namespace cl_ms {
             System.Diagnostics.Trace.Assert(opt1_txid.Length <= opt1_txid__constrain_max_size);
             // The running offset continues past bill_product_id. Reordering any of these blocks
             // changes every later offset.
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             byte[] opt1_txid_bytes = Util.MBCS.GetBytes(opt1_txid);
             bw_opt.Write(opt1_txid_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += opt1_txid_bytes.Length + 1;
+            opt_offset += opt1_txid_bytes.Length + 1;
             // Null becomes "" on the instance.
             if (opt1_signdata == null) opt1_signdata = "";
             System.Diagnostics.Trace.Assert(opt1_signdata.Length <= opt1_signdata__constrain_max_size);
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             byte[] opt1_signdata_bytes = Util.MBCS.GetBytes(opt1_signdata);
             bw_opt.Write(opt1_signdata_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += opt1_signdata_bytes.Length + 1;
+            opt_offset += opt1_signdata_bytes.Length + 1;
             // Null becomes "" on the instance.
             if (opt2_purchase_token == null) opt2_purchase_token = "";
             System.Diagnostics.Trace.Assert(opt2_purchase_token.Length <= opt2_purchase_token__constrain_max_size);
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             byte[] opt2_purchase_token_bytes = Util.MBCS.GetBytes(opt2_purchase_token);
             bw_opt.Write(opt2_purchase_token_bytes);
             bw_opt.Write((byte)0);
-            // opt_bitflag is now at least 5, one terminator per string, so the optional area is
+            // opt_offset is now at least 5, one terminator per string, so the optional area is
             // always appended.
-            opt_bitflag += opt2_purchase_token_bytes.Length + 1;
-            if (opt_bitflag > 0)
+            opt_offset += opt2_purchase_token_bytes.Length + 1;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1286,16 +1286,16 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             // Null becomes "" on the instance. The limit is in characters before encoding.
             if (iid_token == null) iid_token = "";
             System.Diagnostics.Trace.Assert(iid_token.Length <= iid_token__constrain_max_size);
-            bw_data.Write((ulong)opt_bitflag);
+            bw_data.Write((ulong)opt_offset);
             byte[] iid_token_bytes = Util.MBCS.GetBytes(iid_token);
             bw_opt.Write(iid_token_bytes);
             bw_opt.Write((byte)0);
-            opt_bitflag += iid_token_bytes.Length + 1;
-            if (opt_bitflag > 0)
+            opt_offset += iid_token_bytes.Length + 1;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1342,8 +1342,8 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
-            if (opt_bitflag > 0)
+            int opt_offset = 0;
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1391,9 +1391,9 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(attendance_day);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1441,9 +1441,9 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(start_match_id);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
@@ -1491,9 +1491,9 @@ namespace cl_ms {
             System.IO.BinaryWriter bw_data = new System.IO.BinaryWriter(ms_data);
             System.IO.MemoryStream ms_opt = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw_opt = new System.IO.BinaryWriter(ms_opt);
-            int opt_bitflag = 0;
+            int opt_offset = 0;
             bw_data.Write(start_tourney_id);
-            if (opt_bitflag > 0)
+            if (opt_offset > 0)
             {
                 bw_data.Write(ms_opt.ToArray());
             }
