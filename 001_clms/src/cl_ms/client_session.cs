@@ -605,11 +605,11 @@ namespace cl_ms {
                 BinaryWriter variableBodyFieldInnerMemoryWriter = new BinaryWriter(variableBodyFieldInnerMemoryStream);
                 int variableBodyFieldInnerInnerOffset = variableBodyFieldInnerOffset;
 				Struct_arr1.Struct_inarr1[] tempInnerList = temp_var.inarr1;
-				foreach(Struct_arr1.Struct_inarr1 temp_var0 in tempInnerList) {
-			if(temp_var0.inarr1_str == null) temp_var0.inarr1_str = ""; Trace.Assert(temp_var0.inarr1_str.Length <= Struct_arr1.Struct_inarr1.inarr1_str__constrain_max_size);
+				foreach(Struct_arr1.Struct_inarr1 inarr1_entry in tempInnerList) {
+			if(inarr1_entry.inarr1_str == null) inarr1_entry.inarr1_str = ""; Trace.Assert(inarr1_entry.inarr1_str.Length <= Struct_arr1.Struct_inarr1.inarr1_str__constrain_max_size);
 			variableBodyFieldInnerParamWriter.Write((UInt64)variableBodyFieldInnerInnerOffset);
-			byte[] temp_var_inarr1_str_temp_bytes = Util.MBCS.GetBytes(temp_var0.inarr1_str); variableBodyFieldInnerMemoryWriter.Write(temp_var_inarr1_str_temp_bytes);  variableBodyFieldInnerMemoryWriter.Write((byte)0);  variableBodyFieldInnerInnerOffset += temp_var_inarr1_str_temp_bytes.Length + 1;
-			variableBodyFieldInnerParamWriter.Write(temp_var0.inarr1_i32);
+			byte[] temp_var_inarr1_str_temp_bytes = Util.MBCS.GetBytes(inarr1_entry.inarr1_str); variableBodyFieldInnerMemoryWriter.Write(temp_var_inarr1_str_temp_bytes);  variableBodyFieldInnerMemoryWriter.Write((byte)0);  variableBodyFieldInnerInnerOffset += temp_var_inarr1_str_temp_bytes.Length + 1;
+			variableBodyFieldInnerParamWriter.Write(inarr1_entry.inarr1_i32);
 				}
                 // Appended only if any string was written. Every string adds at least its NUL, so
                 // this runs whenever inarr1 is non-empty.
@@ -666,10 +666,10 @@ namespace cl_ms {
                 MemoryStream variableBodyFieldMemoryStream = new MemoryStream();
                 int variableBodyFieldInnerOffset = variableBodyFieldOffset;
 				Struct_user_list.Struct_rewards[] tempList = temp_var.rewards;
-				foreach(Struct_user_list.Struct_rewards temp_var0 in tempList) {
-			variableBodyFieldParamWriter.Write(temp_var0.exp);
-			variableBodyFieldParamWriter.Write(temp_var0.gold);
-			variableBodyFieldParamWriter.Write(temp_var0.gem);
+				foreach(Struct_user_list.Struct_rewards reward in tempList) {
+			variableBodyFieldParamWriter.Write(reward.exp);
+			variableBodyFieldParamWriter.Write(reward.gold);
+			variableBodyFieldParamWriter.Write(reward.gem);
 				}
                 if(variableBodyFieldInnerOffset > variableBodyFieldOffset)
                     variableBodyFieldParamWriter.Write(variableBodyFieldMemoryStream.ToArray());
