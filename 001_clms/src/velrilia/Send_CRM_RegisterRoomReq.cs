@@ -152,12 +152,12 @@ namespace velrilia
 				remainderWriter_room_list.Write((UInt64) remainderFixedAreaSizeOffset_room_list); //data write offset 지정
 
 
-				byte[] ip = Util.MBCS.GetBytes(room_list[i].ip);
-				remainderFixedWriter_room_list.Write(ip);
+				byte[] ip_bytes = Util.MBCS.GetBytes(room_list[i].ip);
+				remainderFixedWriter_room_list.Write(ip_bytes);
 				remainderFixedWriter_room_list.Write((byte)0); //write null-char
 
 
-				remainderFixedAreaSizeOffset_room_list = remainderFixedAreaSizeOffset_room_list + ip.Length+1;
+				remainderFixedAreaSizeOffset_room_list = remainderFixedAreaSizeOffset_room_list + ip_bytes.Length+1;
 
 
 
