@@ -14,7 +14,7 @@ namespace cl_ms
         public virtual string _Name { get { return GetPacketName(); } }
         public UInt32 result;
         public UInt64 start_arena_id;
-        public const UInt32 list__constrain_max_size = (UInt32)(32);
+        public const UInt32 list__constrain_max_size = 32;
         public Struct_list[] list;
         public class Struct_list
         {
@@ -22,9 +22,9 @@ namespace cl_ms
           public DateTime issued_time;
           public UInt32 arena_result;
           public UInt64 srch_acct_id;
-          public const UInt32 srch_acct_name__constrain_max_size = (UInt32)(100);
+          public const UInt32 srch_acct_name__constrain_max_size = 100;
           public string srch_acct_name;
-          public const UInt32 srch_nickname__constrain_max_size = (UInt32)(100);
+          public const UInt32 srch_nickname__constrain_max_size = 100;
           public string srch_nickname;
           public UInt32[] srch_account_custom = new UInt32[10];
           public UInt32 srch_ladder_pt;
@@ -32,7 +32,7 @@ namespace cl_ms
           public UInt32 srch_char_index;
           public UInt32 srch_char_level;
           public UInt32[] srch_char_attr_pt = new UInt32[4];
-          public const UInt32 srch_char_spec__constrain_max_size = (UInt32)(20);
+          public const UInt32 srch_char_spec__constrain_max_size = 20;
           public string srch_char_spec;
           public UInt32[] srch_item_index = new UInt32[5];
           public UInt32[] srch_item_level = new UInt32[5];

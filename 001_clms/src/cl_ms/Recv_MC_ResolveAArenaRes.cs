@@ -25,7 +25,7 @@ namespace cl_ms
         public Int32 accquired_ruby;
         public Int32 accquired_honor;
         public Int32 accquired_exp;
-        public const UInt32 accquired_item_list__constrain_max_size = (UInt32)(10);
+        public const UInt32 accquired_item_list__constrain_max_size = 10;
         public Struct_accquired_item_list[] accquired_item_list;
         public class Struct_accquired_item_list
         {
