@@ -171,9 +171,9 @@ namespace cl_ms
 				}
 				// String reads run only after the whole entry array is consumed, because each one
 				// moves stream.Position away from the entry data.
-				foreach (Util.runLater i in list_todo) { i(); }; });
+				foreach (Util.runLater run in list_todo) { run(); }; });
 			begin_offset = stream.Position;
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1541;
 	}

@@ -127,11 +127,11 @@ namespace cl_ms
 				}
 				// Strings are resolved last, so seeking for them does not disturb the sequential
 				// reading of entry fields.
-				foreach (Util.runLater i in list_todo) { i(); }; });
+				foreach (Util.runLater run in list_todo) { run(); }; });
 			// Offsets count from here, the first byte past the header. Any field added to the
 			// header must be read before this line.
 			begin_offset = stream.Position;
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1542;
 	}
@@ -151,7 +151,7 @@ namespace cl_ms
 			List<Util.runLater> todo = new List<Util.runLater>();
 			result = reader.ReadUInt32();
 			assassin_seq = reader.ReadUInt32();
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1543;
 	}
@@ -218,9 +218,9 @@ namespace cl_ms
 					this.accquired_item_list[list_copy_i].item_level = reader.ReadUInt32();
 					this.accquired_item_list[list_copy_i].item_exp = reader.ReadUInt32();
 				}
-				foreach (Util.runLater i in list_todo) { i(); }; });
+				foreach (Util.runLater run in list_todo) { run(); }; });
 			begin_offset = stream.Position;
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1544;
 	}
@@ -252,7 +252,7 @@ namespace cl_ms
 				this.slot_item_skill_id[slot_item_skill_id_i] = reader.ReadUInt64();
 			}
 
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1545;
 	}
@@ -286,7 +286,7 @@ namespace cl_ms
 			// Experience is signed here while the costs are unsigned, so a negative value is
 			// decoded as-is.
 			accquired_exp = reader.ReadInt32();
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1546;
 	}
@@ -402,9 +402,9 @@ namespace cl_ms
 
 				}
 				// Deferred name and nickname reads run after every entry has been consumed.
-				foreach (Util.runLater i in list_todo) { i(); }; });
+				foreach (Util.runLater run in list_todo) { run(); }; });
 			begin_offset = stream.Position;
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1547;
 	}
@@ -483,7 +483,7 @@ namespace cl_ms
 					this.accquired_item_list[list_copy_i].item_level = reader.ReadUInt32();
 					this.accquired_item_list[list_copy_i].item_exp = reader.ReadUInt32();
 				}
-				foreach (Util.runLater i in list_todo) { i(); }; });
+				foreach (Util.runLater run in list_todo) { run(); }; });
 			// These trailing fields must be read before begin_offset is set. Otherwise the item
 			// offset would be measured from the wrong position, 12 bytes early.
 			rank_expected = reader.ReadUInt32();
@@ -492,7 +492,7 @@ namespace cl_ms
 			// The header end includes the three fields after the list descriptor. Offsets are
 			// relative to this position.
 			begin_offset = stream.Position;
-			foreach (Util.runLater i in todo) { i(); };
+			foreach (Util.runLater run in todo) { run(); };
 		}
 		public static ushort Type = 1548;
 	}
