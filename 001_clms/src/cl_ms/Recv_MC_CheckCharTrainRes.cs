@@ -41,7 +41,7 @@ namespace cl_ms {
                 this.time_to_train_finish = System.DateTime.FromFileTime(reader.ReadInt64());
             } catch (System.Exception) {
             }
-long __size = stream.Position;
+long end_offset = stream.Position;
             foreach (Util.runLater a in later) {
                 a();
             }

@@ -33,7 +33,7 @@ namespace cl_ms {
             } catch (System.Exception) {
             }
             max_ap = reader.ReadUInt32();
-long __size = stream.Position;
+long end_offset = stream.Position;
             foreach (Util.runLater a in later) {
                 a();
             }

@@ -33,7 +33,7 @@ namespace cl_ms {
             max_spec_point = reader.ReadUInt32();
             available_attr_point = reader.ReadUInt32();
             available_spec_point = reader.ReadUInt32();
-long __size = stream.Position;
+long end_offset = stream.Position;
             foreach (Util.runLater a in later) {
                 a();
             }

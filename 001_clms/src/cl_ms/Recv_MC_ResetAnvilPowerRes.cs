@@ -25,7 +25,7 @@ namespace cl_ms {
             result = reader.ReadUInt32();
             cost_ruby = reader.ReadUInt32();
             DR_free_anvil_power = reader.ReadUInt32();
-long __size = stream.Position;
+long end_offset = stream.Position;
             foreach (Util.runLater a in later) {
                 a();
             }

@@ -31,7 +31,7 @@ namespace cl_ms {
             cost_ruby = reader.ReadUInt32();
             max_attr_point = reader.ReadUInt32();
             curr_attr_point = reader.ReadUInt32();
-long __size = stream.Position;
+long end_offset = stream.Position;
             foreach (Util.runLater a in later) {
                 a();
             }

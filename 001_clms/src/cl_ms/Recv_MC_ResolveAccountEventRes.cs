@@ -49,7 +49,7 @@ namespace cl_ms {
             event_list = new Struct_event_list[event_list_size];
             later.Add(() => {
                 stream.Position = begin_offset + event_list_offset;
-                List<Util.runLater> later_1 = new List<Util.runLater>();
+                List<Util.runLater> event_list_later = new List<Util.runLater>();
                 for (int i = 0; i < event_list.Length; ++i) {
                 event_list[i] = new Struct_event_list();
                 var event_list_copy_i = i;
@@ -60,7 +60,7 @@ namespace cl_ms {
                 }
                 event_list[event_list_copy_i].event_type = reader.ReadUInt32();
                 var event_list_src_acct_name_offset = (long)reader.ReadUInt64();
-                later_1.Add(() => {
+                event_list_later.Add(() => {
                     stream.Position = begin_offset + event_list_src_acct_name_offset;
                     event_list[event_list_copy_i].src_acct_name = Util.ReadCString(reader);
                 });
@@ -69,7 +69,7 @@ namespace cl_ms {
                 event_list[event_list_copy_i].diff_honor = reader.ReadInt32();
                 event_list[event_list_copy_i].diff_cash = reader.ReadInt32();
                 }
-                foreach (Util.runLater a in later_1) {
+                foreach (Util.runLater a in event_list_later) {
                     a();
                 }
             });

@@ -39,7 +39,7 @@ namespace cl_ms {
             }
             max_attr_point = reader.ReadUInt32();
             curr_attr_point = reader.ReadUInt32();
-long __size = stream.Position;
+long end_offset = stream.Position;
             foreach (Util.runLater a in later) {
                 a();
             }
