@@ -26,13 +26,13 @@ namespace cl_ms
         /// </summary>
         public static string ReadCString(BinaryReader reader)
         {
-            List<byte> s = new List<byte>();
+            List<byte> buffer = new List<byte>();
             byte b;
             while ((b = reader.ReadByte()) != 0)
             {
-                s.Add(b);
+                buffer.Add(b);
             }
-            return MBCS.GetString(s.ToArray());
+            return MBCS.GetString(buffer.ToArray());
         }
 
         /// <summary>
@@ -40,13 +40,13 @@ namespace cl_ms
         /// </summary>
         public static string ReadCStringAsASCII(BinaryReader reader)
         {
-            List<byte> s = new List<byte>();
+            List<byte> buffer = new List<byte>();
             byte b;
             while ((b = reader.ReadByte()) != 0)
             {
-                s.Add(b);
+                buffer.Add(b);
             }
-            return System.Text.Encoding.ASCII.GetString(s.ToArray());
+            return System.Text.Encoding.ASCII.GetString(buffer.ToArray());
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace cl_ms
         /// </summary>
         public static string ReadUnicodeCString(BinaryReader reader)
         {
-            List<byte> s = new List<byte>();
+            List<byte> buffer = new List<byte>();
             while (true)
             {
                 int low = reader.BaseStream.ReadByte();
@@ -65,10 +65,10 @@ namespace cl_ms
                 if (-1 == high) return "[ERR] STREAM_ERROR";
             
                 if (low == 0 && high == 0) break;
-                s.Add((byte)low);
-                s.Add((byte)high);
+                buffer.Add((byte)low);
+                buffer.Add((byte)high);
             }
-            return System.Text.Encoding.Unicode.GetString(s.ToArray());
+            return System.Text.Encoding.Unicode.GetString(buffer.ToArray());
         }
 
         /// <summary>
@@ -77,26 +77,26 @@ namespace cl_ms
         /// </summary>
         public static string ReadFixedCString(int fixed_size, BinaryReader reader)
         {
-            List<byte> s = new List<byte>();
+            List<byte> buffer = new List<byte>();
             int b;
             for (int i = 0; i < fixed_size; i++)
             {
                 if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
-                s.Add((byte)b);
+                buffer.Add((byte)b);
             }
-            return MBCS.GetString(s.ToArray());
+            return MBCS.GetString(buffer.ToArray());
         }
 
         public static string ReadFixedCStringAsASCII(int fixed_size, BinaryReader reader)
         {
-            List<byte> s = new List<byte>();
+            List<byte> buffer = new List<byte>();
             int b;
             for (int i = 0; i < fixed_size; i++)
             {
                 if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
-                s.Add((byte)b);
+                buffer.Add((byte)b);
             }
-            return System.Text.Encoding.ASCII.GetString(s.ToArray());
+            return System.Text.Encoding.ASCII.GetString(buffer.ToArray());
         }
 
         /// <summary>
@@ -104,16 +104,16 @@ namespace cl_ms
         /// </summary>
         public static string ReadFixedUnicodeCString(int fixed_size, BinaryReader reader)
         {
-            List<byte> s = new List<byte>();
+            List<byte> buffer = new List<byte>();
             int b;
             for (int i = 0; i < fixed_size; i++)
             {
                 if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
-                s.Add((byte)b);
+                buffer.Add((byte)b);
                 if (-1 == (b = reader.BaseStream.ReadByte())) return "[ERR] STREAM_ERROR";
-                s.Add((byte)b);
+                buffer.Add((byte)b);
             }
-            return System.Text.Encoding.Unicode.GetString(s.ToArray());
+            return System.Text.Encoding.Unicode.GetString(buffer.ToArray());
         }
     }
 }
