@@ -51,10 +51,10 @@ namespace cl_ms
             accquired_item_list = new Struct_accquired_item_list[accquired_item_list_len];
             off_rs.Add(()=> {
             	stream.Position = begin_offset + accquired_item_list_offset;
-            	List<Util.runLater> rs_forArray= new List<Util.runLater>();
-            	for(int i_forArray=0;i_forArray<accquired_item_list.Length;i_forArray++){
-					accquired_item_list[i_forArray] = new Struct_accquired_item_list();
-					int accquired_item_list_i = i_forArray;
+            	List<Util.runLater> accquired_item_list_reads= new List<Util.runLater>();
+            	for(int i=0;i<accquired_item_list.Length;i++){
+					accquired_item_list[i] = new Struct_accquired_item_list();
+					int accquired_item_list_i = i;
 					accquired_item_list[accquired_item_list_i].item_id = reader.ReadUInt64();
 					accquired_item_list[accquired_item_list_i].bound_to_char_id = reader.ReadUInt64();
 					accquired_item_list[accquired_item_list_i].item_index = reader.ReadUInt32();
@@ -62,8 +62,8 @@ namespace cl_ms
 					accquired_item_list[accquired_item_list_i].item_level = reader.ReadUInt32();
 					accquired_item_list[accquired_item_list_i].item_exp = reader.ReadUInt32();
 				}
-				foreach (var rs_forArray__ in rs_forArray)
-				rs_forArray__();
+				foreach (var read in accquired_item_list_reads)
+				read();
             });
             // This is set only after every fixed field is read. The deferred reads run after it,
             // so their offsets count from byte 78.

@@ -35,12 +35,12 @@ namespace cl_ms
             list = new Struct_list[list_len];
             off_rs.Add(()=> {
             	stream.Position = begin_offset + list_offset;
-            	List<Util.runLater> rs_forArray= new List<Util.runLater>();
+            	List<Util.runLater> list_reads= new List<Util.runLater>();
             	// Entries are packed back to back at 64 bytes each, so entry i starts at byte 22 +
             	// list_offset + 64 * i.
-            	for(int i_forArray=0;i_forArray<list.Length;i_forArray++){
-					list[i_forArray] = new Struct_list();
-					int list_i = i_forArray;
+            	for(int i=0;i<list.Length;i++){
+					list[i] = new Struct_list();
+					int list_i = i;
 					list[list_i].item_id = reader.ReadUInt64();
 					list[list_i].bound_to_char_id = reader.ReadUInt64();
 					list[list_i].item_index = reader.ReadUInt32();
@@ -59,8 +59,8 @@ namespace cl_ms
 						list[list_i].socketed_item_index[socketed_item_i] = reader.ReadUInt32();
 					}
 				}
-				foreach (var rs_forArray__ in rs_forArray)
-				rs_forArray__();
+				foreach (var read in list_reads)
+				read();
             });
             begin_offset = stream.Position;
             foreach (var off_r in off_rs)

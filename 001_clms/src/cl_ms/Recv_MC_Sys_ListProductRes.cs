@@ -35,31 +35,31 @@ namespace cl_ms
             list = new Struct_list[list_len];
             off_rs.Add(()=> {
             	stream.Position = begin_offset + list_offset;
-            	List<Util.runLater> rs_forArray= new List<Util.runLater>();
+            	List<Util.runLater> list_reads= new List<Util.runLater>();
             	// Each entry is 52 bytes: product index, three string offsets, four costs, then
             	// one more string offset. Entry i starts at byte 22 + list_offset + 52 * i.
-            	for(int i_forArray=0;i_forArray<list.Length;i_forArray++){
-					list[i_forArray] = new Struct_list();
+            	for(int i=0;i<list.Length;i++){
+					list[i] = new Struct_list();
 					// This copies the loop index because all the lambdas below would otherwise see
 					// the final value of the shared loop variable.
-					int list_i = i_forArray;
+					int list_i = i;
 					list[list_i].product_index = reader.ReadUInt32();
 					long list_product_code_offset = (long)reader.ReadUInt64();
 					// Strings are read only after every entry has been read, since seeking to one
 					// now would move the stream off the next entry.
-					rs_forArray.Add(() => {
+					list_reads.Add(() => {
 						// String offsets count from the end of the 22-byte fixed part, not from
 						// the entry.
 						stream.Position = begin_offset + list_product_code_offset;
 						list[list_i].product_code = Util.ReadCString(reader);
 					});
 					long list_product_name_offset = (long)reader.ReadUInt64();
-					rs_forArray.Add(() => {
+					list_reads.Add(() => {
 						stream.Position = begin_offset + list_product_name_offset;
 						list[list_i].product_name = Util.ReadCString(reader);
 					});
 					long list_product_desc_offset = (long)reader.ReadUInt64();
-					rs_forArray.Add(() => {
+					list_reads.Add(() => {
 						stream.Position = begin_offset + list_product_desc_offset;
 						list[list_i].product_desc = Util.ReadCString(reader);
 					});
@@ -68,13 +68,13 @@ namespace cl_ms
 					list[list_i].cost_ruby = reader.ReadUInt32();
 					list[list_i].cost_honor = reader.ReadUInt32();
 					long list_itembox_code_offset = (long)reader.ReadUInt64();
-					rs_forArray.Add(() => {
+					list_reads.Add(() => {
 						stream.Position = begin_offset + list_itembox_code_offset;
 						list[list_i].itembox_code = Util.ReadCString(reader);
 					});
 				}
-				foreach (var rs_forArray__ in rs_forArray)
-				rs_forArray__();
+				foreach (var read in list_reads)
+				read();
             });
             begin_offset = stream.Position;
             foreach (var off_r in off_rs)
