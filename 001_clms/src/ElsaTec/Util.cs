@@ -15,9 +15,9 @@ namespace ElsaTec {
             long time_now = server_time.ToFileTime();
             // FILETIME ticks are 100 ns, so dividing by 10,000,000 turns the tick difference into
             // whole seconds.
-            long time = ((time_to_max - time_now) / 10000000);
+            long seconds_left = ((time_to_max - time_now) / 10000000);
             // A time_to_max_ap already past gives max_ap, not more.
-            int currAP = max_ap - (int)(Math.Max(0, time) / 300);
+            int currAP = max_ap - (int)(Math.Max(0, seconds_left) / 300);
 
             return currAP;
         }
