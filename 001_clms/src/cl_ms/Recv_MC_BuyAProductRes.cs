@@ -322,8 +322,8 @@ namespace cl_ms {
                 // an array length in the field declarations alone does not change how many values
                 // are read.
                 this.accquired_char_list[accquired_char_list_copy_i].slot_item_id = new ulong[10];
-		            for( int i2 = 0; i2 < 10; ++i2) {
-                            this.accquired_char_list[accquired_char_list_copy_i].slot_item_id[i2] = reader.ReadUInt64();
+		            for( int j = 0; j < 10; ++j) {
+                            this.accquired_char_list[accquired_char_list_copy_i].slot_item_id[j] = reader.ReadUInt64();
 			}
 			}
 			{
@@ -331,14 +331,14 @@ namespace cl_ms {
 			}
 			{
                 this.accquired_char_list[accquired_char_list_copy_i].mission_progress = new uint[10];
-		            for( int i2 = 0; i2 < 10; ++i2) {
-                            this.accquired_char_list[accquired_char_list_copy_i].mission_progress[i2] = reader.ReadUInt32();
+		            for( int j = 0; j < 10; ++j) {
+                            this.accquired_char_list[accquired_char_list_copy_i].mission_progress[j] = reader.ReadUInt32();
 			}
 			}
 			{
                 this.accquired_char_list[accquired_char_list_copy_i].slot_vanity_item_index = new uint[5];
-		            for( int i2 = 0; i2 < 5; ++i2) {
-                            this.accquired_char_list[accquired_char_list_copy_i].slot_vanity_item_index[i2] = reader.ReadUInt32();
+		            for( int j = 0; j < 5; ++j) {
+                            this.accquired_char_list[accquired_char_list_copy_i].slot_vanity_item_index[j] = reader.ReadUInt32();
 			}
 			}
 		    }

@@ -198,11 +198,11 @@ namespace cl_ms {
 			}
 			{
                 this.list[list_copy_i].opt_monster_code = new string[10];
-		            for( int i2 = 0; i2 < 10; ++i2) {
+		            for( int j = 0; j < 10; ++j) {
                             long list_opt_monster_code_offset = (long)reader.ReadUInt64();
-			    // A copy of i2 is captured; the closure would otherwise see the loop variable
+			    // A copy of j is captured; the closure would otherwise see the loop variable
 			    // after the loop ends, at 10, and index past the array.
-			    int copy_i = i2;
+			    int copy_i = j;
 			    list_subPacketJobs.Add(() => {
 				stream.Position = begin_offset + list_opt_monster_code_offset;
 				this.list[list_copy_i].opt_monster_code[copy_i] = Util.ReadCString( reader);
@@ -214,8 +214,8 @@ namespace cl_ms {
 			}
 			{
                 this.list[list_copy_i].drop_item_index = new uint[5];
-		            for( int i2 = 0; i2 < 5; ++i2) {
-                            this.list[list_copy_i].drop_item_index[i2] = reader.ReadUInt32();
+		            for( int j = 0; j < 5; ++j) {
+                            this.list[list_copy_i].drop_item_index[j] = reader.ReadUInt32();
 			}
 			}
 		    }

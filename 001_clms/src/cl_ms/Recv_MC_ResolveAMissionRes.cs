@@ -294,9 +294,9 @@ namespace cl_ms {
 		            treasure_box_list_subPacketJobs.Add(() => {
 		                stream.Position = begin_offset + treasure_box_list_accquired_item_list_offset;
 		                List<Util.runLater> treasure_box_list_accquired_item_list_subPacketJobs = new List<Util.runLater>();
-					for( int i2 = 0; i2 < this.treasure_box_list[treasure_box_list_copy_i].accquired_item_list.Length; ++i2) {
-		                    this.treasure_box_list[treasure_box_list_copy_i].accquired_item_list[i2] = new Struct_treasure_box_list.Struct_accquired_item_list();
-					int treasure_box_list_accquired_item_list_copy_i = i2;
+					for( int j = 0; j < this.treasure_box_list[treasure_box_list_copy_i].accquired_item_list.Length; ++j) {
+		                    this.treasure_box_list[treasure_box_list_copy_i].accquired_item_list[j] = new Struct_treasure_box_list.Struct_accquired_item_list();
+					int treasure_box_list_accquired_item_list_copy_i = j;
 					{
 					    this.treasure_box_list[treasure_box_list_copy_i].accquired_item_list[treasure_box_list_accquired_item_list_copy_i].item_id = reader.ReadUInt64();
 					}
