@@ -15,9 +15,9 @@ namespace ElsaTec {
             long time_now = server_time.ToFileTime();
             // FILETIME ticks are 100 ns, so dividing by 10,000,000 turns the tick difference into
             // whole seconds.
-            long time = ((time_to_max - time_now) / 10000000);
+            long seconds_left = ((time_to_max - time_now) / 10000000);
             // A time_to_max_ap already past gives max_ap, not more.
-            int currAP = max_ap - (int)(Math.Max(0, time) / 300);
+            int currAP = max_ap - (int)(Math.Max(0, seconds_left) / 300);
 
             return currAP;
         }
@@ -172,16 +172,16 @@ namespace ElsaTec {
 				LastError = e.Message;
                 return false;
 			}
-			catch (SocketException e2)
+			catch (SocketException e)
 			{
-				Console.WriteLine("SocketException: {0}", e2.Message);
-				LastError = e2.Message;
+				Console.WriteLine("SocketException: {0}", e.Message);
+				LastError = e.Message;
                 return false;
 			}
-			catch (Exception e3)
+			catch (Exception e)
 			{
-				Console.WriteLine("Exception: {0}", e3.Message);
-				LastError = e3.Message;
+				Console.WriteLine("Exception: {0}", e.Message);
+				LastError = e.Message;
                 return false;
 			}
 			

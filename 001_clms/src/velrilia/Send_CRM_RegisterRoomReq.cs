@@ -35,7 +35,7 @@ namespace velrilia
 		}
 
 
-        public static ushort Type = (ushort) 4001; //0x0FA1
+        public static ushort Type = 4001; //0x0FA1
 
 		public virtual ushort _Type
 		{
@@ -91,7 +91,7 @@ namespace velrilia
 			if (room_list == null) room_list = new Struct_room_list[0]; //array에 null들어오면 0size 빈 array를 생성해서 넣어준다.
 
 			//check upper limit					
-			Trace.Assert(room_list.Length <= 64);
+			Trace.Assert(room_list.Length <= room_list__constrain_max_size);
 
 
 			// A count above 64 only trips Trace.Assert; the cast to UInt16 itself wraps at 65536.
@@ -143,7 +143,7 @@ namespace velrilia
 
 
 				//check upper limit					
-				Trace.Assert(room_list[i].ip.Length <= 50);
+				Trace.Assert(room_list[i].ip.Length <= Struct_room_list.ip__constrain_max_size);
 
 
 
@@ -152,12 +152,12 @@ namespace velrilia
 				remainderWriter_room_list.Write((UInt64) remainderFixedAreaSizeOffset_room_list); //data write offset 지정
 
 
-				byte[] ip = Util.MBCS.GetBytes(room_list[i].ip);
-				remainderFixedWriter_room_list.Write(ip);
+				byte[] ip_bytes = Util.MBCS.GetBytes(room_list[i].ip);
+				remainderFixedWriter_room_list.Write(ip_bytes);
 				remainderFixedWriter_room_list.Write((byte)0); //write null-char
 
 
-				remainderFixedAreaSizeOffset_room_list = remainderFixedAreaSizeOffset_room_list + ip.Length+1;
+				remainderFixedAreaSizeOffset_room_list = remainderFixedAreaSizeOffset_room_list + ip_bytes.Length+1;
 
 
 
