@@ -118,18 +118,18 @@ for(int j = 0 ; j < 10; j++)
 }
 }
 
-foreach(var runable in innerLaterToRun)
+foreach(var run in innerLaterToRun)
 {
-	runable.Invoke();
+	run.Invoke();
 }
 });
 // Base for the offsets. Six uints, a ushort and a ulong make 34, so an offset of 0 points just
 // past the fixed fields.
 begin_offset = stream.Position;
 
-        foreach (var runable in laterToRun)
+        foreach (var run in laterToRun)
         {
-            runable.Invoke();
+            run.Invoke();
         }
     }
 }

@@ -30,9 +30,9 @@ public void Read(byte[] data, int size)
 			result = reader.ReadUInt32();
 			conn_id = reader.ReadUInt64();
 			room_id = reader.ReadUInt32();
-    foreach (var runable in laterToRun)
+    foreach (var run in laterToRun)
         {
-            runable.Invoke();
+            run.Invoke();
         }
     }
 }
