@@ -57,10 +57,10 @@ public class CutInput : MonoBehaviour
             angle = 360 - angle;
 
         // Sector index 0..7 in 45-degree steps: 350 / 45 = 7.78 rounds to 8, which wraps to 0.
-        int flickAngle = Mathf.RoundToInt(angle / 45f);
-        if (flickAngle == 8)
-            flickAngle = 0;
+        int sector = Mathf.RoundToInt(angle / 45f);
+        if (sector == 8)
+            sector = 0;
 
-        _angleQueue.Enqueue(flickAngle);
+        _angleQueue.Enqueue(sector);
     }
 }
